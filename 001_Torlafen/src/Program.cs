@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+
+namespace Torlafen
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // This must run before any form is created. With CatchException, UI-thread exceptions
+            // go to the handler below, whose empty body lets the message loop carry on.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
+            Application.Run(new FormMain());
+        }
+
+        private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,83 @@
+using System.ComponentModel;
+
+namespace Comp
+{
+    /// <summary>
+    /// One product entry inside a kit; attributes control how a property grid shows it.
+    /// </summary>
+    public class ClassComplex : GlobalizedObject 
+    {
+        #region Attributes
+        
+        private int _SN;
+        private int _ID;
+        private int _KitID;
+        private int _ProductID;
+        private string _ProductName;
+        private int _Num;
+
+        #endregion
+
+        #region Properties
+        /// <summary>
+        /// SN and ProductName are display-only in the grid, and the ids are hidden; only Num is
+        /// meant to be edited there.
+        /// </summary>
+        [ReadOnly(true)]
+        public int SN
+        {
+            get { return _SN; }
+            set { _SN = value; }
+        }
+
+        [Browsable(false)]
+        public int ID
+        {
+            get { return _ID; }
+            set { _ID = value; }
+        }
+
+        [Browsable(false)]
+        public int KitID
+        {
+            get { return _KitID; }
+            set { _KitID = value; }
+        }
+
+        [Browsable(false)]
+        public int ProductID
+        {
+            get { return _ProductID; }
+            set { _ProductID = value; }
+        }
+
+        [ReadOnly(true)]
+        public string ProductName
+        {
+            get { return _ProductName; }
+            set { _ProductName = value; }
+        }
+
+        public int Num
+        {
+            get { return _Num; }
+            set { _Num = value; }
+        }
+
+        #endregion
+
+        #region Constructors
+
+        public ClassComplex()
+        {
+            _SN = 0;
+            _ID = 0;
+            _KitID = 0;
+            _ProductID = 0;
+            _ProductName = "";
+            _Num = 0;
+        }
+
+        #endregion
+    }
+}

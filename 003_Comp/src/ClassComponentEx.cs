@@ -1,0 +1,145 @@
+using System;
+
+namespace Comp
+{
+    /// <summary>
+    /// Stock line for a component: quantity, purchase price, date and supplier on top of the base
+    /// component data.
+    /// </summary>
+    public class ClassComponentEx : ClassComponent
+    {
+        private int _SN;
+        private int _StockID;
+        private int _Num;
+        private float _Price;
+        private DateTime _Data;
+        private string _ProviderName;
+        private int _PrioritySection;
+
+        public int SN
+        {
+            get { return _SN; }
+            set { _SN = value; }
+        }
+
+        public int StockID
+        {
+            get { return _StockID; }
+            set { _StockID = value; }
+        }
+
+        public int Num
+        {
+            get { return _Num; }
+            set { _Num = value; }
+        }
+
+        public float Price
+        {
+            get { return _Price; }
+            set { _Price = value; }
+        }
+
+        public DateTime Data
+        {
+            get { return _Data; }
+            set { _Data = value; }
+        }
+
+        public string ProviderName
+        {
+            get { return _ProviderName; }
+            set { _ProviderName = value; }
+        }
+
+        public int PrioritySection
+        {
+            get { return _PrioritySection; }
+            set { _PrioritySection = value; }
+        }
+
+        /// <summary>
+        /// Purchase cost of the line, for example 15 units at 2.40 gives 36.00.
+        /// </summary>
+        public float Summa
+        {
+            get { return _Num*_Price; }
+        }
+
+        public string sPrice
+        {
+            get { return _Price.ToString("0.00"); }
+        }
+
+        public string sSumma
+        {
+            get { return (_Num * _Price).ToString("0.00"); }
+        }
+
+        /// <summary>
+        /// Price the item is sold at, chosen by the component's PriceMethod. Standard uses the
+        /// global percent, for example 25 percent on 2.40 gives 3.00; Special uses the component's
+        /// own percent; Fix returns PriceValue as is. Any other method sells at purchase price.
+        /// </summary>
+        public float SalePrice
+        {
+            get
+            {
+                switch ((ClassComponent.ePriceMethod)PriceMethod)
+                {
+                    case ClassComponent.ePriceMethod.StandardProcent: return (1 + ClassConfig.glPriceProcent / 100f) * _Price;
+                    case ClassComponent.ePriceMethod.SpecialProcent : return (1 + (float)PriceValue / 100f) * _Price;
+
+                    case ClassComponent.ePriceMethod.FixPrice       : return PriceValue;
+                    
+                    default:
+                        return _Price;
+                }
+            }
+        }
+
+		/// <summary>
+		/// Quantity to order, rounded up to a whole number of packs of Multiple, for example 15
+		/// needed with packs of 10 gives 20. Multiple of zero throws DivideByZeroException.
+		/// </summary>
+		public int PurchaseNum
+        {
+            get
+            {
+                int Ostatok = _Num % Multiple;
+                if (Ostatok == 0)
+                    return _Num;
+
+                int T = (int)(_Num / Multiple) + 1;
+                int Num = T * Multiple;
+
+                return Num;
+            }
+		}
+
+        public ClassComponentEx()
+        {
+            Reset();
+        }
+
+        /// <summary>
+        /// Keeps the copied base fields but clears the stock fields, so the copy starts with zero
+        /// quantity and price.
+        /// </summary>
+        public ClassComponentEx(ClassComponent obj) : base(obj)
+        {
+            Reset();
+        }
+
+        private void Reset()
+        {
+            _SN = 0;
+            _StockID = 0;
+            _Num = 0;
+            _Price = 0;
+            _ProviderName = "";
+            _PrioritySection = 0;
+        }
+
+    }  
+}

@@ -1,0 +1,218 @@
+using System.Collections.Generic;
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Printing;
+
+namespace Comp
+{
+    /// <summary>
+    /// Prints a product's parts list across as many pages as needed, with the total quantity on the
+    /// last page.
+    /// </summary>
+    public class ClassPrintEl : ClassPrint
+    {
+        PrintDocument doc;
+        PrintPreviewDialog dlg;
+
+        ClassProduct Product;
+        List<ClassComplect> Complects;
+
+        ClassConfig Config;
+
+        int Count = 0;
+
+        public ClassPrintEl(ClassConfig objConfig)
+        {
+            Config = objConfig;
+
+            doc = new PrintDocument();
+            doc.BeginPrint += new PrintEventHandler(doc_BeginPrint);
+            doc.PrintPage += new PrintPageEventHandler(doc_PrintPage);
+
+            // PaperSize is in hundredths of an inch, so 826 × 1169 gives 8.26 × 11.69 in, about
+            // 210 × 297 mm, which is A4.
+            doc.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169);
+            doc.DefaultPageSettings.Landscape = false;
+            doc.DocumentName = ClassLoc.Str("BOM");
+
+            dlg = new PrintPreviewDialog();
+            dlg.Width = 860;
+            dlg.Height = 660;
+            dlg.UseAntiAlias = true;
+            dlg.PrintPreviewControl.Zoom = 1.0;
+            dlg.Document = doc;
+        }
+
+        /// <summary>
+        /// Each print job raises BeginPrint. The reset lets a preview followed by a print start
+        /// again at page 1 with the total back at zero.
+        /// </summary>
+        void doc_BeginPrint(object sender, PrintEventArgs e)
+        {
+            Page = 0;
+            Index = 0;
+            Count = 0;
+        }
+
+        void doc_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            Graphics g = e.Graphics;
+            // All coordinates below are in millimetres. The ruled lines run from x 25 to 200.
+            g.PageUnit = System.Drawing.GraphicsUnit.Millimeter;
+
+            Page++;
+
+            int y = 20;
+
+            string strCopyStr = CopyRight;
+            if (Config.DocColon != "") strCopyStr = Config.DocColon;
+
+            g.DrawString(strCopyStr, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
+
+            g.DrawLine(p, 25, y, 200, y);
+
+            int h = 5;
+
+            // Only page 1 has the title block. Column headers start at y 59 there and at y 29 on
+            // later pages, so rows start at 73 and 43.
+            if (Page == 1)
+            {
+                y += 10;
+                g.DrawString(Config.DocTop, f8b, b, new RectangleF(100, y, 100, h), sfr);
+
+                y += 10;
+                g.DrawString(ClassLoc.Str("BOM").ToUpper(), f10b, b, 80, y);
+
+                y += 10;
+                g.DrawString(ClassLoc.Str("Product") + ":", f8b, b, 25, y);
+                g.DrawString(Product.Name, f8b, b, new RectangleF(50, y, 70, h), sfl);
+            }
+
+            y += 9;
+            g.DrawLine(p, 25, y, 200, y);
+
+            y += 3;
+            g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, h), sfc);
+
+            g.DrawString(ClassLoc.Str("RefDes"), f8b, b, new RectangleF(45, y, 30, h), sfl);
+            g.DrawString(ClassLoc.Str("Name_BOM"), f8b, b, new RectangleF(80, y, 60, h), sfc);
+            g.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(145, y, 15, h), sfc);
+            g.DrawString(ClassLoc.Str("Note"), f8b, b, new RectangleF(165, y, 30, h), sfc);
+
+            y += 5;
+            g.DrawLine(p, 25, y, 200, y);
+
+            y += 6;
+
+            int i;
+            for (i = Index; i < Complects.Count; i++)
+            {
+                g.DrawString(Complects[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, h), sfc);
+
+                g.DrawString(Complects[i].Position, f8, b, new RectangleF(45, y, 30, h), sfl);
+                g.DrawString(Complects[i].PartName, f8, b, new RectangleF(80, y, 60, h), sfl);
+                g.DrawString(Complects[i].Num.ToString(), f8, b, new RectangleF(145, y, 15, h), sfc);
+                g.DrawString(Complects[i].Note, f8, b, new RectangleF(165, y, 30, h), sfl);
+
+                // The total sums Num over rows, not the number of rows. It depends on each row
+                // being drawn once per job.
+                Count += Complects[i].Num;
+
+                y += 7;
+
+                // Rows are 7 mm apart and the page breaks once y reaches 260, which keeps rows
+                // above the footer line at 270. That gives 27 rows on page 1 (73 + 27·7 = 262) and
+                // 31 rows after it (43 + 31·7 = 260). If the break comes after the last row, the
+                // next page carries only the headers, the total and the footer.
+                if ( y >= 260 )
+                {
+                    Index = i + 1;
+                    e.HasMorePages = true;
+                    break;
+                }
+            }
+
+            // The total and the bottom text are drawn only on the last page.
+            if ( !e.HasMorePages )
+            {
+                g.DrawLine(p, 25, y, 200, y);
+
+                y += 4;
+
+                string strTotal = ClassLoc.Str("Total_BOM")+ ": " + Count.ToString() + " " + ClassLoc.Str("Items_BOM");
+                g.DrawString(strTotal, f8b, b, 25, y);
+                y += 15;
+                g.DrawString(Config.DocBottom, f8b, b, new RectangleF(100, y, 100, h), sfl);
+            }
+
+            y = 270;
+            g.DrawLine(p, 25, y, 200, y);
+
+            y += 2;
+            g.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, h), sfr);
+        }
+
+        /// <summary>
+        /// Returns false when the printer settings are invalid or the preview throws. An empty list
+        /// still prints headers and a total of 0.
+        /// </summary>
+        public bool Preview(ClassProduct objProduct, List<ClassComplect> objComplects)
+        {
+            Product = objProduct;
+            Complects = objComplects;
+
+            try
+            {
+                if (doc.PrinterSettings.IsValid)
+                {
+                    dlg.ShowDialog();
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        public bool Print(ClassProduct objProduct, List<ClassComplect> objComplects)
+        {
+            Product = objProduct;
+            Complects = objComplects;
+
+            PrintDialog dlg = new PrintDialog();
+            dlg.Document = doc;
+
+            DialogResult r = dlg.ShowDialog();
+            if (r != DialogResult.OK)
+            {
+                // A cancelled dialog counts as success, so callers show no printer warning.
+                return true;
+            }
+
+            try
+            {
+                if (doc.PrinterSettings.IsValid)
+                {
+                    doc.Print();
+                }
+                else
+                {
+                    return false;
+                }
+            }
+            catch
+            {
+                return false;
+            }
+
+            return true;
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System.ComponentModel;
+
+namespace Comp
+{
+    /// <summary>
+    /// Vendor record. Every string member starts empty rather than null.
+    /// </summary>
+    public class ClassProvider : GlobalizedObject
+    {
+        private int _ID;
+        private string _Name;
+        private string _FullName;
+        private string _City;
+        private string _Address;
+        private string _Site;
+        private string _Login;
+        private string _Password;
+        private int _Summa;
+
+        /// <summary>
+        /// ID is read-only in a property grid, and it is 0 for a vendor built by the constructor.
+        /// </summary>
+        [ReadOnly(true)]
+        public int ID
+        {
+            get { return _ID; }
+            set { _ID = value; }
+        }
+        public string Name
+        {
+            get { return _Name; }
+            set { _Name = value; }
+        }
+        public string FullName
+        {
+            get { return _FullName; }
+            set { _FullName = value; }
+        }
+        public string City
+        {
+            get { return _City; }
+            set { _City = value; }
+        }
+        public string Address
+        {
+            get { return _Address; }
+            set { _Address = value; }
+        }
+
+        public string Site
+        {
+            get { return _Site; }
+            set { _Site = value; }
+        }
+
+        public string Login
+        {
+            get { return _Login; }
+            set { _Login = value; }
+        }
+        public string Password
+        {
+            get { return _Password; }
+            set { _Password = value; }
+        }
+        public int Summa
+        {
+            get { return _Summa; }
+            set { _Summa = value; }
+        }
+
+        /// <summary>
+        /// New vendors get ID 0, a localized placeholder name and zero Summa.
+        /// </summary>
+        public ClassProvider()
+        {
+            _ID = 0;
+            _Name = ClassLoc.Str("NewVendor");
+            _FullName = "";
+            _City = "";
+            _Address = "";
+            _Site = "";
+            _Login = "";
+            _Password = "";
+            _Summa = 0;
+        }
+    }
+}
