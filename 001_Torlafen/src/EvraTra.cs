@@ -9,7 +9,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using EvraTraLib;
+using Torlafen;
 
 namespace Torlafen
 {
@@ -340,9 +340,9 @@ namespace Torlafen
 		public ClassPrint()
 		{
 			_Doc = new ClassDocument();
-			_Doc.EventFieldReport += new EvraTraLib.ClassDocument.EventHandlerFieldReport(doc_EventFieldReport);
-			_Doc.EventFieldTable += new EvraTraLib.ClassDocument.EventHandlerFieldTable(doc_EventFieldTable);
-			_Doc.EventGroupHeader += new EvraTraLib.ClassDocument.EventHandlerGroupHeader(doc_EventGroupHeader);
+			_Doc.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(doc_EventFieldReport);
+			_Doc.EventFieldTable += new Torlafen.ClassDocument.EventHandlerFieldTable(doc_EventFieldTable);
+			_Doc.EventGroupHeader += new Torlafen.ClassDocument.EventHandlerGroupHeader(doc_EventGroupHeader);
 		}
 
 		//обработчик события для документа, подставляет поля значениями
@@ -598,12 +598,12 @@ namespace Torlafen
 			
 			Pen pen = new Pen(_obj.ForeColor,_obj.Thickness);
 			pen.DashStyle = _obj.Style;
-			if (_obj.Orientation == ClassObjectLine.eOrientation.OrientationH)
+			if (_obj.Orientation == ClassObjectLine.eOrientation.Horizontal)
 			{
 				// The line runs through the middle of the control's thin axis.
 				e.Graphics.DrawLine(pen,new Point(1,Height/2),new Point(Width,Height/2));
 			}
-			else if (_obj.Orientation == ClassObjectLine.eOrientation.OrientationV)
+			else if (_obj.Orientation == ClassObjectLine.eOrientation.Vertical)
 			{
 				e.Graphics.DrawLine(pen,new Point(Width/2,1),new Point(Width/2,Height));
 			}			
@@ -616,7 +616,7 @@ namespace Torlafen
 			// Same guard as the barcode widget: this can run before _obj is set.
 			if (_obj == null) return;
 
-			if (_obj.Orientation == ClassObjectLine.eOrientation.OrientationH)
+			if (_obj.Orientation == ClassObjectLine.eOrientation.Horizontal)
 			{
 				// Only the thin axis is capped at 12 px. A horizontal line can be stretched to any
 				// width.
@@ -625,7 +625,7 @@ namespace Torlafen
 					Height = 12;
 				}
 			}
-			else if (_obj.Orientation == ClassObjectLine.eOrientation.OrientationV)
+			else if (_obj.Orientation == ClassObjectLine.eOrientation.Vertical)
 			{
 				if (Width > 12)
 				{

@@ -845,7 +845,7 @@ namespace Torlafen
             int pz = _Config.Zoom; // Масштаб
             switch (_Report.Page.Orientation)
             {
-                case ClassPage.ePage.Portret:
+                case ClassPage.ePage.Portrait:
                     panelPage.Width = pw * pz;
                     panelPage.Height = ph * pz;
                     break;
