@@ -340,9 +340,6 @@ namespace Torlafen
 		public ClassPrint()
 		{
 			_Doc = new ClassDocument();
-			_Doc.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(doc_EventFieldReport);
-			_Doc.EventFieldTable += new Torlafen.ClassDocument.EventHandlerFieldTable(doc_EventFieldTable);
-			_Doc.EventGroupHeader += new Torlafen.ClassDocument.EventHandlerGroupHeader(doc_EventGroupHeader);
 		}
 
 		//обработчик события для документа, подставляет поля значениями
@@ -388,6 +385,8 @@ namespace Torlafen
 			{
 				if (dlg.Document.PrinterSettings.IsValid)
 				{
+					// Mono's preview leaves its own controller on the document; print through the printer's.
+					_Doc.Document.PrintController = new StandardPrintController();
 					_Doc.Document.Print();
 				}
 			}
@@ -401,8 +400,11 @@ namespace Torlafen
 		public bool Print(ClassDocument doc)
 		{
 			// The document passed in replaces the one built by the constructor. btnPrint_Click
-			// prints this one.
+			// prints this one. The field handlers serve it while the dialog is open.
 			_Doc = doc;
+			_Doc.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(doc_EventFieldReport);
+			_Doc.EventFieldTable += new Torlafen.ClassDocument.EventHandlerFieldTable(doc_EventFieldTable);
+			_Doc.EventGroupHeader += new Torlafen.ClassDocument.EventHandlerGroupHeader(doc_EventGroupHeader);
 			
 			PrintPreviewDialog ppd = new PrintPreviewDialog();
             ppd.UseAntiAlias = true;
@@ -410,14 +412,23 @@ namespace Torlafen
 			//добавить кнопку печать
 			ToolStripButton btnPrint = new ToolStripButton();
 			btnPrint.DisplayStyle = ToolStripItemDisplayStyle.Image;
-			// Controls[1] is the dialog's own toolstrip. Its first button is swapped for one that
-			// opens PrintDialog before printing, and it reuses that button's icon.
-			btnPrint.Image = ((ToolStrip)ppd.Controls[1]).ImageList.Images[0];
-			btnPrint.ToolTipText = ClassLoc.St("Печать|Print")+"...";
-			btnPrint.Click+=new EventHandler(btnPrint_Click);
-			((ToolStrip)ppd.Controls[1]).Items.RemoveAt(0);
-			((ToolStrip)ppd.Controls[1]).Items.Insert(0, btnPrint);
+			// The dialog's own toolstrip (a ToolBar under Mono): its first button is swapped for
+			// one that opens PrintDialog before printing, and it reuses that button's icon.
+			ToolStrip ts = null; ToolBar tb = null;
+			foreach (Control c in ppd.Controls) { if (c is ToolStrip) ts = (ToolStrip)c; if (c is ToolBar) tb = (ToolBar)c; }
+			if (ts != null)
+			{
+				btnPrint.Image = ts.ImageList.Images[0];
+				btnPrint.ToolTipText = ClassLoc.St("Печать|Print")+"...";
+				btnPrint.Click+=new EventHandler(btnPrint_Click);
+				ts.Items.RemoveAt(0);
+				ts.Items.Insert(0, btnPrint);
+			}
+			else if (tb != null)
+				tb.ButtonClick += delegate(object s, ToolBarButtonClickEventArgs a) { if (tb.Buttons.IndexOf(a.Button) == 0) btnPrint_Click(s, a); };
 
+			// Under Mono a preview keeps the controller another preview left on the shared document.
+			doc.Document.PrintController = new StandardPrintController();
 			ppd.Document = doc.Document;
 
 			// Landscape pages get a wider window and 80% zoom so the whole page fits.
@@ -448,6 +459,13 @@ namespace Torlafen
 			catch
 			{
 				return false;
+			}
+			finally
+			{
+				_Doc.Document.PrintController = new StandardPrintController();
+				_Doc.EventFieldReport -= new Torlafen.ClassDocument.EventHandlerFieldReport(doc_EventFieldReport);
+				_Doc.EventFieldTable -= new Torlafen.ClassDocument.EventHandlerFieldTable(doc_EventFieldTable);
+				_Doc.EventGroupHeader -= new Torlafen.ClassDocument.EventHandlerGroupHeader(doc_EventGroupHeader);
 			}
 			return true;
 		}

@@ -77,6 +77,11 @@ namespace Torlafen
             menuZoomDown.Text = ClassLoc.St("Уменьшить масштаб|Zoom out");
             menuGridShow.Text = ClassLoc.St("Показать сетку|Show grid");
             menuRulerShow.Text = ClassLoc.St("Показать линейку|Show ruler");
+            menuColon.Text = ClassLoc.St("Колонтитулы|Page margins");
+            menuColonHideAll.Text = ClassLoc.St("Скрыть все|Hide all");
+            menuColonShowAll.Text = ClassLoc.St("Показать все|Show all");
+            menuColonOnly1.Text = ClassLoc.St("Только 1-ой стр.|Page 1 only");
+            menuColonWithout1.Text = ClassLoc.St("Кроме 1-ой стр.|All but page 1");
             menuSet.Text = ClassLoc.St("Настройка|Options");
             menuParam.Text = ClassLoc.St("Параметры|Settings") + "...";
             menuHelp.Text = ClassLoc.St("Справка|Help");
@@ -409,12 +414,12 @@ namespace Torlafen
             // Загрузить шаблон отчета из файла
             _Report = Report.Load(openFileDialog1.FileName);
             // If loading fails, a blank report takes its place so that the tree and panels still
-            // have something to bind to.
+            // have something to bind to, also while the message below repaints the page.
             if (_Report == null)
             {
+                _Report = new Report();
                 MessageBox.Show(this, ClassLoc.St("Файл поврежден или имеет недопустимый формат|The file is corrupt or has invalid format"),
                     ClassLoc.St("Открыть файл|Open template"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                _Report = new Report();
             }
             ClearAll(_Report);
 
@@ -572,6 +577,7 @@ namespace Torlafen
                 case "ClassObjectText": obj = new ClassObjectText((ClassObjectText)objN); break;
                 case "ClassObjectTime": obj = new ClassObjectTime((ClassObjectTime)objN); break;
                 case "ClassObjectBarcode": obj = new ClassObjectBarcode((ClassObjectBarcode)objN); break;
+                case "ClassObjectQRcode": obj = new ClassObjectQRcode((ClassObjectQRcode)objN); break;
                 default: return;
             }
 
