@@ -134,6 +134,8 @@ namespace Torlafen
         {
             // Рисование линейки
             e.Graphics.PageUnit = GraphicsUnit.Millimeter;
+            // The page is drawn at Zoom pixels per millimetre, not at the screen's.
+            e.Graphics.PageScale = _Config.Zoom * 25.4f / e.Graphics.DpiX;
 
             Pen p = new Pen(Color.Black);
             p.Width = 0.2f;
@@ -384,6 +386,7 @@ namespace Torlafen
 
             _Report = new Report();
             ClearAll(_Report);
+            PanelPageRedraw();
             statusInfo.Text = "...";
             menuSave.Enabled = false;
             toolSave.Enabled = false;
