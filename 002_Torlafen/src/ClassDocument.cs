@@ -93,6 +93,7 @@ namespace Torlafen
 
             Page = 0;
             RowIndex = 0; 
+            MaxPosition = 0;
         }
         //-----------------------------------------------------------
 

@@ -124,10 +124,11 @@ namespace Torlafen
             if (!System.IO.File.Exists(FileName)) return null;
 
             Report res;
+            System.IO.TextReader reader = null;
             try
             {
                 XmlSerializer x = new XmlSerializer(typeof(Report));
-                System.IO.TextReader reader =
+                reader =
                     new System.IO.StreamReader(FileName);
                 System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
                 // DTDs are refused and external resolution is disabled so the file cannot pull in
@@ -138,7 +139,8 @@ namespace Torlafen
                 res = x.Deserialize(xmlReader) as Report;
                 reader.Close();
             }
-            catch { return null; }
+            // The reader is closed on failure too, so a corrupt file is not left locked.
+            catch { if (reader != null) reader.Close(); return null; }
 
             return res;
         }
