@@ -69,9 +69,9 @@ namespace Torlafen
                 // "ClassMargins_Bottom".
                 Name = basePropertyDescriptor.ComponentType.Name + "_" + Name;
 
-                // The lookup always uses this base name in the component's own assembly, e.g. Lang
+                // The lookup uses the table of the component's namespace in its own assembly, e.g. Lang
                 // "en" gives "Torlafen.Properties-EN".
-                Table = "Torlafen.Properties-" + ClassLoc.Lang.ToUpper();
+                Table = basePropertyDescriptor.ComponentType.Namespace + ".Properties-" + ClassLoc.Lang.ToUpper();
                 // A new ResourceManager is built on every read, so a change to ClassLoc.Lang shows
                 // on the next read.
                 Value = new System.Resources.ResourceManager(Table,
@@ -113,7 +113,7 @@ namespace Torlafen
 
                 Description = basePropertyDescriptor.ComponentType.Name + "_" + Description;
 
-                Table = "Torlafen.Properties-" + ClassLoc.Lang.ToUpper();
+                Table = basePropertyDescriptor.ComponentType.Namespace + ".Properties-" + ClassLoc.Lang.ToUpper();
                 Value = new System.Resources.ResourceManager(Table,
                     basePropertyDescriptor.ComponentType.Assembly).GetString(Description);
 
@@ -151,7 +151,7 @@ namespace Torlafen
 
                 Description = basePropertyDescriptor.ComponentType.Name + "_" + Description;
 
-                Table = "Torlafen.Properties-" + ClassLoc.Lang.ToUpper();
+                Table = basePropertyDescriptor.ComponentType.Namespace + ".Properties-" + ClassLoc.Lang.ToUpper();
                 Value = new System.Resources.ResourceManager(Table,
                     basePropertyDescriptor.ComponentType.Assembly).GetString(Description);
 
