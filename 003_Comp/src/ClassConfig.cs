@@ -38,6 +38,8 @@ namespace Comp
         public bool CompIDAuto { get; set; }
         public bool ExportColNames { get; set; }
         public int Adapter { get; set; }
+        // Подробный протокол (ClassLog.WriteEx)
+        public bool Log { get; set; }
 
         public string PathDB
         {
@@ -179,6 +181,7 @@ namespace Comp
         public static bool glBOMBody;
         public static int glRowH;
         public static int glRowW;
+        public static bool glLog;
 
         private void SetStatic()
         {
@@ -188,6 +191,7 @@ namespace Comp
             glBOMBody = BOMBody;
             glRowH = RowH;
             glRowW = RowW;
+            glLog = Log;
         }
 
         /// <summary>
@@ -255,6 +259,7 @@ namespace Comp
             FKeys = obj.FKeys;
             ExportColNames = obj.ExportColNames;
             Adapter = obj.Adapter;
+            Log = obj.Log;
             SetStatic();
             return true;
         }

@@ -1,13 +1,34 @@
 using System;
 using System.Globalization;
 using System.Resources;
+using System.Windows.Forms;
 
 namespace Comp
 {
     public static class ClassLoc
     {
-        private static ResourceManager ResEN = new ResourceManager("Comp.Strings-EN", typeof(FormMain).Assembly);
-        private static ResourceManager ResRU = new ResourceManager("Comp.Strings-RU", typeof(FormMain).Assembly);
+        /// <summary>
+        /// Строки, которые формы берут по номеру через S(int)
+        /// </summary>
+        public enum Loc
+        {
+            SAVE_IN_FILE,
+            SAVE_AS_CSV,
+            SAVE_AS_XML,
+            POSITIONS,
+            ORDER,
+            PERIOD,
+            DATE_FROM,
+            NO_DATE_CAPTION,
+            PROVIDER_CAPTION,
+            DOC_IN_DEL_WARNING_A,
+            DOC_IN_DEL_WARNING_B,
+            DOC_IN_DEL_WARNING_C,
+            WARNING_RUN_TRIAL
+        }
+
+        private static ResourceManager ResEN = new ResourceManager("Comp.Strings-EN", typeof(ClassLoc).Assembly);
+        private static ResourceManager ResRU = new ResourceManager("Comp.Strings-RU", typeof(ClassLoc).Assembly);
 
         /// <summary>
         /// Lang 1 forces English and 2 Russian; any other value follows the system culture, and
@@ -60,6 +81,64 @@ namespace Comp
                 return StrName.Substring(iPos + 1);
             else
                 return StrName;
+        }
+    
+        /// <summary>
+        /// Строка по русскому тексту: русский текст и есть ключ. Таблицы переводов для этих
+        /// строк нет, поэтому текст возвращается как есть.
+        /// </summary>
+        public static string S(string Text)
+        {
+            return Text;
+        }
+
+        /// <summary>
+        /// Строка по номеру. Таблицы номеров нет, поэтому возвращается сам номер.
+        /// </summary>
+        public static string S(int ID)
+        {
+            return ID.ToString();
+        }
+
+        /// <summary>
+        /// Строка по номеру с запасным текстом: запасной текст, а если он пуст - сам номер.
+        /// </summary>
+        public static string S(int ID, string Default)
+        {
+            if (string.IsNullOrEmpty(Default))
+                return S(ID);
+            return Default;
+        }
+
+        /// <summary>
+        /// Переводит надписи формы, ее элементов и пунктов меню и панелей через S(string)
+        /// </summary>
+        public static void Translate(Form form)
+        {
+            form.Text = S(form.Text);
+            Translate(form.Controls);
+        }
+
+        private static void Translate(Control.ControlCollection Controls)
+        {
+            foreach (Control control in Controls)
+            {
+                if (control is ToolStrip)
+                    Translate(((ToolStrip)control).Items);
+                else if (control is Label || control is ButtonBase || control is GroupBox || control is TabPage)
+                    control.Text = S(control.Text);
+                Translate(control.Controls);
+            }
+        }
+
+        private static void Translate(ToolStripItemCollection Items)
+        {
+            foreach (ToolStripItem item in Items)
+            {
+                item.Text = S(item.Text);
+                if (item is ToolStripDropDownItem)
+                    Translate(((ToolStripDropDownItem)item).DropDownItems);
+            }
         }
     }
 }

@@ -30,6 +30,15 @@ namespace Comp
         }
 
         /// <summary>
+        /// Записывает строку в протокол, если в настройках включен подробный протокол
+        /// </summary>
+        public static void WriteEx(string s)
+        {
+            if (ClassConfig.glLog)
+                Write(s);
+        }
+
+        /// <summary>
         /// Открывает протокол
         /// </summary>
         static void Open()

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 
 using System.ComponentModel;
+using Torlafen;
 
 namespace Comp
 {

@@ -3,6 +3,7 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
+using Torlafen;
 
 namespace Comp
 {

@@ -10,6 +10,7 @@
 
 using System.Collections.Generic;
 using System.ComponentModel;
+using Torlafen;
 
 namespace Comp
 {

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using System.Web.Script.Serialization;
+
 namespace Comp
 {
     /// <summary>
@@ -9,6 +12,10 @@ namespace Comp
         string _Name;
         string _Password;
         int _Grants;
+        ClassRole _Role;
+        ClassPerson _Person;
+        bool _Hidden;
+        List<int> _ListCopyID; // дополнительные роли пользователя
 
         public int ID
         {
@@ -32,6 +39,33 @@ namespace Comp
         {
             get { return _Grants; }
             set { _Grants = value; }
+        }
+
+        /// <summary>
+        /// Роль пользователя; права берутся из нее при загрузке ролей (ClassUsers.LoadRoles)
+        /// </summary>
+        public ClassRole Role
+        {
+            get { return _Role; }
+            set { _Role = value; }
+        }
+
+        public ClassPerson Person
+        {
+            get { return _Person; }
+            set { _Person = value; }
+        }
+
+        public bool Hidden
+        {
+            get { return _Hidden; }
+            set { _Hidden = value; }
+        }
+
+        public List<int> ListCopyID
+        {
+            get { return _ListCopyID; }
+            set { _ListCopyID = value; }
         }
 
         /// <summary>
@@ -104,6 +138,53 @@ namespace Comp
             }
         }
 
+        // Права в той же раскладке битов, что и в ClassRole
+        public bool GrantEditCatalogs => (_Grants & 32) != 0;
+        public bool GrantCustomize => (_Grants & 64) != 0;
+        public bool GrantTechDocEdit => (_Grants & 128) != 0;
+        public bool GrantCorrect => (_Grants & 256) != 0;
+        public bool GrantPurchase => (_Grants & 512) != 0;
+        public bool GrantMaster => (_Grants & 1024) != 0;
+        public bool GrantWorker => (_Grants & 2048) != 0;
+        public bool GrantCancelTask => (_Grants & 4096) != 0;
+        public bool GrantEditDesignDoc => (_Grants & 8192) != 0;
+        public bool GrantCommercialInfo => (_Grants & 4194304) != 0;
+
+        /// <summary>
+        /// Строка Json со списком дополнительных ролей пользователя
+        /// </summary>
+        public string GetJsonFromListCopy()
+        {
+            JavaScriptSerializer serializer = new JavaScriptSerializer();
+            string json = "";
+            try
+            {
+                json = serializer.Serialize(_ListCopyID);
+            }
+            catch
+            {
+            }
+            return json;
+        }
+
+        /// <summary>
+        /// Список дополнительных ролей пользователя из строки Json
+        /// </summary>
+        public void GetListFromJsonCopy(string json)
+        {
+            if (json == "")
+                return;
+
+            JavaScriptSerializer serializer = new JavaScriptSerializer();
+            try
+            {
+                _ListCopyID = serializer.Deserialize<List<int>>(json);
+            }
+            catch
+            {
+            }
+        }
+
         /// <summary>
         /// A new account has ID 0, so it is not the default one, and it has no grants.
         /// </summary>
@@ -113,6 +194,10 @@ namespace Comp
             _Name = "";
             _Password = "";
             _Grants = 0;
+            _Role = new ClassRole();
+            _Person = new ClassPerson();
+            _Hidden = false;
+            _ListCopyID = new List<int>();
         }
     }
 }

@@ -13,6 +13,9 @@ namespace Comp
         /// </summary>
         private static ClassConfig config;
         private ClassDB db;
+        public static ClassDB DBase;
+        public static ClassSettings Settings = new ClassSettings();
+        public static FormMain MainForm;
         /// <summary>
         /// Set before every programmatic Close so FormClosing skips the exit question, and so
         /// FormMain_Load stops early once a close has been requested.
@@ -111,6 +114,8 @@ namespace Comp
             config = new ClassConfig();
             // создание объекта - база данных
             db = new ClassDB();
+            DBase = db;
+            MainForm = this;
         }
 
         /// <summary>

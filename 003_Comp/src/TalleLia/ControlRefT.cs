@@ -90,4 +90,9 @@ namespace TalleLia
                 EventDelClick();
         }
     }
+
+    /// <summary>
+    /// ControlRef is the name most forms use for this control; it is the same control.
+    /// </summary>
+    public class ControlRef : ControlRefT { }
 }
