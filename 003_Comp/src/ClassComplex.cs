@@ -13,8 +13,6 @@ namespace Comp
         private int _SN;
         private int _ID;
         private int _KitID;
-        private int _ProductID;
-        private string _ProductName;
         private int _Num;
 
         #endregion
@@ -48,15 +46,15 @@ namespace Comp
         [Browsable(false)]
         public int ProductID
         {
-            get { return _ProductID; }
-            set { _ProductID = value; }
+            get { return Product.ID; }
+            set { Product.ID = value; }
         }
 
         [ReadOnly(true)]
         public string ProductName
         {
-            get { return _ProductName; }
-            set { _ProductName = value; }
+            get { return Product.Name; }
+            set { Product.Name = value; }
         }
 
         public int Num
@@ -64,6 +62,14 @@ namespace Comp
             get { return _Num; }
             set { _Num = value; }
         }
+        // Изделие позиции (его ID и наименование - ProductID и ProductName)
+        [Browsable(false)]
+        public ClassProduct Product { get; set; }
+        // Версия электронной структуры изделия
+        [Browsable(false)]
+        public ClassEsiInfo ESI { get; set; }
+        [Browsable(false)]
+        public int QtyProduced { get; set; }
 
         #endregion
 
@@ -74,8 +80,9 @@ namespace Comp
             _SN = 0;
             _ID = 0;
             _KitID = 0;
-            _ProductID = 0;
-            _ProductName = "";
+            Product = new ClassProduct();
+            ProductName = "";
+            ESI = new ClassEsiInfo();
             _Num = 0;
         }
 

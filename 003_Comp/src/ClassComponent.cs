@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.ComponentModel;
 
 namespace Comp
@@ -6,10 +7,9 @@ namespace Comp
     /// <summary>
     /// Описание электронного компонента
     /// </summary>
-    public class ClassComponent
+    public class ClassComponent : ClassItem
     {
-        //Уникальный идентификатор элемента склада
-        private int _ID;
+        //Уникальный идентификатор элемента склада - _ID из ClassItem
         //Группа
         private ClassGroup _Group;
         //Код элемента
@@ -23,8 +23,7 @@ namespace Comp
         /// with it by this class.
         /// </summary>
         private string _ManufactName;
-        //Номер по каталогу
-        private string _PartNumber;
+        //Номер по каталогу - _PartNumber из ClassItem
         //Описание
         private string _Description;
 
@@ -38,6 +37,19 @@ namespace Comp
             StandardProcent = 0,//По стандартному %
             SpecialProcent,     //По специальному %
             FixPrice,            //По фиксированной цене
+            GlobalMarkupPercent = StandardProcent,
+            SpecialMarkupPercent = SpecialProcent,
+            FixedPrice = FixPrice
+        }
+
+        /// <summary>
+        /// Раздел спецификации, в который попадает компонент
+        /// </summary>
+        public enum eBOMSection
+        {
+            Standard = 0,   // стандартные изделия
+            Other = 1,      // прочие изделия
+            Material = 2    // материалы
         }
 
         //Метод расчета себестоимости
@@ -138,7 +150,7 @@ namespace Comp
         [Category("Общие")]
         [DisplayName("Производитель")]
         [Description("Производитель электронного компонента")]
-        public string ManufactName
+        public override string ManufactName
         {
             get { return _ManufactName; }
             set { _ManufactName = value; }
@@ -284,7 +296,7 @@ namespace Comp
         /// <summary>
         /// Имя корпуса
         /// </summary>
-        public string BodyName
+        public override string BodyName
         {
             get
             {
@@ -324,6 +336,65 @@ namespace Comp
             set { _Multiple = value; }
         }
 
+        public eBOMSection BOMSection { get; set; }
+        public override ClassUnit Unit { get; set; }
+        public override string ProviderName { get; set; }
+        public string DataSheet { get; set; }
+        public string QRCode { get; set; }
+        public int SParID { get; set; }
+        public ClassStatus Status { get; set; }
+        public ClassSymbol Symbol { get; set; }
+        public ClassUser User { get; set; }
+
+        public override decimal QtyStock { get { return _QtyStock; } set { _QtyStock = value; } }
+        public override string NomNumberDes { get { return Code; } }
+        public override string ItemName { get { return Name; } }
+        public override string sUnit { get { return Unit.Symbol; } }
+        public override string CurrSymbol { get { return ""; } }
+        public override string StoreFullName { get { return Store.FullName; } }
+        public override decimal QtyPurchase { get { return QtyRequired - QtyStock - OrderedQty; } }
+        public override float AmountPurchase { get { return (float)QtyPurchase * Price; } }
+
+        public override string DisplayName { get { return Name; } }
+
+        /// <summary>
+        /// Код для заказа у поставщика; если у поставщика своего кода нет - общий код для заказа
+        /// </summary>
+        public override string GetOrderCodeByProvName(string ProviderName)
+        {
+            ClassOrderCode code = FormMain.DBase.Links.OrderCodes.FirstOrDefault(x => x.Comp.ID == ID && x.Provider.Name == ProviderName);
+            return code != null ? code.Code : OrderCode;
+        }
+
+        /// <summary>
+        /// Количество на всех складах
+        /// </summary>
+        public override decimal GetStoredQty(bool OnlyAvailable = false)
+        {
+            return FormMain.DBase.StockCompCount(ID, 0);
+        }
+
+        /// <summary>
+        /// Количество альтернативных компонентов на всех складах
+        /// </summary>
+        public override decimal GetStoredAltQty()
+        {
+            return ClassAlt.Load(ID).Sum(x => FormMain.DBase.StockCompCount(x.AltComp.ID, 0));
+        }
+
+        public override decimal GetOrderedQty()
+        {
+            return FormMain.DBase.OrderPosGetQtyOrdered(ID);
+        }
+
+        /// <summary>
+        /// Число альтернативных компонентов
+        /// </summary>
+        public int GetAltCount()
+        {
+            return ClassAlt.Load(ID).Count;
+        }
+
         /// <summary>
         /// Конструктор
         /// </summary>
@@ -348,6 +419,13 @@ namespace Comp
             _Img = new ClassImage();
             // The price multiplier starts at 1.
             _Multiple = 1;            
+            Unit = new ClassUnit();
+            ProviderName = "";
+            DataSheet = "";
+            QRCode = "";
+            Status = new ClassStatus();
+            Symbol = new ClassSymbol();
+            User = new ClassUser();
         }
         /// <summary>
         /// Копирующий конструктор
@@ -375,6 +453,15 @@ namespace Comp
             _MinQty = obj.MinQty;
             _Img = obj.Img;
             _Multiple = obj.Multiple;            
+            BOMSection = obj.BOMSection;
+            Unit = obj.Unit;
+            ProviderName = obj.ProviderName;
+            DataSheet = obj.DataSheet;
+            QRCode = obj.QRCode;
+            SParID = obj.SParID;
+            Status = obj.Status;
+            Symbol = obj.Symbol;
+            User = obj.User;
         }
     }
             

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Comp
 {
@@ -8,19 +9,11 @@ namespace Comp
     /// </summary>
     public class ClassComponentEx : ClassComponent
     {
-        private int _SN;
         private int _StockID;
-        private int _Num;
-        private float _Price;
+        private decimal _Num;
         private DateTime _Data;
         private string _ProviderName;
         private int _PrioritySection;
-
-        public int SN
-        {
-            get { return _SN; }
-            set { _SN = value; }
-        }
 
         public int StockID
         {
@@ -28,7 +21,7 @@ namespace Comp
             set { _StockID = value; }
         }
 
-        public int Num
+        public decimal Num
         {
             get { return _Num; }
             set { _Num = value; }
@@ -46,7 +39,7 @@ namespace Comp
             set { _Data = value; }
         }
 
-        public string ProviderName
+        public override string ProviderName
         {
             get { return _ProviderName; }
             set { _ProviderName = value; }
@@ -63,7 +56,7 @@ namespace Comp
         /// </summary>
         public float Summa
         {
-            get { return _Num*_Price; }
+            get { return (float)_Num * _Price; }
         }
 
         public string sPrice
@@ -73,7 +66,7 @@ namespace Comp
 
         public string sSumma
         {
-            get { return (_Num * _Price).ToString("0.00"); }
+            get { return ((float)_Num * _Price).ToString("0.00"); }
         }
 
         /// <summary>
@@ -106,9 +99,9 @@ namespace Comp
         {
             get
             {
-                int Ostatok = _Num % Multiple;
+                decimal Ostatok = _Num % Multiple;
                 if (Ostatok == 0)
-                    return _Num;
+                    return (int)_Num;
 
                 int T = (int)(_Num / Multiple) + 1;
                 int Num = T * Multiple;
@@ -116,6 +109,64 @@ namespace Comp
                 return Num;
             }
 		}
+
+        // Количества по заказам и резервам (подбор, комплектация)
+        public decimal ReservedQty { get; set; }
+        public decimal ReservedOrderQty { get; set; }
+        public decimal ReservedSectionQty { get; set; }
+        public decimal ReservedAllQty { get; set; }
+        public decimal IssuedQty { get; set; }
+        public decimal ReceivedQty { get; set; }
+        public decimal AltStockQty { get; set; }
+        public decimal QtyStockAll { get; set; }
+        public DateTime? DateDelivery { get; set; }
+        public DateTime InventoryDate { get; set; }
+        public List<int> ProductIDs { get; set; }
+        public List<string> ProductionOrders { get; set; }
+
+        /// <summary>
+        /// Свободный остаток строки склада: количество без резерва
+        /// </summary>
+        public decimal AvailableQty
+        {
+            get { return _Num - ReservedQty; }
+        }
+
+        /// <summary>
+        /// Сколько заказать: потребность (Num) без свободного остатка, ожидаемого по заказам
+        /// и уже списанного; не меньше 0
+        /// </summary>
+        public decimal ForOrderQty
+        {
+            get
+            {
+                decimal uncommited = ReservedSectionQty - ReservedQty;
+                if (uncommited < 0)
+                    uncommited = 0;
+                decimal expected = OrderedQty - ReceivedQty;
+                if (expected < 0)
+                    expected = 0;
+                decimal diff = _Num - (QtyStock - uncommited) - expected - IssuedQty;
+                return diff > 0 ? diff : 0;
+            }
+        }
+
+        /// <summary>
+        /// Объединяет строки одного компонента, суммируя количество
+        /// </summary>
+        public static List<ClassComponentEx> MergeDuplicates(List<ClassComponentEx> Comps)
+        {
+            List<ClassComponentEx> res = new List<ClassComponentEx>();
+            foreach (ClassComponentEx comp in Comps)
+            {
+                ClassComponentEx same = res.Find(x => x.ID == comp.ID);
+                if (same != null)
+                    same.Num += comp.Num;
+                else
+                    res.Add(comp);
+            }
+            return res;
+        }
 
         public ClassComponentEx()
         {
@@ -133,12 +184,14 @@ namespace Comp
 
         private void Reset()
         {
-            _SN = 0;
+            SN = 0;
             _StockID = 0;
             _Num = 0;
             _Price = 0;
             _ProviderName = "";
             _PrioritySection = 0;
+            ProductIDs = new List<int>();
+            ProductionOrders = new List<string>();
         }
 
     }  

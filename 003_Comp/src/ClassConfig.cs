@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Xml.Serialization;
@@ -40,6 +41,112 @@ namespace Comp
         public int Adapter { get; set; }
         // Подробный протокол (ClassLog.WriteEx)
         public bool Log { get; set; }
+
+        // Системы управления базами данных (DBMS)
+        public const int DB_ACCESS = 0;
+        public const int DB_MS_SQL = 1;
+        public const int DB_MYSQL = 2;
+        public const int DB_PG_SQL = 3;
+
+        public string QtyFormat { get; set; }
+        public string PriceFormat { get; set; }
+        public decimal MinValue { get; set; }
+        public decimal Increment { get; set; }
+        public int RecLimit { get; set; }
+        public bool NoPreviewImages { get; set; }
+        public bool Scanner { get; set; }
+        public bool UserLog { get; set; }
+        public bool DateMonthDigit { get; set; }
+        public string SymDel { get; set; }
+        public bool ReserveIssue { get; set; }
+        public bool ProdOrderDetail { get; set; }
+        public bool ProdOrderControl { get; set; }
+        public bool ClientOrderDefaultPrice { get; set; }
+        public List<string> ADUsers { get; set; }
+        public int DBMS { get; set; }
+        public string PassDB { get; set; }
+        public string SQLServer { get; set; }
+        public int SQLCheck { get; set; }
+        public string SQLLogin { get; set; }
+        public string SQLPassword { get; set; }
+        public string SQLDB { get; set; }
+        public string MySQLServer { get; set; }
+        public string MySQLPort { get; set; }
+        public string MySQLLogin { get; set; }
+        public string MySQLPassword { get; set; }
+        public string MySQLDB { get; set; }
+        public string PSQLServer { get; set; }
+        public string PSQLPort { get; set; }
+        public string PSQLLogin { get; set; }
+        public string PSQLPassword { get; set; }
+        public string PSQLDB { get; set; }
+        public bool MailEnable { get; set; }
+        public string MailServer { get; set; }
+        public int MailPort { get; set; }
+        public bool MailSSL { get; set; }
+        public string MailLogin { get; set; }
+        public string MailPassword { get; set; }
+        public string MailFrom { get; set; }
+        public bool MailRequestDocSave { get; set; }
+        public bool FlagColorProdOrder { get; set; }
+        public int ColorProdOrderFinished { get; set; }
+        public int ColorProdOrderPartyFinished { get; set; }
+        public int ColorProdOrderNotFinished { get; set; }
+        public int ColorProdOrderCanceled { get; set; }
+        public bool FlagColorSuppOrder { get; set; }
+        public int ColorSuppOrderReceived { get; set; }
+        public int ColorSuppOrderPartyReceived { get; set; }
+        public int ColorSuppOrderNotReceived { get; set; }
+        public bool FlagColorResAvailable { get; set; }
+        public int ColorResAvailable { get; set; }
+
+        // Файлы шаблонов отчетов
+        public string ReportInvIn { get; set; }
+        public string ReportInvOut { get; set; }
+        public string ReportInvMove { get; set; }
+        public string ReportInvRestocking { get; set; }
+        public string ReportBOM { get; set; }
+        public string ReportStockSheet { get; set; }
+        public string ReportPurchaseOrder { get; set; }
+        public string ReportMovementReport { get; set; }
+        public string ReportEventLog { get; set; }
+        public string ReportPriceDynamics { get; set; }
+        public string ReportReceiptsSuppliers { get; set; }
+        public string ReportConsumptionProducts { get; set; }
+        public string ReportUsedComponents { get; set; }
+        public string ReportApplicability { get; set; }
+        public string ReportApplicabilityComponent { get; set; }
+        public string ReportApplicabilityAssembly { get; set; }
+        public string ReportRangeSupplies { get; set; }
+        public string ReportComponentsCatalog { get; set; }
+        public string ReportProductCosting { get; set; }
+        public string ReportKitCosting { get; set; }
+        public string ReportTaskList { get; set; }
+        public string ReportPayments { get; set; }
+        public string ReportInvoice { get; set; }
+        public string ReportSupplyOrder { get; set; }
+        public string ReportBarcode { get; set; }
+        public string ReportGroups { get; set; }
+        public string ReportSN { get; set; }
+        public string ReportVedSpec { get; set; }
+        public string ReportSpec { get; set; }
+        public string ReportComponentCard { get; set; }
+        public string ReportStockAssembly { get; set; }
+        public string ReportProduction { get; set; }
+        public string ReportShipment { get; set; }
+        public string ReportTimeProduction { get; set; }
+        public string ReportTimeSummary { get; set; }
+        public string ReportProducts { get; set; }
+        public string ReportRouteMap { get; set; }
+        public string ReportOperationCard { get; set; }
+        public string ReportProductionInvoice { get; set; }
+        public string ReportCustomerOrder { get; set; }
+        public string ReportCustomerOrderList { get; set; }
+        public string ReportSupplyOrderItems { get; set; }
+        public string ReportCustomerOrders { get; set; }
+        public string ReportServiceOrder { get; set; }
+        public string ReportProductionOrderLabel { get; set; }
+        public string ReportInventoryList { get; set; }
 
         public string PathDB
         {
@@ -168,6 +275,78 @@ namespace Comp
             _FKeys = new ClassFKeys();
             ExportColNames = false;
             Adapter = 0;
+            QtyFormat = "0.###";
+            PriceFormat = "0.00";
+            MinValue = 0;
+            Increment = 1;
+            SymDel = "/";
+            ADUsers = new List<string>();
+            DBMS = DB_ACCESS;
+            PassDB = "";
+            SQLServer = "";
+            SQLLogin = "";
+            SQLPassword = "";
+            SQLDB = "";
+            MySQLServer = "";
+            MySQLPort = "3306";
+            MySQLLogin = "";
+            MySQLPassword = "";
+            MySQLDB = "";
+            PSQLServer = "";
+            PSQLPort = "5432";
+            PSQLLogin = "";
+            PSQLPassword = "";
+            PSQLDB = "";
+            MailServer = "";
+            MailLogin = "";
+            MailPassword = "";
+            MailFrom = "";
+            ReportInvIn = "";
+            ReportInvOut = "";
+            ReportInvMove = "";
+            ReportInvRestocking = "";
+            ReportBOM = "";
+            ReportStockSheet = "";
+            ReportPurchaseOrder = "";
+            ReportMovementReport = "";
+            ReportEventLog = "";
+            ReportPriceDynamics = "";
+            ReportReceiptsSuppliers = "";
+            ReportConsumptionProducts = "";
+            ReportUsedComponents = "";
+            ReportApplicability = "";
+            ReportApplicabilityComponent = "";
+            ReportApplicabilityAssembly = "";
+            ReportRangeSupplies = "";
+            ReportComponentsCatalog = "";
+            ReportProductCosting = "";
+            ReportKitCosting = "";
+            ReportTaskList = "";
+            ReportPayments = "";
+            ReportInvoice = "";
+            ReportSupplyOrder = "";
+            ReportBarcode = "";
+            ReportGroups = "";
+            ReportSN = "";
+            ReportVedSpec = "";
+            ReportSpec = "";
+            ReportComponentCard = "";
+            ReportStockAssembly = "";
+            ReportProduction = "";
+            ReportShipment = "";
+            ReportTimeProduction = "";
+            ReportTimeSummary = "";
+            ReportProducts = "";
+            ReportRouteMap = "";
+            ReportOperationCard = "";
+            ReportProductionInvoice = "";
+            ReportCustomerOrder = "";
+            ReportCustomerOrderList = "";
+            ReportSupplyOrderItems = "";
+            ReportCustomerOrders = "";
+            ReportServiceOrder = "";
+            ReportProductionOrderLabel = "";
+            ReportInventoryList = "";
             SetStatic();
         }
 
@@ -260,6 +439,103 @@ namespace Comp
             ExportColNames = obj.ExportColNames;
             Adapter = obj.Adapter;
             Log = obj.Log;
+            QtyFormat = obj.QtyFormat;
+            PriceFormat = obj.PriceFormat;
+            MinValue = obj.MinValue;
+            Increment = obj.Increment;
+            RecLimit = obj.RecLimit;
+            NoPreviewImages = obj.NoPreviewImages;
+            Scanner = obj.Scanner;
+            UserLog = obj.UserLog;
+            DateMonthDigit = obj.DateMonthDigit;
+            SymDel = obj.SymDel;
+            ReserveIssue = obj.ReserveIssue;
+            ProdOrderDetail = obj.ProdOrderDetail;
+            ProdOrderControl = obj.ProdOrderControl;
+            ClientOrderDefaultPrice = obj.ClientOrderDefaultPrice;
+            ADUsers = obj.ADUsers;
+            DBMS = obj.DBMS;
+            PassDB = obj.PassDB;
+            SQLServer = obj.SQLServer;
+            SQLCheck = obj.SQLCheck;
+            SQLLogin = obj.SQLLogin;
+            SQLPassword = obj.SQLPassword;
+            SQLDB = obj.SQLDB;
+            MySQLServer = obj.MySQLServer;
+            MySQLPort = obj.MySQLPort;
+            MySQLLogin = obj.MySQLLogin;
+            MySQLPassword = obj.MySQLPassword;
+            MySQLDB = obj.MySQLDB;
+            PSQLServer = obj.PSQLServer;
+            PSQLPort = obj.PSQLPort;
+            PSQLLogin = obj.PSQLLogin;
+            PSQLPassword = obj.PSQLPassword;
+            PSQLDB = obj.PSQLDB;
+            MailEnable = obj.MailEnable;
+            MailServer = obj.MailServer;
+            MailPort = obj.MailPort;
+            MailSSL = obj.MailSSL;
+            MailLogin = obj.MailLogin;
+            MailPassword = obj.MailPassword;
+            MailFrom = obj.MailFrom;
+            MailRequestDocSave = obj.MailRequestDocSave;
+            FlagColorProdOrder = obj.FlagColorProdOrder;
+            ColorProdOrderFinished = obj.ColorProdOrderFinished;
+            ColorProdOrderPartyFinished = obj.ColorProdOrderPartyFinished;
+            ColorProdOrderNotFinished = obj.ColorProdOrderNotFinished;
+            ColorProdOrderCanceled = obj.ColorProdOrderCanceled;
+            FlagColorSuppOrder = obj.FlagColorSuppOrder;
+            ColorSuppOrderReceived = obj.ColorSuppOrderReceived;
+            ColorSuppOrderPartyReceived = obj.ColorSuppOrderPartyReceived;
+            ColorSuppOrderNotReceived = obj.ColorSuppOrderNotReceived;
+            FlagColorResAvailable = obj.FlagColorResAvailable;
+            ColorResAvailable = obj.ColorResAvailable;
+            ReportInvIn = obj.ReportInvIn;
+            ReportInvOut = obj.ReportInvOut;
+            ReportInvMove = obj.ReportInvMove;
+            ReportInvRestocking = obj.ReportInvRestocking;
+            ReportBOM = obj.ReportBOM;
+            ReportStockSheet = obj.ReportStockSheet;
+            ReportPurchaseOrder = obj.ReportPurchaseOrder;
+            ReportMovementReport = obj.ReportMovementReport;
+            ReportEventLog = obj.ReportEventLog;
+            ReportPriceDynamics = obj.ReportPriceDynamics;
+            ReportReceiptsSuppliers = obj.ReportReceiptsSuppliers;
+            ReportConsumptionProducts = obj.ReportConsumptionProducts;
+            ReportUsedComponents = obj.ReportUsedComponents;
+            ReportApplicability = obj.ReportApplicability;
+            ReportApplicabilityComponent = obj.ReportApplicabilityComponent;
+            ReportApplicabilityAssembly = obj.ReportApplicabilityAssembly;
+            ReportRangeSupplies = obj.ReportRangeSupplies;
+            ReportComponentsCatalog = obj.ReportComponentsCatalog;
+            ReportProductCosting = obj.ReportProductCosting;
+            ReportKitCosting = obj.ReportKitCosting;
+            ReportTaskList = obj.ReportTaskList;
+            ReportPayments = obj.ReportPayments;
+            ReportInvoice = obj.ReportInvoice;
+            ReportSupplyOrder = obj.ReportSupplyOrder;
+            ReportBarcode = obj.ReportBarcode;
+            ReportGroups = obj.ReportGroups;
+            ReportSN = obj.ReportSN;
+            ReportVedSpec = obj.ReportVedSpec;
+            ReportSpec = obj.ReportSpec;
+            ReportComponentCard = obj.ReportComponentCard;
+            ReportStockAssembly = obj.ReportStockAssembly;
+            ReportProduction = obj.ReportProduction;
+            ReportShipment = obj.ReportShipment;
+            ReportTimeProduction = obj.ReportTimeProduction;
+            ReportTimeSummary = obj.ReportTimeSummary;
+            ReportProducts = obj.ReportProducts;
+            ReportRouteMap = obj.ReportRouteMap;
+            ReportOperationCard = obj.ReportOperationCard;
+            ReportProductionInvoice = obj.ReportProductionInvoice;
+            ReportCustomerOrder = obj.ReportCustomerOrder;
+            ReportCustomerOrderList = obj.ReportCustomerOrderList;
+            ReportSupplyOrderItems = obj.ReportSupplyOrderItems;
+            ReportCustomerOrders = obj.ReportCustomerOrders;
+            ReportServiceOrder = obj.ReportServiceOrder;
+            ReportProductionOrderLabel = obj.ReportProductionOrderLabel;
+            ReportInventoryList = obj.ReportInventoryList;
             SetStatic();
             return true;
         }

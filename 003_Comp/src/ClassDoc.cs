@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Comp
 {
@@ -20,7 +21,15 @@ namespace Comp
             /// <summary>
             /// Расходный документ
             /// </summary>
-            Output = 2
+            Output = 2,
+
+            Moving = 3,     // накладная на перемещение
+            Restock = 4,    // накладная на возврат
+            Posting = 5,    // оприходование
+            Request = 6,    // требование
+            Issue = Output,
+            Processing = Output,
+            CalculatedAssembly = Restock
         }
 
         /// <summary>
@@ -57,32 +66,85 @@ namespace Comp
             set { _DocN = value; }
         }
 
-        int _Provider; // ID поставщика
-        public int Provider // ID поставщика
+        ClassProvider _Provider; // поставщик
+        public ClassProvider Provider // поставщик
         {
             get { return _Provider; }
             set { _Provider = value; }
         }
 
-        string _ProviderName; // наименование поставщика
         public string ProviderName // наименование поставщика
         {
-            get { return _ProviderName; }
-            set { _ProviderName = value; }
+            get { return _Provider.Name; }
+            set { _Provider.Name = value; }
         }
 
-        int _Product; // ID продукта
-        public int Product // ID продукта
+        ClassProduct _Product; // продукт
+        public ClassProduct Product // продукт
         {
             get { return _Product; }
             set { _Product = value; }
         }
 
-        string _ProductName; // наименование продукта
         public string ProductName
         {
-            get { return _ProductName; }
-            set { _ProductName = value; }
+            get { return _Product.Name; }
+            set { _Product.Name = value; }
+        }
+
+        public string ProductDisplayName { get { return _Product.DisplayName; } }
+
+        // Заказ поставщику, производственный заказ, партия, заказы клиентов
+        public ClassOrder Order { get; set; }
+        public ClassKit ProdOrder { get; set; }
+        public ClassBatch Batch { get; set; }
+        public List<ClassCustomerOrder> ClientOrders { get; set; }
+
+        public string OrderNum { get { return Order.Num; } }
+        public string ProdOrderName { get { return ProdOrder.Name; } }
+        public string BatchNumber { get { return Batch.Num; } }
+
+        /// <summary>
+        /// Номера заказов клиентов через запятую
+        /// </summary>
+        public string ClientOrderInfo
+        {
+            get
+            {
+                string s = "";
+                foreach (ClassCustomerOrder order in ClientOrders)
+                    s += (s != "" ? ", " : "") + order.Number;
+                return s;
+            }
+        }
+
+        // Отпустил, получил, затребовал, разрешил, кому
+        public ClassPerson ReleasedPerson { get; set; }
+        public ClassPerson ReceivedPerson { get; set; }
+        public ClassPerson RequestedPerson { get; set; }
+        public ClassPerson AllowedPerson { get; set; }
+        public ClassPerson WhomPerson { get; set; }
+
+        public string ReleasedPersonFIO { get { return ReleasedPerson.FIO; } }
+        public string ReceivedPersonFIO { get { return ReceivedPerson.FIO; } }
+        public string RequestedPersonFIO { get { return RequestedPerson.FIO; } }
+        public string AllowedPersonFIO { get { return AllowedPerson.FIO; } }
+        public string WhomPersonFIO { get { return WhomPerson.FIO; } }
+        public string ReleasedPersonPosition { get { return ReleasedPerson.Position; } }
+        public string ReceivedPersonPosition { get { return ReceivedPerson.Position; } }
+        public string RequestedPersonPositionFIO { get { return RequestedPerson.PositionFIO; } }
+        public string AllowedPersonPositionFIO { get { return AllowedPerson.PositionFIO; } }
+        public string WhomPersonPositionFIO { get { return WhomPerson.PositionFIO; } }
+
+        // Записи журнала документа
+        public ClassList<ClassRec> Recs { get; set; }
+
+        /// <summary>
+        /// Загружает записи журнала документа
+        /// </summary>
+        public bool RecsLoad()
+        {
+            return FormMain.DBase.RecsLoad(_ID, Recs);
         }
 
 
@@ -111,11 +173,21 @@ namespace Comp
             // Defaults to the local date and time at which the object is created.
             _Data = DateTime.Now;
             _DocN = "";
-            // Provider and Product IDs start at 0 with empty names.
-            _Provider = 0;
-            _ProviderName = "";
-            _Product = 0;
-            _ProductName = "";
+            // Provider and Product start with ID 0 and empty names.
+            _Provider = new ClassProvider();
+            _Provider.Name = "";
+            _Product = new ClassProduct();
+            _Product.Name = "";
+            Order = new ClassOrder();
+            ProdOrder = new ClassKit();
+            Batch = new ClassBatch();
+            ClientOrders = new List<ClassCustomerOrder>();
+            ReleasedPerson = new ClassPerson();
+            ReceivedPerson = new ClassPerson();
+            RequestedPerson = new ClassPerson();
+            AllowedPerson = new ClassPerson();
+            WhomPerson = new ClassPerson();
+            Recs = new ClassList<ClassRec>();
             _Note = "";
             // Store is never null after construction, though the setter still accepts null.
             _Store = new ClassStore();

@@ -124,7 +124,11 @@ namespace Comp
             /// <summary>
             /// По группе
             /// </summary>
-            ByGroup
+            ByGroup,
+
+            // По наименованию компонента - то же, что ByName
+            ByComponent = ByName,
+            ByComp = ByName
         }
 
         /// <summary>

@@ -72,12 +72,31 @@ namespace Comp
         //владелец
         public int UserID { get; set; }
         //событие
-        public int Event { get; set; }
+        public ClassRec.enumEvent Event { get; set; }
         //данные реквизитов
         public string UserName { get; set; }
         public int StoreID { get; set; }
         public string StoreName { get; set; }
         public EnumDoc DocFlag { get; set; }
+
+        // Отбор по состоянию (-1 - все)
+        public int State { get; set; }
+        public ClassProvider Provider { get; set; }
+        public ClassProduct Product { get; set; }
+        public ClassCustomerOrder CustomerOrder { get; set; }
+        public int Order { get; set; }
+        public int OrderID { get; set; }
+        // Список ID заказов через запятую
+        public string Orders { get; set; }
+        public int ItemID { get; set; }
+        public int ReserveID { get; set; }
+        // Отбор по тексту
+        public bool IsFullText { get; set; }
+        public string FullText { get; set; }
+        // Второй период
+        public bool IsPeriod_2 { get; set; }
+        public DateTime DTBegin_2 { get; set; }
+        public DateTime DTEnd_2 { get; set; }
 
 
 
@@ -94,6 +113,13 @@ namespace Comp
             this.UserID = 0;
             this.Event = 0;
             this.StoreID = 0;
+            this.Provider = new ClassProvider();
+            this.Product = new ClassProduct();
+            this.CustomerOrder = new ClassCustomerOrder();
+            this.Orders = "";
+            this.FullText = "";
+            this.DTBegin_2 = DateTime.Now;
+            this.DTEnd_2 = DateTime.Now;
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.ComponentModel;
 using Torlafen;
 
@@ -53,6 +54,71 @@ namespace Comp
         {
             get { return _ParentName; }
             set { _ParentName = value; }
+        }
+
+        /// <summary>
+        /// Полное имя: имена родительских категорий и имя категории через разделитель из настроек
+        /// </summary>
+        [Browsable(false)]
+        public string FullName
+        {
+            get
+            {
+                string s = _Name;
+                foreach (ClassGroup parent in GetParents())
+                    s = parent.Name + FormMain.Conf.SymDel + s;
+                return s;
+            }
+        }
+
+        /// <summary>
+        /// Уровень вложенности (0 - категория верхнего уровня)
+        /// </summary>
+        [Browsable(false)]
+        public int Level
+        {
+            get { return GetParents().Count; }
+        }
+
+        // Родительские категории по справочнику базы, от ближайшей
+        private List<ClassGroup> GetParents()
+        {
+            List<ClassGroup> list = new List<ClassGroup>();
+            List<ClassGroup> groups = FormMain.DBase.Groups.GetList();
+            int parent = _Parent;
+            while (parent != 0)
+            {
+                ClassGroup obj = groups.Find(x => x.ID == parent);
+                if (obj == null)
+                    break;
+                list.Add(obj);
+                parent = obj.Parent;
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Входит ли категория GroupID в эту категорию (это она сама или ее подкатегория)
+        /// </summary>
+        public bool HasGroupID(int GroupID)
+        {
+            if (GroupID == _ID)
+                return true;
+            ClassGroup obj = FormMain.DBase.Groups.GetList().Find(x => x.ID == GroupID);
+            return obj != null && obj.GetParents().Exists(x => x.ID == _ID);
+        }
+
+        /// <summary>
+        /// ID категории с именем Name в родительской категории ParentID; если ее нет - она добавляется
+        /// </summary>
+        public static int GetGroupID(int ParentID, string Name)
+        {
+            ClassGroup obj = new ClassGroup();
+            obj.Parent = ParentID;
+            obj.Name = Name;
+            if (FormMain.DBase.GroupFindByNamePID(obj))
+                return obj.ID;
+            return FormMain.DBase.GroupAdd(obj);
         }
 
         /// <summary>

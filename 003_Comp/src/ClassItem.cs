@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Torlafen;
 
 namespace Comp {
-	public abstract class ClassItem
+	public abstract class ClassItem : GlobalizedObject
 	{
 		protected int _ID;
 		protected float _Price;

@@ -6,7 +6,7 @@ namespace Comp
     /// <summary>
     /// Vendor record. Every string member starts empty rather than null.
     /// </summary>
-    public class ClassProvider : GlobalizedObject
+    public class ClassProvider : GlobalizedObject, System.ICloneable
     {
         private int _ID;
         private string _Name;
@@ -17,6 +17,16 @@ namespace Comp
         private string _Login;
         private string _Password;
         private int _Summa;
+
+        /// <summary>
+        /// Вид контрагента при выборе: все, поставщики, покупатели
+        /// </summary>
+        public enum eType
+        {
+            All,
+            Vendor,
+            Customer
+        }
 
         /// <summary>
         /// ID is read-only in a property grid, and it is 0 for a vendor built by the constructor.
@@ -73,6 +83,33 @@ namespace Comp
         /// <summary>
         /// New vendors get ID 0, a localized placeholder name and zero Summa.
         /// </summary>
+        [Browsable(false)]
+        public string Phone { get; set; }
+
+        // Склад (секция), закрепленный за контрагентом
+        [Browsable(false)]
+        public ClassStore Store { get; set; }
+
+        /// <summary>
+        /// Реквизиты одной строкой: полное наименование (или наименование), город, адрес, телефон
+        /// </summary>
+        [Browsable(false)]
+        public string Info
+        {
+            get
+            {
+                string s = _FullName != "" ? _FullName : _Name;
+                foreach (string part in new string[] { _City, _Address, Phone })
+                    if (!string.IsNullOrEmpty(part)) s += ", " + part;
+                return s;
+            }
+        }
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
+
         public ClassProvider()
         {
             _ID = 0;
@@ -84,6 +121,8 @@ namespace Comp
             _Login = "";
             _Password = "";
             _Summa = 0;
+            Phone = "";
+            Store = new ClassStore();
         }
     }
 }

@@ -80,6 +80,17 @@ namespace Comp
         public string UnitSymbol { get { return Unit.Symbol; } }
         public string UnitCode { get { return Unit.Code; } }
 
+        // Позиция записи: изделие (Item), если оно задано, иначе компонент
+        private ClassItem It { get { return Item != null && Item.ID != 0 ? Item : Comp; } }
+        public string ItemName { get { return It.ItemName; } }
+        public string ItemCode { get { return It.NomNumberDes; } }
+        public string ItemPartNumber { get { return It.PartNumber; } }
+        public string ItemManufactName { get { return It.ManufactName; } }
+
+        // НДС и сумма с НДС по ставке из настроек
+        public float VATDefault { get { return Summa * FormMain.Settings.VAT / 100f; } }
+        public float GrossAmountDefault { get { return Summa + VATDefault; } }
+
         /// <summary>
         /// Название события
         /// </summary>

@@ -9,6 +9,15 @@ namespace Comp
     /// </summary>
     public class ClassSpec
     {
+        // Разделы спецификации (SectionCode) в порядке вывода
+        public const int secDocument = 1;
+        public const int secComplex = 2;
+        public const int secAssembly = 3;
+        public const int secDetail = 4;
+        public const int secStandard = 5;
+        public const int secOther = 6;
+        public const int secMaterial = 7;
+
         private Int32 _SectionCode;
         private string _SectionName;
         private string _Format;

@@ -17,7 +17,7 @@ namespace Comp
     /// <summary>
     /// Хранилище
     /// </summary>
-    public class ClassStore : GlobalizedObject
+    public class ClassStore : GlobalizedObject, System.ICloneable
     {
         int _ID;
         int _Parent;
@@ -148,6 +148,41 @@ namespace Comp
         /// Defaults give an unsaved store with ID 0, parent 0, empty description, zero volume, and
         /// neither full nor blocked.
         /// </summary>
+        /// <summary>
+        /// Полное имя: имена родительских секций и имя секции через разделитель из настроек
+        /// </summary>
+        [Browsable(false)]
+        public string FullName
+        {
+            get
+            {
+                string s = _Name;
+                int parent = _Parent;
+                while (parent != 0)
+                {
+                    ClassStore obj = FormMain.DBase.Stores.Find(parent);
+                    if (obj == null)
+                        return s;
+                    s = obj.Name + FormMain.Conf.SymDel + s;
+                    parent = obj.Parent;
+                }
+                return s;
+            }
+        }
+
+        /// <summary>
+        /// Входит ли секция StoreID в этот склад (это сама секция или одна из ее подсекций)
+        /// </summary>
+        public bool IsIncludedStore(int StoreID)
+        {
+            return StoreID == _ID || ClassStores.GetSubSections(_ID).Contains(StoreID);
+        }
+
+        public object Clone()
+        {
+            return this.MemberwiseClone();
+        }
+
         public ClassStore()
         {
             _ID = 0;

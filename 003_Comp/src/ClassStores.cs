@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -27,6 +28,47 @@ public class ClassStores
         {
             ClassTree.CopyNode(node, _Node.Nodes);
         }
+    }
+
+    // Секция склада по ID (null - нет такой):
+    public ClassStore Find(int ID)
+    {
+        TreeNode[] nodes = _Node.Nodes.Find("s" + ID.ToString(), true);
+        if (nodes.Length == 0)
+            return null;
+        return (ClassStore)nodes[0].Tag;
+    }
+
+    // Все секции складов списком (родитель перед подсекциями):
+    public List<ClassStore> GetList()
+    {
+        List<ClassStore> list = new List<ClassStore>();
+        Scan(_Node.Nodes, list);
+        return list;
+    }
+
+    private static void Scan(TreeNodeCollection Nodes, List<ClassStore> list)
+    {
+        foreach (TreeNode node in Nodes)
+        {
+            list.Add((ClassStore)node.Tag);
+            Scan(node.Nodes, list);
+        }
+    }
+
+    // ID всех подсекций секции StoreID (без нее самой) в справочнике складов базы:
+    public static List<int> GetSubSections(int StoreID)
+    {
+        List<int> list = new List<int>();
+        TreeNode[] nodes = FormMain.DBase.Stores.Node.Nodes.Find("s" + StoreID.ToString(), true);
+        if (nodes.Length > 0)
+        {
+            List<ClassStore> stores = new List<ClassStore>();
+            Scan(nodes[0].Nodes, stores);
+            foreach (ClassStore store in stores)
+                list.Add(store.ID);
+        }
+        return list;
     }
 
     // Узел для наполнения справочника сторов:

@@ -9,6 +9,23 @@ namespace Comp
     public static class ClassTree
     {
         /// <summary>
+        /// Узел ветви с объектом ID (поиск по всем уровням); узлы деревьев называются
+        /// буквой вида и ID объекта: "s15", "z42"
+        /// </summary>
+        public static TreeNode FindNode(TreeNodeCollection Nodes, int ID)
+        {
+            foreach (TreeNode node in Nodes)
+            {
+                if (node.Name.TrimStart("abcdefghijklmnopqrstuvwxyz".ToCharArray()) == ID.ToString())
+                    return node;
+                TreeNode found = FindNode(node.Nodes, ID);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Рекурсивная функция копирования ветви дерева.
         /// Обойти все элементы коллекции от item до его конца
         /// и копировать все Node в другую коллекцию dest
