@@ -32,7 +32,9 @@ namespace Comp
         /// Absent means a single zero line was added. NotEnough means lines were added but flagged
         /// NotEnough. Enough means the lines cover the whole requirement.
         /// </summary>
-        public enum enumResult : int { Absent, NotEnough, Enough };
+        public enum enumResult : int { Absent, NotEnough, Enough, NotComplete = NotEnough };
+        // Имя результата "не найдено" в других версиях
+        public static class eResult { public const enumResult NotFound = enumResult.Absent; }
         private enumResult _Result;
         public enumResult Result
         {

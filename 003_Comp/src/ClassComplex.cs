@@ -65,6 +65,8 @@ namespace Comp
         // Изделие позиции (его ID и наименование - ProductID и ProductName)
         [Browsable(false)]
         public ClassProduct Product { get; set; }
+        [Browsable(false)]
+        public string ProductDescription { get { return Product.Description; } }
         // Версия электронной структуры изделия
         [Browsable(false)]
         public ClassEsiInfo ESI { get; set; }

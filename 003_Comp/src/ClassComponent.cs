@@ -388,6 +388,19 @@ namespace Comp
         }
 
         /// <summary>
+        /// Цена последнего поступления (от поставщика Provider, если он задан) и ее валюта;
+        /// 0 - поступлений не было
+        /// </summary>
+        public float GetPurchasePrice(out ClassCurrency Currency, ClassProvider Provider = null)
+        {
+            ClassRec rec = new ClassRec();
+            Currency = rec.Curr;
+            if (!FormMain.DBase.RecLoadForPrice(ID, Provider == null ? 0 : Provider.ID, rec))
+                return 0;
+            return rec.Price;
+        }
+
+        /// <summary>
         /// Число альтернативных компонентов
         /// </summary>
         public int GetAltCount()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace Comp
 {
@@ -124,6 +125,49 @@ namespace Comp
         public List<int> ProductIDs { get; set; }
         public List<string> ProductionOrders { get; set; }
 
+        // Резервирование: свободно, добавить в резерв, строки склада компонента
+        public decimal QtyAvailable { get; set; }
+        public decimal QtyAdd { get; set; }
+        public List<ClassComponentEx> Stocks { get; set; }
+
+        /// <summary>
+        /// Сколько еще зарезервировать: потребность без выданного и зарезервированного, не меньше 0
+        /// </summary>
+        public decimal QtyNeedReserve
+        {
+            get
+            {
+                decimal qty = QtyRequired - IssuedQty - ReservedQty;
+                return qty > 0 ? qty : 0;
+            }
+        }
+
+        /// <summary>
+        /// Строки складов с этим компонентом
+        /// </summary>
+        public List<ClassComponentEx> GetStoredList()
+        {
+            ClassFilter filter = new ClassFilter();
+            filter.IsComp = true;
+            filter.CompID = ID;
+            BindingList<ClassComponentEx> list = new BindingList<ClassComponentEx>();
+            FormMain.DBase.StocksLoadByFilter(filter, list);
+            return new List<ClassComponentEx>(list);
+        }
+
+        /// <summary>
+        /// Цена и поставщик по последнему поступлению (от поставщика Provider, если он задан)
+        /// </summary>
+        public bool FindPrice(ClassProvider Provider)
+        {
+            ClassRec rec = new ClassRec();
+            if (!FormMain.DBase.RecLoadForPrice(ID, Provider == null ? 0 : Provider.ID, rec))
+                return false;
+            Price = rec.Price;
+            ProviderName = rec.Comp.ProviderName;
+            return true;
+        }
+
         /// <summary>
         /// Свободный остаток строки склада: количество без резерва
         /// </summary>
@@ -192,6 +236,7 @@ namespace Comp
             _PrioritySection = 0;
             ProductIDs = new List<int>();
             ProductionOrders = new List<string>();
+            Stocks = new List<ClassComponentEx>();
         }
 
     }  

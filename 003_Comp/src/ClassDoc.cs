@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace Comp
 {
@@ -140,11 +141,11 @@ namespace Comp
         public ClassList<ClassRec> Recs { get; set; }
 
         /// <summary>
-        /// Загружает записи журнала документа
+        /// Загружает записи журнала документа DocID
         /// </summary>
-        public bool RecsLoad()
+        public static bool RecsLoad(int DocID, BindingList<ClassRec> Recs)
         {
-            return FormMain.DBase.RecsLoad(_ID, Recs);
+            return FormMain.DBase.RecsLoad(DocID, Recs);
         }
 
 

@@ -52,8 +52,31 @@ namespace Comp
             /// <summary>
             /// Профессиональная версия.
             /// </summary>
-            Pro
+            Pro,
+            // Уровни других версий с ограничениями; в этой версии ограничена бесплатная
+            Base = Free,
+            Demo = Free,
+            Trial = Free,
+            NoADM = Free
         };
+
+        // Имена уровня без лицензии в других версиях; в этой версии это бесплатная
+        public static class LicType { public const eLic Free = eLic.Free; }
+        public static class Licence { public const eLic OFF = eLic.Free; }
+        public static class enLic { public const eLic Null = eLic.Free; }
+
+        /// <summary>
+        /// Возможности, доступные только с профессиональной лицензией.
+        /// </summary>
+        public static bool CanExport { get { return _Lic == eLic.Pro; } }
+        public static bool CanImport { get { return _Lic == eLic.Pro; } }
+        public static bool CanBarcode { get { return _Lic == eLic.Pro; } }
+        public static bool CanTask { get { return _Lic == eLic.Pro; } }
+
+        /// <summary>
+        /// Код активации этого компьютера (код бесплатной лицензии).
+        /// </summary>
+        public static string ActivationCode_2 { get { return _FreeLicense.Code; } }
 
         private const string FileName = "Lic.xml"; //Название файла лицензий в папке с программой.
         private static eState _State; //Состояние активации.

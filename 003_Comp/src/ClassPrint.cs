@@ -10,6 +10,14 @@ namespace Comp
     //***************************************************************************
     public class ClassPrint
     {
+        /// <summary>
+        /// Бланк отчета из файла шаблона; null - файла нет или он не читается
+        /// </summary>
+        public static Torlafen.Report LoadReport(string FileName)
+        {
+            return Torlafen.Report.Load(FileName);
+        }
+
         private const string CopyRight_ru = "ПО 'Компонент 2014' (C) ООО 'MelvoTec'";
         private const string CopyRight_en = "'Component 2014' (C) BrineVia Ltd.";
         protected SolidBrush b;

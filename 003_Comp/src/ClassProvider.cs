@@ -85,6 +85,13 @@ namespace Comp
         /// </summary>
         [Browsable(false)]
         public string Phone { get; set; }
+        // Реквизиты: ИНН, КПП, плательщик НДС
+        [Browsable(false)]
+        public string INN { get; set; }
+        [Browsable(false)]
+        public string KPP { get; set; }
+        [Browsable(false)]
+        public bool VAT { get; set; }
 
         // Склад (секция), закрепленный за контрагентом
         [Browsable(false)]
@@ -122,6 +129,8 @@ namespace Comp
             _Password = "";
             _Summa = 0;
             Phone = "";
+            INN = "";
+            KPP = "";
             Store = new ClassStore();
         }
     }

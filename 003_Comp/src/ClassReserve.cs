@@ -16,6 +16,9 @@ namespace Comp
 		private ClassUser _User;
 		private ClassCustomerOrder _ClientOrder;
 
+		// Состояние нового резерва (1) - действующий
+		public enum eState { Active = 1 }
+
 		public static int GetStatesCount()
 		{
 			return 4;
