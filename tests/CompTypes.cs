@@ -1,0 +1,82 @@
+using System.IO;
+using System.Windows.Forms;
+using Comp;
+using Xunit;
+
+namespace Tests
+{
+    public class CompTypes
+    {
+        [Fact]
+        public void FunctionFoundByItsAssignedKey()
+        {
+            var keys = new ClassFKeys();
+            ClassFuncKeys.SetKey(keys, enumFunction.eFuncOpenStock, Keys.F4);
+            ClassFuncKeys.SetKey(keys, enumFunction.eFuncMenuFind, Keys.F7);
+            Assert.Equal(enumFunction.eFuncOpenStock, ClassFuncKeys.CheckKey(keys, Keys.F4));
+            Assert.Equal(enumFunction.eFuncMenuFind, ClassFuncKeys.CheckKey(keys, Keys.F7));
+            Assert.Equal(enumFunction.eFuncNone, ClassFuncKeys.CheckKey(keys, Keys.F5));
+            // A new set has no keys, so "no key" must not match the unassigned functions.
+            Assert.Equal(enumFunction.eFuncNone, ClassFuncKeys.CheckKey(new ClassFKeys(), Keys.None));
+        }
+
+        [Fact]
+        public void OnlyFunctionKeysHaveSymbols()
+        {
+            Assert.Equal("F1", ClassFuncKeys.GetKeySymbol(Keys.F1));
+            Assert.Equal("F12", ClassFuncKeys.GetKeySymbol(Keys.F12));
+            Assert.Equal("", ClassFuncKeys.GetKeySymbol(Keys.A));
+            Assert.Equal("", ClassFuncKeys.GetKeySymbol(Keys.F13));
+            var keys = new ClassFKeys();
+            Assert.Equal("", ClassFuncKeys.GetSymbolByFunction(keys, enumFunction.eFuncOpenLog));
+            ClassFuncKeys.SetKey(keys, enumFunction.eFuncOpenLog, Keys.F9);
+            Assert.Equal("F9", ClassFuncKeys.GetSymbolByFunction(keys, enumFunction.eFuncOpenLog));
+        }
+
+        [Fact]
+        public void StringsFallBackToKeyOrNumber()
+        {
+            Assert.Equal("Печать", ClassLoc.S("Печать"));
+            Assert.Equal("187003", ClassLoc.S(187003));
+            Assert.Equal("Печать", ClassLoc.S(187003, "Печать"));
+            Assert.Equal("183002", ClassLoc.S(183002, ""));
+        }
+
+        [Fact]
+        public void TreeNodeFoundByIdOnAnyLevel()
+        {
+            var root = new TreeNode { Name = "s" };
+            var a = new TreeNode { Name = "s1" };
+            var b = new TreeNode { Name = "s15" };
+            root.Nodes.Add(a);
+            a.Nodes.Add(b);
+            var tree = new TreeView();
+            tree.Nodes.Add(root);
+            Assert.Same(b, ClassTree.FindNode(tree.Nodes, 15));
+            Assert.Null(ClassTree.FindNode(tree.Nodes, 5));
+        }
+
+        [Fact]
+        public void NewSettingsSurviveSaveAndLoad()
+        {
+            var conf = new ClassConfig();
+            conf.QtyFormat = "0.0";
+            conf.DBMS = ClassConfig.DB_PG_SQL;
+            conf.ReportInvIn = "invin.xml";
+            conf.Log = true;
+            ClassFuncKeys.SetKey(conf.FKeys, enumFunction.eFuncOpenComp, Keys.F2);
+            string path = Path.Combine(Path.GetTempPath(), "conf_" + Path.GetRandomFileName() + ".xml");
+            Assert.True(conf.SaveAs(path));
+            var back = new ClassConfig();
+            Assert.True(back.Load(path));
+            File.Delete(path);
+            Assert.Equal("0.0", back.QtyFormat);
+            Assert.Equal(ClassConfig.DB_PG_SQL, back.DBMS);
+            Assert.Equal("invin.xml", back.ReportInvIn);
+            Assert.True(ClassConfig.glLog);
+            Assert.Equal(enumFunction.eFuncOpenComp, ClassFuncKeys.CheckKey(back.FKeys, Keys.F2));
+            new ClassConfig();
+            Assert.False(ClassConfig.glLog);
+        }
+    }
+}
