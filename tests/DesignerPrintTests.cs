@@ -47,6 +47,23 @@ namespace Tests
         }
 
         [Fact]
+        public void TextObjectIsPrintedInsideItsBox()
+        {
+            var rep = new Report();
+            rep.ReportHeader.Objects.Add(new ClassObjectText { Text = "Report title", Left = 20, Top = 10, Width = 100, Height = 10 });
+            var page = (Bitmap)Pages(Doc(rep, 0)).Single().Image;
+            float mm = Graphics.FromImage(page).DpiX / 25.4f;
+            var box = Rectangle.Round(new RectangleF(20 * mm, 10 * mm, 100 * mm, 10 * mm));
+            box.Inflate(2, 2);
+            int inside = 0, outside = 0;
+            for (int x = 0; x < page.Width; x++)
+                for (int y = 0; y < page.Height; y++)
+                    if (page.GetPixel(x, y).B < 128) { if (box.Contains(x, y)) inside++; else outside++; } // black, not the blue watermark
+            Assert.Equal(0, outside);
+            Assert.True(inside > 50, "text pixels: " + inside);
+        }
+
+        [Fact]
         public void DocumentAsksItsEventsForEveryRowAndPrintsTheirValues()
         {
             var rep = new Report();

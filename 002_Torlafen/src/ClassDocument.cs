@@ -204,7 +204,7 @@ namespace Torlafen
             {
                 //------------------------------------------------------------------------
                 case "ClassObjectText":
-                    g.DrawString(((ClassObjectText)obj).Text, objFont, b, new RectangleF(Left, Top, obj.Width, obj.Height), StrFmt);
+                    DrawText(g, ((ClassObjectText)obj).Text, objFont, b, new RectangleF(Left, Top, obj.Width, obj.Height), StrFmt);
                     break;
 
                 //------------------------------------------------------------------------
@@ -254,7 +254,8 @@ namespace Torlafen
                     int newheight = obj.Height;
                     if (((ClassObjectField)obj).Autosize)
                     {
-                        SizeF size = g.MeasureString(fieldValue, objFont, obj.Width);
+                        SizeF size = g.MeasureString(fieldValue, objFont, (int)(obj.Width * TextScale));
+                        size.Height /= TextScale;
                         if (size.Height > newheight)
                         {
                             newheight = (int)size.Height;
@@ -263,22 +264,22 @@ namespace Torlafen
                         }
                     }
 
-                    g.DrawString(fieldValue, objFont, b, new RectangleF(Left, Top, obj.Width, newheight), StrFmt);
+                    DrawText(g, fieldValue, objFont, b, new RectangleF(Left, Top, obj.Width, newheight), StrFmt);
                     break;
 
                 //------------------------------------------------------------------------
                 case "ClassObjectDate":
-                    g.DrawString(System.DateTime.Now.ToShortDateString(), objFont, b, new RectangleF(Left, Top, obj.Width, obj.Height), StrFmt);
+                    DrawText(g, System.DateTime.Now.ToShortDateString(), objFont, b, new RectangleF(Left, Top, obj.Width, obj.Height), StrFmt);
                     break;
 
                 //------------------------------------------------------------------------
                 case "ClassObjectTime":
-                    g.DrawString(System.DateTime.Now.ToLongTimeString(), objFont, b, new RectangleF(Left, Top, obj.Width, obj.Height), StrFmt);
+                    DrawText(g, System.DateTime.Now.ToLongTimeString(), objFont, b, new RectangleF(Left, Top, obj.Width, obj.Height), StrFmt);
                     break;
 
                 //------------------------------------------------------------------------
                 case "ClassObjectNumber":
-                    g.DrawString(Page.ToString(), objFont, b, new RectangleF(Left, Top, obj.Width, obj.Height), StrFmt);
+                    DrawText(g, Page.ToString(), objFont, b, new RectangleF(Left, Top, obj.Width, obj.Height), StrFmt);
                     break;
                 //------------------------------------------------------------------------
                 case "ClassObjectBarcode":
@@ -383,6 +384,20 @@ namespace Torlafen
             return StrFmt;
         }
         //-----------------------------------------------------------
+        // Mono's libgdiplus ignores the page unit for text: it lays text out in 96 dpi pixels and places it in
+        // device units (pixels, or points on a printer's page, there the one graphics with an empty visible clip).
+        // Text given in millimetres is drawn so there; on .NET (TextScale 1) as given.
+        internal static readonly float TextScale = Type.GetType("Mono.Runtime") == null ? 1 : 96 / 25.4f;
+
+        internal static void DrawText(Graphics g, string s, Font f, Brush b, RectangleF r, StringFormat fmt = null)
+        {
+            float m = TextScale, k = g.IsVisibleClipEmpty ? 72 : g.DpiX;
+            System.Drawing.Drawing2D.GraphicsState st = g.Save();
+            if (m != 1) { g.PageUnit = k == 72 ? GraphicsUnit.Point : GraphicsUnit.Pixel; g.ScaleTransform(k / 96, k / 96); }
+            g.DrawString(s, f, b, new RectangleF(r.X * m, r.Y * m, r.Width * m, r.Height * m), fmt);
+            g.Restore(st);
+        }
+        //-----------------------------------------------------------
         // печатает рекламную информацию внизу страницы ----
         private void PrintMark(PrintPageEventArgs e)
         {
@@ -397,7 +412,7 @@ namespace Torlafen
             else str = "www.reportprint-ru.example";
 
             g.RotateTransform(angle);
-            g.DrawString(str, fM, bM, left, top);
+            DrawText(g, str, fM, bM, new RectangleF(left, top, 0, 0));
             g.RotateTransform(-angle);
         }
 

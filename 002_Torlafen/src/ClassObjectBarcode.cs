@@ -200,8 +200,8 @@ namespace Torlafen
             Y = Y + 21 - 3;
             SolidBrush brush = new SolidBrush(ForeColor);
             Font fnt = new System.Drawing.Font(FontFamily.GenericMonospace, 8, FontStyle.Bold);
-            g.DrawString(Value.Substring(0, 4), fnt, brush, newX + 4.5f, Y);
-            g.DrawString(Value.Substring(4,4), fnt, brush, newX + 1.5f + 27 * 0.495f, Y);
+            ClassDocument.DrawText(g, Value.Substring(0, 4), fnt, brush, new RectangleF(newX + 4.5f, Y, 0, 0));
+            ClassDocument.DrawText(g, Value.Substring(4,4), fnt, brush, new RectangleF(newX + 1.5f + 27 * 0.495f, Y, 0, 0));
         }
         // Рисование штрих-кода типа 13
         // newX, newY - начало штрих-кода (верхний левый угол), от которого строится рисунок
@@ -260,9 +260,9 @@ namespace Torlafen
             Font fnt = new System.Drawing.Font(FontFamily.GenericMonospace, 9, FontStyle.Bold);
             // The leading digit is printed left of the start guard since it has no bars of its
             // own.
-            g.DrawString(Value.Substring(0, 1), fnt, brush, (float)newX + 0.2f, yy);
-            g.DrawString(Value.Substring(1, 6), fnt, brush, (float)newX + 5.5f, yy);
-            g.DrawString(Value.Substring(7, 6), fnt, brush, (float)newX + 7.5f + 27 * 0.495f, yy);
+            ClassDocument.DrawText(g, Value.Substring(0, 1), fnt, brush, new RectangleF((float)newX + 0.2f, yy, 0, 0));
+            ClassDocument.DrawText(g, Value.Substring(1, 6), fnt, brush, new RectangleF((float)newX + 5.5f, yy, 0, 0));
+            ClassDocument.DrawText(g, Value.Substring(7, 6), fnt, brush, new RectangleF((float)newX + 7.5f + 27 * 0.495f, yy, 0, 0));
         }
 
         // Рисование 39
@@ -311,7 +311,7 @@ namespace Torlafen
             sf.Alignment = StringAlignment.Center;
             RectangleF r = new RectangleF(newX, yy, Width, 4);
             // Human-readable text includes the asterisks, centred under the symbol width.
-            g.DrawString("*" + Value + "*", fnt, brush, r, sf);
+            ClassDocument.DrawText(g, "*" + Value + "*", fnt, brush, r, sf);
         }
 
         /// <summary>
