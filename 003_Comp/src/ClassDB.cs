@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
+using System.Data.Common;
+using System.Linq;
 using System.Collections.Generic;
 
 namespace Comp
@@ -20,7 +22,7 @@ namespace Comp
         private OleDbDataAdapter Adapter;
 
         public structInfo Info { get { return _Info; } }
-        private structInfo _Info;
+        protected structInfo _Info;
 
         public ClassUsers Users { get { return _Users; } }
         public ClassList<ClassBody> Bodies { get { return _Bodies; } }
@@ -32,17 +34,17 @@ namespace Comp
         public ClassStores Stores { get { return _Stores; } }
         public ClassManPros ManProLinks { get { return _ManProLinks; } }
 
-        private ClassUsers _Users;
-        private ClassList<ClassBody> _Bodies;
-        private ClassList<ClassManufacturer> _Manufacturers;
-        private ClassList<ClassProvider> _Providers;
-        private ClassList<ClassKit> _Kits;
-        private ClassGroups _Groups;
-        private ClassProducts _Products;
-        private ClassStores _Stores;
+        protected ClassUsers _Users;
+        protected ClassList<ClassBody> _Bodies;
+        protected ClassList<ClassManufacturer> _Manufacturers;
+        protected ClassList<ClassProvider> _Providers;
+        protected ClassList<ClassKit> _Kits;
+        protected ClassGroups _Groups;
+        protected ClassProducts _Products;
+        protected ClassStores _Stores;
         private ClassManPros _ManProLinks;
 
-        public OleDbConnection Conn { get { return this.Connection; } }
+        public virtual DbConnection Conn { get { return this.Connection; } }
 
         public ClassDB()
         {
@@ -60,10 +62,12 @@ namespace Comp
             this._ManProLinks = new ClassManPros();
         }
 
-        public bool Open(string PathDB)
+        public virtual bool Open(string PathDB) { return Open(PathDB, Password); }
+
+        public virtual bool Open(string PathDB, string PassDB)
         {
             //Создание строки подключения.
-            string ConnectionString = ConnectionStringPrefix + PathDB + ConnectionStringSuffix + Password;
+            string ConnectionString = ConnectionStringPrefix + PathDB + ConnectionStringSuffix + PassDB;
 
             //Создание экземпляра объекта соединения и открытие соединения с базой данных.
             Connection = new OleDbConnection(ConnectionString);
@@ -78,18 +82,18 @@ namespace Comp
             return true;
         }
 
-        public void Close()
+        public virtual void Close()
         {
             Connection.Close();
         }
 
-        public bool IsDBOpen()
+        public virtual bool IsDBOpen()
         {
             if (Connection.State == ConnectionState.Open) { return true; }
             return false;
         }
 
-        public void LoadData()
+        public virtual void LoadData()
         {
             InfoLoad();
             UsersLoad();
@@ -104,7 +108,7 @@ namespace Comp
         }
 
 
-        public bool InfoLoad()
+        public virtual bool InfoLoad()
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -129,7 +133,7 @@ namespace Comp
             return true;
         }
 
-        public bool InfoEdit(bool Login, bool Mode)
+        public virtual bool InfoEdit(bool Login, bool Mode)
         {
             string SQLString = "UPDATE [Info] SET [Login] = @Login, [Mode] = @Mode";
             OleDbCommand Oleupdt = new OleDbCommand(SQLString, Connection);
@@ -150,7 +154,7 @@ namespace Comp
         }
 
 
-        public bool UsersLoad()
+        public virtual bool UsersLoad()
         {
             this._Users.Clear();
 
@@ -176,7 +180,7 @@ namespace Comp
             return true;
         }
 
-        public int UserAdd(ClassUser obj)
+        public virtual int UserAdd(ClassUser obj)
         {
             string SQLString = "INSERT INTO [Users] ([Name], [Password], [Grants]) VALUES (@Name, @Password, @Grants)";
             OleDbCommand Command = new OleDbCommand(SQLString, this.Connection);
@@ -197,7 +201,7 @@ namespace Comp
             return ID;
         }
 
-        public bool UserEdit(ClassUser obj)
+        public virtual bool UserEdit(ClassUser obj)
         {
             string SQLString = "UPDATE [Users] SET [Name] = @Name, [Password] = @Password, [Grants] = @Grants WHERE [ID] = @ID"; 
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -212,7 +216,7 @@ namespace Comp
             return true;
         }
 
-        public bool UserDel(ClassUser obj)
+        public virtual bool UserDel(ClassUser obj)
         {
             string SQLString = "DELETE FROM [Users] WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -226,7 +230,7 @@ namespace Comp
         }
 
 
-        public bool BodiesLoad()
+        public virtual bool BodiesLoad()
         {
             this._Bodies.Clear();
 
@@ -254,7 +258,7 @@ namespace Comp
             return true;
         }
 
-        public int BodyAdd(ClassBody obj)
+        public virtual int BodyAdd(ClassBody obj)
         {
             string SQLString = "INSERT INTO Body ([Name], [Pins], [SMT], [Description]) VALUES (@Name, @Pins, @SMT, @Description)";
             OleDbCommand cmd = new OleDbCommand(SQLString, Connection);
@@ -277,7 +281,7 @@ namespace Comp
             return ID;
         }
 
-        public bool BodyEdit(ClassBody obj)
+        public virtual bool BodyEdit(ClassBody obj)
         {
             string SQLString = "UPDATE Body SET [Name] = @Name, [Pins] = @Pins, [SMT] = @SMT, [Description] = @Description WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -293,7 +297,7 @@ namespace Comp
             return true;
         }
 
-        public bool BodyDelAll()
+        public virtual bool BodyDelAll()
         {
             string SQLString = "DELETE FROM Body";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -305,7 +309,7 @@ namespace Comp
             return true;
         }
 
-        public bool BodyDel(ClassBody obj)
+        public virtual bool BodyDel(ClassBody obj)
         {
             string SQLString = "DELETE FROM Body WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -318,7 +322,7 @@ namespace Comp
             return true;
         }
 
-        public bool BodyPhotoSave(int ID, byte[] Img)
+        public virtual bool BodyPhotoSave(int ID, byte[] Img)
         {
             string SQLString = "UPDATE [Body] SET [Photo] = @Img WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -333,7 +337,7 @@ namespace Comp
             return true;
         }
 
-        public int BodyFindIDByName(string Name)
+        public virtual int BodyFindIDByName(string Name)
         {
             string SQLString = "SELECT * FROM [Body] WHERE [Name] = @Name";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -348,7 +352,7 @@ namespace Comp
             return ID;
         }
 
-        public bool ManufacturersLoad()
+        public virtual bool ManufacturersLoad()
         {
             this._Manufacturers.Clear();
 
@@ -375,7 +379,7 @@ namespace Comp
             return true;
         }
 
-        public int ManufacturerAdd(ClassManufacturer m)
+        public virtual int ManufacturerAdd(ClassManufacturer m)
         {
             string SQLString = "INSERT INTO Manufact ([Name], [FullName], [Site], [Note]) VALUES (@Name, @FullName, @Site, @Note)";
             OleDbCommand cmd = new OleDbCommand(SQLString, Connection);
@@ -398,7 +402,7 @@ namespace Comp
             return ID;
         }
 
-        public bool ManufacturerEdit(ClassManufacturer m)
+        public virtual bool ManufacturerEdit(ClassManufacturer m)
         {
             string SQLString = "UPDATE Manufact SET [Name] = @Name, [FullName] = @FullName, [Site] = @Site, [Note] = @Note WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -414,7 +418,7 @@ namespace Comp
             return true;
         }
 
-        public bool ManufacturersDel()
+        public virtual bool ManufacturersDel()
         {
             string SQLString = "DELETE FROM Manufact";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -426,7 +430,7 @@ namespace Comp
             return true;
         }
 
-        public bool ManufacturerDel(ClassManufacturer m)
+        public virtual bool ManufacturerDel(ClassManufacturer m)
         {
             string SQLString = "DELETE FROM Manufact WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -439,7 +443,7 @@ namespace Comp
             return true;
         }
 
-        public int ManufacturerFindIDByName(string Name)
+        public virtual int ManufacturerFindIDByName(string Name)
         {
             string SQLString = "SELECT * FROM [Manufact] WHERE [Name] = @Name";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -455,7 +459,7 @@ namespace Comp
         }
 
 
-        public bool ProvidersLoad()
+        public virtual bool ProvidersLoad()
         {
             this._Providers.Clear();
 
@@ -486,7 +490,7 @@ namespace Comp
             return true;
         }
 
-        public int ProviderAdd(ClassProvider p)
+        public virtual int ProviderAdd(ClassProvider p)
         {
             string SQLString = "INSERT INTO Providers ([Name], [FullName], [City], [Address], [Site], [Login], [Password], [Summa]) VALUES (@Name, @FullName, @City, @Address, @Site, @Login, @Password, @Summa)";
             OleDbCommand cmd = new OleDbCommand(SQLString, Connection);
@@ -513,7 +517,7 @@ namespace Comp
             return ID;
         }
 
-        public bool ProviderEdit(ClassProvider p)
+        public virtual bool ProviderEdit(ClassProvider p)
         {
             string SQLString = "UPDATE Providers SET [Name] = @Name, [FullName] = @FullName, [City] = @City, [Address] = @Address, [Site] = @Site, [Login] = @Login, [Password] = @Password, [Summa] = @Summa WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -533,7 +537,7 @@ namespace Comp
             return true;
         }
 
-        public bool ProvidersDel()
+        public virtual bool ProvidersDel()
         {
             string SQLString = "DELETE FROM Providers";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -545,7 +549,7 @@ namespace Comp
             return true;
         }
 
-        public bool ProviderDel(ClassProvider obj)
+        public virtual bool ProviderDel(ClassProvider obj)
         {
             string SQLString = "DELETE FROM Providers WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -558,7 +562,7 @@ namespace Comp
             return true;
         }
 
-        public bool ProvidersEmpty()
+        public virtual bool ProvidersEmpty()
         {
             string SQLString = "UPDATE Providers SET [Login] = '', [Password] = ''";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -570,7 +574,7 @@ namespace Comp
             return Res;
         }
 
-        public int ProviderFindIDByName(string Name)
+        public virtual int ProviderFindIDByName(string Name)
         {
             string SQLString = "SELECT * FROM [Providers] WHERE [Name] = @Name";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -586,7 +590,7 @@ namespace Comp
         }
 
 
-        public bool ManProsLoad()
+        public virtual bool ManProsLoad()
         {
             this._ManProLinks.ManPros.Clear();
 
@@ -611,7 +615,7 @@ namespace Comp
             return true;
         }
 
-        public int ManProAdd(ClassManPro obj)
+        public virtual int ManProAdd(ClassManPro obj)
         {
             string SQLString = "INSERT INTO ManPro ([ManID], [ProID]) VALUES (@ManID, @ProID)";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -632,7 +636,7 @@ namespace Comp
             return ID;
         }
 
-        public bool ManProDel(int ManID, int ProID)
+        public virtual bool ManProDel(int ManID, int ProID)
         {
             string SQLString = "DELETE FROM [ManPro] WHERE [ManID] = @ManID AND [ProID] = @ProID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -646,7 +650,7 @@ namespace Comp
             return true;
         }
 
-        public bool ManProDelByMan(int ManID)
+        public virtual bool ManProDelByMan(int ManID)
         {
             string SQLString = "DELETE FROM [ManPro] WHERE [ManID] = @ManID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -659,7 +663,7 @@ namespace Comp
             return true;
         }
 
-        public bool ManProDelByPro(int ProID)
+        public virtual bool ManProDelByPro(int ProID)
         {
             string SQLString = "DELETE FROM [ManPro] WHERE [ProID] = @ProID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -673,7 +677,7 @@ namespace Comp
         }
 
 
-        public bool StoresLoad()
+        public virtual bool StoresLoad()
         {
             this._Stores.Node.Nodes.Clear();
             this._Stores.Count = 0;
@@ -684,7 +688,7 @@ namespace Comp
             return true;
         }
 
-        public bool StoresDel()
+        public virtual bool StoresDel()
         {
             Transaction = Connection.BeginTransaction();
 
@@ -760,7 +764,7 @@ namespace Comp
             }
         }
 
-        private void StoreSubset(int StoreID, ref string Subset)
+        public virtual void StoreSubset(int StoreID, ref string Subset)
         {
             string SQLString = "SELECT * FROM Store WHERE [Parent] = @ID ORDER BY [Name]";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -779,7 +783,7 @@ namespace Comp
             }
         }
 
-        public int StoreAdd(ClassStore obj)
+        public virtual int StoreAdd(ClassStore obj)
         {
             string SQLString = "INSERT INTO Store ([Parent], [Name], [Description], [Block], [Volume], [Full]) VALUES (@Parent, @Name, @Description, @Block, @Volume, @Full)";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -798,7 +802,7 @@ namespace Comp
             return ID;
         }
 
-        public bool StoreEdit(ClassStore obj)
+        public virtual bool StoreEdit(ClassStore obj)
         {
             string SQLString = "UPDATE Store SET [Parent] = @Parent, [Name] = @Name, [Description] = @Description, [Block] = @Block, [Volume] = @Volume, [Full] = @Full WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -816,7 +820,7 @@ namespace Comp
             return true;
         }
 
-        public bool StoreDel(int ID)
+        public virtual bool StoreDel(int ID)
         {
             string SQLString = "DELETE FROM Store WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -829,7 +833,7 @@ namespace Comp
         }
 
 
-        public bool GroupsLoad()
+        public virtual bool GroupsLoad()
         {
             this._Groups.Node.Nodes.Clear();
             this._Groups.Count = 0;
@@ -892,7 +896,7 @@ namespace Comp
             }
         }
 
-        public bool GroupFindByName(ClassGroup obj)
+        public virtual bool GroupFindByName(ClassGroup obj)
         {
             string SQLString = "SELECT * FROM [Groups] WHERE [Name] = @Name";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -910,7 +914,7 @@ namespace Comp
             return true;
         }
 
-        public bool GroupFindByNamePID(ClassGroup obj)
+        public virtual bool GroupFindByNamePID(ClassGroup obj)
         {
             string SQLString = "SELECT * FROM [Groups] WHERE [Parent] = @Parent AND [Name] = @Name";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -929,7 +933,7 @@ namespace Comp
             return true;
         }
 
-        public int GroupAdd(ClassGroup obj)
+        public virtual int GroupAdd(ClassGroup obj)
         {
             string SQLString = "INSERT INTO Groups ([Parent], [Name], [Description]) VALUES (@Parent, @Name, @Description)";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -945,7 +949,7 @@ namespace Comp
             return ID;
         }
 
-        public bool GroupEdit(ClassGroup obj)
+        public virtual bool GroupEdit(ClassGroup obj)
         {
             string SQLString = "UPDATE Groups SET [Parent] = @Parent, [Name] = @Name, [Description] = @Description WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -960,7 +964,7 @@ namespace Comp
             return true;
         }
 
-        public bool GroupsDel()
+        public virtual bool GroupsDel()
         {
             string SQLString = "DELETE FROM Groups";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -974,7 +978,7 @@ namespace Comp
             return true;
         }
 
-        public bool GroupDel(int ID)
+        public virtual bool GroupDel(int ID)
         {
             string SQLString = "DELETE FROM Groups WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -987,7 +991,7 @@ namespace Comp
         }
 
 
-        public int ComponentsCount()
+        public virtual int ComponentsCount()
         {
             int Count = 0;
 
@@ -1002,7 +1006,7 @@ namespace Comp
             return Count;
         }
 
-        public int ComponentsGetAutoCompID()
+        public virtual int ComponentsGetAutoCompID()
         {
             int ID = 0;
 
@@ -1017,7 +1021,7 @@ namespace Comp
             return ID;
         }
 
-        public bool ComponentsLoadByParent(int ParentID, BindingList<ClassComponent> Components)
+        public virtual bool ComponentsLoadByParent(int ParentID, BindingList<ClassComponent> Components)
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -1048,7 +1052,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComponentsLoad(ClassFilter Filter, BindingList<ClassComponent> Components)
+        public virtual bool ComponentsLoad(ClassFilter Filter, BindingList<ClassComponent> Components)
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -1099,7 +1103,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComponentLoad(int ComponentID, ClassComponent obj)
+        public virtual bool ComponentLoad(int ComponentID, ClassComponent obj)
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -1140,7 +1144,7 @@ namespace Comp
             return true;
         }
 
-        public int ComponentAdd(ClassComponent obj)
+        public virtual int ComponentAdd(ClassComponent obj)
         {
             string SQLString = "INSERT INTO Component ([Group], [Code], [Name], [Body], [Manufact], [PartNumber], [Store], [Description], [PriceMethod], [PriceValue], [OrderCode], [MinQty], [Multiple])" +
                 " VALUES (@Group, @Code, @Name, @Body, @Manufact, @PartNumber, @Store, @Description, @PriceMethod, @PriceValue, @OrderCode, @MinQty, @Multiple)";
@@ -1168,7 +1172,7 @@ namespace Comp
             return ID;
         }
 
-        public bool ComponentEdit(ClassComponent obj)
+        public virtual bool ComponentEdit(ClassComponent obj)
         {
             string SQLString = "UPDATE Component SET [Group] = @Group, [Name] = @Name, [Body] = @Body, [Manufact] = @Manufact, [Store] = @Store, [Description] = @Description, [PriceMethod] = @PriceMethod, [PriceValue] = @PriceValue, [PartNumber] = @PartNumber, [Code] = @Code, [OrderCode] = @OrderCode, [MinQty] = @MinQty, [Multiple] = @Multiple WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1194,7 +1198,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComponentsDel()
+        public virtual bool ComponentsDel()
         {
             string SQLString = "DELETE FROM Component";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1205,7 +1209,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComponentDel(int ID)
+        public virtual bool ComponentDel(int ID)
         {
             string SQLString = "DELETE FROM Component WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1217,7 +1221,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComponentFind(ClassComponent obj)
+        public virtual bool ComponentFind(ClassComponent obj)
         {
             const string SQLJoin = "SELECT Component.*, Manufact.Name, Body.Name" +
                 " FROM Component, Manufact, Body," +
@@ -1245,7 +1249,7 @@ namespace Comp
             return true;
         }
 
-        public int ComponentFindIDByName(string Name)
+        public virtual int ComponentFindIDByName(string Name)
         {
             int ID = 0;
 
@@ -1260,7 +1264,7 @@ namespace Comp
             return ID;
         }
 
-        public bool ComponentPhotoLoad(int ID, ref byte[] Img)
+        public virtual bool ComponentPhotoLoad(int ID, ref byte[] Img)
         {
             string SQLString = "SELECT [Photo] FROM Component WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1277,7 +1281,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComponentPhotoSave(int ID, byte[] Img)
+        public virtual bool ComponentPhotoSave(int ID, byte[] Img)
         {
             string SQLString = "UPDATE Component SET [Photo] = @Img WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1293,7 +1297,7 @@ namespace Comp
             return true;
         }
 
-        public bool ProductsLoad()
+        public virtual bool ProductsLoad()
         {
             this._Products.Node.Nodes.Clear();
             this._Products.Count = 0;
@@ -1340,7 +1344,7 @@ namespace Comp
             }
         }
 
-        public bool ProductLoadByID(int ProductID, ClassProduct obj)
+        public virtual bool ProductLoadByID(int ProductID, ClassProduct obj)
         {
             string SQLString = "SELECT * FROM [Product] WHERE [ID] = @ProductID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1383,7 +1387,7 @@ namespace Comp
             }
         }
 
-        public int ProductAdd(ClassProduct obj)
+        public virtual int ProductAdd(ClassProduct obj)
         {
             string SQLString = "INSERT INTO Product ([Parent], [Name], [Description], [PlateX], [PlateY]) VALUES (@Parent, @Name, @Description, @PlateX, @PlateY)";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1401,7 +1405,7 @@ namespace Comp
             return ID;
         }
 
-        public bool ProductEdit(ClassProduct obj)
+        public virtual bool ProductEdit(ClassProduct obj)
         {
             string SQLString = "UPDATE Product SET [Parent] = @Parent, [Name] = @Name, [Description] = @Description, [PlateX] = @PlateX, [PlateY] = @PlateY WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1418,7 +1422,7 @@ namespace Comp
             return true;
         }
 
-        public bool ProductsDel()
+        public virtual bool ProductsDel()
         {
             Transaction = Connection.BeginTransaction();
 
@@ -1463,7 +1467,7 @@ namespace Comp
             return true;
         }
 
-        public bool ProductDel(int ID)
+        public virtual bool ProductDel(int ID)
         {
             Transaction = Connection.BeginTransaction();
 
@@ -1521,7 +1525,7 @@ namespace Comp
             return true;
         }
 
-        public bool ProductPhotoSave(int ID, byte[] Img)
+        public virtual bool ProductPhotoSave(int ID, byte[] Img)
         {
             string SQLString = "UPDATE [Product] SET [Photo] = @Img WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1537,7 +1541,7 @@ namespace Comp
         }
 
 
-        public bool KitsLoad()
+        public virtual bool KitsLoad()
         {
             this._Kits.Clear();
 
@@ -1562,7 +1566,7 @@ namespace Comp
             return true;
         }
 
-        public bool KitsDel()
+        public virtual bool KitsDel()
         {
             Transaction = Connection.BeginTransaction();
 
@@ -1594,7 +1598,7 @@ namespace Comp
             return true;
         }
 
-        public int KitAdd(ClassKit obj)
+        public virtual int KitAdd(ClassKit obj)
         {
             string SQLString = "INSERT INTO Kit ([Name], [Description]) VALUES (@Name, @Description)";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1615,7 +1619,7 @@ namespace Comp
             return ID;
         }
 
-        public bool KitEdit(ClassKit obj)
+        public virtual bool KitEdit(ClassKit obj)
         {
             string SQLString = "UPDATE [Kit] SET [Name] = @Name, [Description] = @Description WHERE [ID] = @ID"; 
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1629,7 +1633,7 @@ namespace Comp
             return true;
         }
 
-        public bool KitDel(ClassKit obj)
+        public virtual bool KitDel(ClassKit obj)
         {
             string SQLString = "DELETE FROM [Kit] WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1643,7 +1647,7 @@ namespace Comp
         }
 
 
-        public bool ComplexLoad(int KitID, BindingList<ClassComplex> Complex)
+        public virtual bool ComplexLoad(int KitID, BindingList<ClassComplex> Complex)
         {
             Complex.Clear();
 
@@ -1678,7 +1682,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplexAdd(ClassComplex obj)
+        public virtual bool ComplexAdd(ClassComplex obj)
         {
             string SQLString = "INSERT INTO Kits ([Kit], [Product], [Num]) VALUES (@Kit, @Product, @Num)";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1692,7 +1696,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplexEdit(ClassComplex obj)
+        public virtual bool ComplexEdit(ClassComplex obj)
         {
             string SQLString = "UPDATE [Kits] SET [Num] = @Num WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1705,7 +1709,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplexDel(int ID)
+        public virtual bool ComplexDel(int ID)
         {
             string SQLString = "DELETE FROM [Kits] WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1718,7 +1722,7 @@ namespace Comp
         }
 
 
-        public bool ComplectLoadByProduct(int ProductID, bool WithSubset, bool SortByPos, bool FlagSum, BindingList<ClassComplect> Complect)
+        public virtual bool ComplectLoadByProduct(int ProductID, bool WithSubset, bool SortByPos, bool FlagSum, BindingList<ClassComplect> Complect)
         {
             Complect.Clear();
 
@@ -1798,7 +1802,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplectLoadByComponent(int ComponentID, List<ClassRecPrim> Recs)
+        public virtual bool ComplectLoadByComponent(int ComponentID, List<ClassRecPrim> Recs)
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -1829,7 +1833,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplectLoadAll(ClassList<ClassRecPrim> Recs)
+        public virtual bool ComplectLoadAll(ClassList<ClassRecPrim> Recs)
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -1857,7 +1861,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplectAdd(ClassComplect obj)
+        public virtual bool ComplectAdd(ClassComplect obj)
         {
             string SQLString = "INSERT INTO Complect ([Product], [Component], [Position], [Num], [Note]) VALUES (@Product, @Component, @Position, @Num, @Note)";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1873,7 +1877,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplectEdit(ClassComplect obj)
+        public virtual bool ComplectEdit(ClassComplect obj)
         {
             string SQLString = "UPDATE Complect SET [Position] = @Position, [Num] = @Num, [Note] = @Note WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1888,7 +1892,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplectsDel()
+        public virtual bool ComplectsDel()
         {
             string SQLString = "DELETE * FROM Complect";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1900,7 +1904,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplectsDel(int ProductID)
+        public virtual bool ComplectsDel(int ProductID)
         {
             string SQLString = "DELETE * FROM Complect WHERE [Product] = @ProductID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1913,7 +1917,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplectDel(int ID)
+        public virtual bool ComplectDel(int ID)
         {
             string SQLString = "DELETE FROM Complect WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1925,7 +1929,7 @@ namespace Comp
             return true;
         }
 
-        public bool ComplectFindByProductID(int ProductID)
+        public virtual bool ComplectFindByProductID(int ProductID)
         {
             string SQLString = "SELECT * FROM [Complect] WHERE [Product] = @ProductID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -1939,7 +1943,7 @@ namespace Comp
         }
 
 
-        public int DocsGetAutoNo(ClassDoc.enumKind Kind)
+        public virtual int DocsGetAutoNo(ClassDoc.enumKind Kind)
         {
             int ID = 0;
 
@@ -1955,7 +1959,7 @@ namespace Comp
             return ID;
         }
 
-        public bool DocsLoad(ClassDoc.enumKind Kind, BindingList<ClassDoc> Docs)
+        public virtual bool DocsLoad(ClassDoc.enumKind Kind, BindingList<ClassDoc> Docs)
         {
             Docs.Clear();
 
@@ -2006,7 +2010,7 @@ namespace Comp
         }
 
 
-        public bool DocsDel()
+        public virtual bool DocsDel()
         {
             Transaction = Connection.BeginTransaction();
 
@@ -2038,7 +2042,7 @@ namespace Comp
             return true;
         }
 
-        public bool DocAddFull(ClassDoc Doc, BindingList<ClassRec> Recs)
+        public virtual bool DocAddFull(ClassDoc Doc, BindingList<ClassRec> Recs)
         {
             Transaction = Connection.BeginTransaction();
 
@@ -2095,7 +2099,7 @@ namespace Comp
             return true;
         }
 
-        private int DocAdd(ClassDoc Doc)
+        public virtual int DocAdd(ClassDoc Doc)
         {
             string SQLString = "INSERT INTO Doc ([Kind], [Data], [DocN], [Provider], [Product], [Note]) VALUES (@Kind, @Data, @DocN, @Provider, @Product, @Note)";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -2124,7 +2128,7 @@ namespace Comp
             return ID;
         }
 
-        public bool DocEdit(ClassDoc Doc)
+        public virtual bool DocEdit(ClassDoc Doc)
         {
             string SQLString = "UPDATE Doc SET [Data] = @Data, [DocN] = @DocN";
             if (Doc.Kind == ClassDoc.enumKind.Input)
@@ -2161,7 +2165,7 @@ namespace Comp
             return true;
         }
 
-        public bool DocDel(int DocID)
+        public virtual bool DocDel(int DocID)
         {
             Transaction = Connection.BeginTransaction();
 
@@ -2193,7 +2197,7 @@ namespace Comp
         }
 
 
-        public bool RecsLoad(ClassFilterRec Filter, BindingList<ClassRec> Recs)
+        public virtual bool RecsLoad(ClassFilterRec Filter, BindingList<ClassRec> Recs)
         {
             Recs.Clear();
 
@@ -2291,7 +2295,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecsLoad(int DocID, List<ClassRec> Recs)
+        public virtual bool RecsLoad(int DocID, List<ClassRec> Recs)
         {
             Recs.Clear();
             if (Connection.State != ConnectionState.Open) { return false; }
@@ -2331,7 +2335,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecsLoadByProviders(DateTime dtBegin, DateTime dtEnd, List<ClassRecPrim> Recs)
+        public virtual bool RecsLoadByProviders(DateTime dtBegin, DateTime dtEnd, List<ClassRecPrim> Recs)
         {
             Recs.Clear();
 
@@ -2370,7 +2374,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecsLoadByProvider(int ProviderID, DateTime dtBegin, DateTime dtEnd, List<ClassRec> Recs)
+        public virtual bool RecsLoadByProvider(int ProviderID, DateTime dtBegin, DateTime dtEnd, List<ClassRec> Recs)
         {
             Recs.Clear();
 
@@ -2409,7 +2413,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecsLoadByComponents(DateTime dtBegin, DateTime dtEnd, List<ClassRec> Recs)
+        public virtual bool RecsLoadByComponents(DateTime dtBegin, DateTime dtEnd, List<ClassRec> Recs)
         {
             Recs.Clear();
 
@@ -2447,7 +2451,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecsLoadByComponent(ClassFilterRec Filter, List<ClassRec> Recs)
+        public virtual bool RecsLoadByComponent(ClassFilterRec Filter, List<ClassRec> Recs)
         {
             Recs.Clear();
 
@@ -2494,7 +2498,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecsLoadByProducts(DateTime dtBegin, DateTime dtEnd, List<ClassRecPrim> Recs)
+        public virtual bool RecsLoadByProducts(DateTime dtBegin, DateTime dtEnd, List<ClassRecPrim> Recs)
         {
             Recs.Clear();
 
@@ -2532,7 +2536,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecsDel(ClassFilterRec Filter)
+        public virtual bool RecsDel(ClassFilterRec Filter)
         {
             string SQLString = "DELETE * FROM Rec";
             if (Filter.DocID != 0) { SQLString = SQLString + " WHERE [Doc] = @Doc"; }
@@ -2553,7 +2557,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecLoadForPrice(int ComponentID, int ProviderID, ClassRec obj)
+        public virtual bool RecLoadForPrice(int ComponentID, int ProviderID, ClassRec obj)
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -2608,7 +2612,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecsClearUser(int UserID)
+        public virtual bool RecsClearUser(int UserID)
         {
             string SQLString = "UPDATE [Rec] SET [UserID] = NULL WHERE [UserID] = @UserID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -2623,7 +2627,7 @@ namespace Comp
             return true;
         }
 
-        public bool RecDel(int ID)
+        public virtual bool RecDel(int ID)
         {
             string SQLString = "DELETE * FROM [Rec] WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -2636,7 +2640,7 @@ namespace Comp
         }
 
 
-        public int StockComps()
+        public virtual int StockComps()
         {
             int Count = 0;
 
@@ -2651,7 +2655,7 @@ namespace Comp
             return Count;
         }
 
-        public int StockCount()
+        public virtual int StockCount()
         {
             int Count = 0;
 
@@ -2666,7 +2670,7 @@ namespace Comp
             return Count;
         }
 
-        public int StockCount(int StoreID)
+        public virtual int StockCount(int StoreID)
         {
             int Count = 0;
 
@@ -2682,7 +2686,7 @@ namespace Comp
             return Count;
         }
 
-        public int StockNum(int StockID)
+        public virtual decimal StockNum(int StockID)
         {
             int Num = 0;
 
@@ -2698,7 +2702,7 @@ namespace Comp
             return Num;
         }
 
-        public int StockSumma()
+        public virtual int StockSumma()
         {
             int Count = 0;
 
@@ -2713,7 +2717,7 @@ namespace Comp
             return Count;
         }
 
-        public float StockMaxPrice(int CompID)
+        public virtual float StockMaxPrice(int CompID)
         {
             float Count = 0;
 
@@ -2728,7 +2732,7 @@ namespace Comp
             return Count;
         }
 
-        public int StockIDFind(int StoreID, int CompID, int Num, float Price)
+        public virtual int StockIDFind(int StoreID, int CompID, int Num, float Price)
         {
             int ID = 0;
 
@@ -2746,7 +2750,7 @@ namespace Comp
             return ID;
         }
 
-        public bool StocksLoadByFilter(ClassFilter Filter, BindingList<ClassComponentEx> Stocks)
+        public virtual bool StocksLoadByFilter(ClassFilter Filter, BindingList<ClassComponentEx> Stocks)
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -2832,7 +2836,7 @@ namespace Comp
             return true;
         }
 
-        public bool StocksLoadAllComps(BindingList<ClassComponentEx> Stocks)
+        public virtual bool StocksLoadAllComps(BindingList<ClassComponentEx> Stocks)
         {
             if (Connection.State != ConnectionState.Open) { return false; }
 
@@ -2884,7 +2888,7 @@ namespace Comp
             return true;
         }
 
-        public bool StocksDel()
+        public virtual bool StocksDel()
         {
             string SQLString = "DELETE * FROM Stock";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -2934,7 +2938,7 @@ namespace Comp
             return true;
         }
 
-        public bool StockUpdate(ClassComponentEx Comp)
+        public virtual bool StockUpdate(ClassComponentEx Comp)
         {
             string SQLString = "UPDATE Stock SET [Num] = @Num, [Price] = @Price";
             SQLString = SQLString + " WHERE [ID] = @ID";
@@ -2952,7 +2956,7 @@ namespace Comp
         }
 
 
-        public bool StockDelete(int ID)
+        public virtual bool StockDelete(int ID)
         {
             string SQLString = "DELETE FROM Stock WHERE [ID] = @ID";
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -2965,7 +2969,7 @@ namespace Comp
             return true;
         }
 
-        public bool StockAdd(int StoreID, int CompID, int Num, float Price)
+        public virtual bool StockAdd(int StoreID, int CompID, int Num, float Price)
         {
             string SQLString;
             SQLString = "SELECT * FROM Stock WHERE [Store] = @Store AND [Comp] = @Comp";
@@ -2996,9 +3000,9 @@ namespace Comp
             return true;
         }
 
-        public bool StockSub(int StockID, int SubNum)
+        public virtual bool StockSub(int StockID, int SubNum)
         {
-            int StockNum = this.StockNum(StockID);
+            decimal StockNum = this.StockNum(StockID);
 
             bool Flag = false;
             if (StockNum > SubNum)
@@ -3021,7 +3025,7 @@ namespace Comp
             return true;
         }
 
-        public bool StockMove(int newStoreID, ClassComponentEx obj, int Num)
+        public virtual bool StockMove(int newStoreID, ClassComponentEx obj, int Num)
         {
             Transaction = Connection.BeginTransaction();
 
@@ -3044,7 +3048,7 @@ namespace Comp
             return true;
         }
 
-        public bool EventAdd(ClassComponentEx Comp)
+        public virtual bool EventAdd(ClassComponentEx Comp)
         {
             Transaction = Connection.BeginTransaction();
 
@@ -3074,7 +3078,7 @@ namespace Comp
             return true;
         }
 
-        public bool EventSub(ClassComponentEx Comp, int SubNum)
+        public virtual bool EventSub(ClassComponentEx Comp, int SubNum)
         {
             Transaction = Connection.BeginTransaction();
 
@@ -3104,11 +3108,517 @@ namespace Comp
         }
 
 
+        public delegate void DelegateProductRefresh();
+        public delegate void DelegatePayOrderRefresh();
+        public delegate void DelegateOrderPosRefresh();
+        public delegate void DelegateCustomerOrderPosRefresh();
+        public virtual event DelegateProductRefresh EventProductRefresh;
+        public virtual event DelegatePayOrderRefresh EventPayOrderRefresh;
+        public virtual event DelegateOrderPosRefresh EventOrderPosRefresh;
+        public virtual event DelegateCustomerOrderPosRefresh EventCustomerOrderPosRefresh;
+
+        public string LastError { get { return _LastError; } }
+        protected string _LastError;
+
+        public ClassList<ClassUnit> Units { get { return _Units; } }
+        public ClassList<ClassCurrency> Currencies { get { return _Currencies; } }
+        public ClassList<ClassStatus> Statuses { get { return _Statuses; } }
+        public ClassList<ClassSParam> SParams { get { return _SParams; } }
+        public ClassList<ClassSymbol> Symbols { get { return _Symbols; } }
+        public ClassLinks Links { get { return _Links; } }
+        public ClassList<ClassRole> Roles { get { return _Roles; } }
+        public ClassCurrency BaseCurrency { get { return _Currencies.FirstOrDefault(c => c.ID == _Info.CurrID); } }
+
+        protected ClassList<ClassUnit> _Units = new ClassList<ClassUnit>();
+        protected ClassList<ClassCurrency> _Currencies = new ClassList<ClassCurrency>();
+        protected ClassList<ClassStatus> _Statuses = new ClassList<ClassStatus>();
+        protected ClassList<ClassSParam> _SParams = new ClassList<ClassSParam>();
+        protected ClassList<ClassSymbol> _Symbols = new ClassList<ClassSymbol>();
+        protected ClassLinks _Links = new ClassLinks();
+        protected ClassRules _Rules = new ClassRules();
+        protected ClassList<ClassRole> _Roles = new ClassList<ClassRole>();
+
+        //Запись остатка по складу, компоненту и цене (серверные базы)
+        public virtual bool StockAdd(int StoreID, int CompID, decimal Num, float Price)
+        {
+            int StockID = StockIDFind(StoreID, CompID, 0m, Price);
+            if (StockID > 0) { return StockUpdate(StockID, true, Num, Price); }
+            return StockInsert(StoreID, CompID, Num, Price) != 0;
+        }
+
+        public virtual bool EventCorrectQty(ClassRec Rec, decimal Qty) { return false; }
+
+        //Члены серверных баз (ClassDB_SQL, ClassDB_MySQL, ClassDB_PSQL), которых нет в базе Access
+        public virtual int AccountAdd(ClassAccount obj) { return 0; }
+        public virtual bool AccountDel(int ID) { return false; }
+        public virtual bool AccountEdit(ClassAccount obj) { return false; }
+        public virtual bool AccountsDel(int OrgID) { return false; }
+        public virtual bool AccountsLoad(int OrgID, ClassList<ClassAccount> Accounts) { return false; }
+        public virtual bool AltCompAdd(ClassAlt obj) { return false; }
+        public virtual bool AltCompDel(int ID) { return false; }
+        public virtual bool AltCompDelByComp(int CompID) { return false; }
+        public virtual bool AltCompEdit(ClassAlt obj) { return false; }
+        public virtual bool AltCompsDel() { return false; }
+        public virtual bool AltCompsLoad(int BaseCompID, int ProductID, int PosID, ClassList<ClassAlt> Alts) { return false; }
+        public virtual int BOMAdd(ClassBomInfo obj) { return 0; }
+        public virtual bool BOMDel(int ID) { return false; }
+        public virtual bool BOMEdit(ClassBomInfo obj) { return false; }
+        public virtual bool BOMEditActive(ClassBomInfo obj) { return false; }
+        public virtual bool BOMsDel() { return false; }
+        public virtual bool BOMsLoad(int ProductID, ClassList<ClassBomInfo> BOMs) { return false; }
+        public virtual int BatchAdd(ClassBatch obj) { return 0; }
+        public virtual bool BatchDel(int ID) { return false; }
+        public virtual bool BatchEdit(ClassBatch obj) { return false; }
+        public virtual bool BatchesDel() { return false; }
+        public virtual bool BatchesLoad(ClassFilterRec Filter, ClassList<ClassBatch> Batches, ClassBatch.enumProduction State) { return false; }
+        public virtual int BillAdd(ClassBill obj) { return 0; }
+        public virtual bool BillDel(int ID) { return false; }
+        public virtual bool BillEdit(ClassBill obj) { return false; }
+        public virtual bool BillsDel() { return false; }
+        public virtual bool BillsLoad(ClassList<ClassBill> Bills) { return false; }
+        public virtual int ComSupAdd(ClassOrderCode obj) { return 0; }
+        public virtual bool ComSupDel(int ID) { return false; }
+        public virtual bool ComSupDelAll() { return false; }
+        public virtual bool ComSupDelByComp(int CompID) { return false; }
+        public virtual bool ComSupEdit(ClassOrderCode obj) { return false; }
+        public virtual void ComSupLoad() { }
+        public virtual bool ComSupLoad(int CompID, int SuppID, List<ClassOrderCode> lst) { return false; }
+        public virtual int CommentAdd(int CompID, string Note, int UserID = 0) { return 0; }
+        public virtual bool CommentDel(int CompID) { return false; }
+        public virtual bool CommentEdit(int ID, string Note) { return false; }
+        public virtual bool CommentLoad(int CompID, out int ID, out string Note) { ID = 0; Note = ""; return false; }
+        public virtual bool CommentsDel() { return false; }
+        public virtual bool CommentsLoad(List<ClassComment> Comments) { return false; }
+        public virtual int ComplectAdd(ClassBOM obj) { return 0; }
+        public virtual bool ComplectEdit(ClassBOM obj) { return false; }
+        public virtual bool ComplectEditSN(ClassBOM obj) { return false; }
+        public virtual bool ComplectEditSN(ClassBOM obj, int newRowSN) { return false; }
+        public virtual bool ComplectLoadByBOM(int BomID, bool FlagSum, BindingList<ClassBOM> Complect) { return false; }
+        public virtual bool ComplectLoadByComponent(int ComponentID, bool OnlyActive, List<ClassApplicability> Recs) { return false; }
+        public virtual bool ComplectsDelByBOM(int BomID) { return false; }
+        public virtual bool ComplectsDelByProduct(int ProductID) { return false; }
+        public virtual bool ComplexDelAll() { return false; }
+        public virtual bool ComplexEditPlus(ClassComplex obj) { return false; }
+        public virtual int ComplexFind(int OrderID, int ProductID) { return 0; }
+        public virtual bool ComplexsDel(int KitID) { return false; }
+        public virtual int ComponentFindIDByCode(string Code, int ExcludeID = 0) { return 0; }
+        public virtual bool ComponentLoad(ClassComponent obj) { return false; }
+        public virtual bool ComponentsLoad(ClassFilter Filter, BindingList<ClassComponent> Components, bool WithImage = false, bool WithLimit = true) { return false; }
+        public virtual int ContactAdd(ClassContact obj) { return 0; }
+        public virtual bool ContactDel(int ID) { return false; }
+        public virtual bool ContactEdit(ClassContact obj) { return false; }
+        public virtual bool ContactsDel(int OrgID) { return false; }
+        public virtual bool ContactsLoad(int OrgID, ClassList<ClassContact> Contacts) { return false; }
+        public virtual int ContractAdd(ClassContract obj) { return 0; }
+        public virtual bool ContractDel(int ID) { return false; }
+        public virtual bool ContractEdit(ClassContract obj) { return false; }
+        public virtual bool ContractsDel() { return false; }
+        public virtual bool ContractsLoad(int State, ClassList<ClassContract> Contracts) { return false; }
+        public virtual int CorrInvAdd(ClassCorrInv obj) { return 0; }
+        public virtual bool CorrInvDel(int ID) { return false; }
+        public virtual bool CorrInvEdit(ClassCorrInv obj) { return false; }
+        public virtual bool CorrInvsDel() { return false; }
+        public virtual bool CorrInvsLoad(ClassList<ClassCorrInv> Items) { return false; }
+        public virtual int CorrPosAdd(ClassCorrPos obj) { return 0; }
+        public virtual bool CorrPosDel(int ID) { return false; }
+        public virtual bool CorrPosDelAll() { return false; }
+        public virtual bool CorrPosEdit(ClassCorrPos obj) { return false; }
+        public virtual bool CorrPossLoad(int CorrInvID, ClassList<ClassCorrPos> Items) { return false; }
+        public virtual bool CurrenciesDel() { return false; }
+        public virtual bool CurrenciesLoad() { return false; }
+        public virtual int CurrencyAdd(ClassCurrency obj) { return 0; }
+        public virtual bool CurrencyDel(ClassCurrency obj) { return false; }
+        public virtual bool CurrencyEdit(ClassCurrency obj) { return false; }
+        public virtual int CustomerOrderAdd(ClassCustomerOrder obj) { return 0; }
+        public virtual bool CustomerOrderDel(ClassCustomerOrder obj) { return false; }
+        public virtual bool CustomerOrderEdit(ClassCustomerOrder obj) { return false; }
+        public virtual int CustomerOrderPosAdd(ClassCustomerOrderPos obj) { return 0; }
+        public virtual bool CustomerOrderPosDel(int ID) { return false; }
+        public virtual bool CustomerOrderPosDelAll() { return false; }
+        public virtual bool CustomerOrderPosDelByOrder(int OrderID) { return false; }
+        public virtual bool CustomerOrderPosEdit(ClassCustomerOrderPos obj) { return false; }
+        public virtual bool CustomerOrderPosLoad(ClassFilterRec Filter, ClassList<ClassCustomerOrderPos> Positions) { return false; }
+        public virtual bool CustomerOrdersDel() { return false; }
+        public virtual bool CustomerOrdersLoad(ClassFilterRec Filter, BindingList<ClassCustomerOrder> CustomerOrders) { return false; }
+        public virtual int DeptAdd(ClassDept obj) { return 0; }
+        public virtual bool DeptDel(int ID) { return false; }
+        public virtual bool DeptEdit(ClassDept obj) { return false; }
+        public virtual bool DeptMove(ClassDept obj, int DeltaLevel, List<ClassDept> Children) { return false; }
+        public virtual bool DeptsDel() { return false; }
+        public virtual bool DeptsLoad(ClassDepts Depts) { return false; }
+        public virtual int DocFind(ClassDoc.enumKind Kind, DateTime Data, string DocN) { return 0; }
+        public virtual int DocFind(int OrderID, int CompID) { return 0; }
+        public virtual bool DocLoad(ClassDoc obj) { return false; }
+        public virtual int DocsCount(ClassDoc.enumKind Kind) { return 0; }
+        public virtual bool DocsLoad(ClassFilterRec Filter, BindingList<ClassDoc> Docs) { return false; }
+        public virtual int EquipmentAdd(ClassEquipment obj) { return 0; }
+        public virtual bool EquipmentDel(int ID) { return false; }
+        public virtual bool EquipmentEdit(ClassEquipment obj) { return false; }
+        public virtual bool EquipmentsDel() { return false; }
+        public virtual bool EquipmentsLoad(ClassList<ClassEquipment> Items) { return false; }
+        public virtual bool EsiInfoActive(ClassEsiInfo obj) { return false; }
+        public virtual int EsiInfoAdd(ClassEsiInfo obj) { return 0; }
+        public virtual bool EsiInfoDel(int ID) { return false; }
+        public virtual bool EsiInfoDraft(ClassEsiInfo obj) { return false; }
+        public virtual bool EsiInfoEdit(ClassEsiInfo obj) { return false; }
+        public virtual int EsiInfoGetMaxVersion(int ProductID) { return 0; }
+        public virtual bool EsiInfosDel() { return false; }
+        public virtual bool EsiInfosLoad(int ProductID, ClassList<ClassEsiInfo> EsiInfos) { return false; }
+        public virtual bool EventCancel(ClassRec rec) { return false; }
+        public virtual bool EventCompAdd(ClassComponentEx Comp) { return false; }
+        public virtual bool EventGoodAdd(ClassFinishedGood fGood) { return false; }
+        public virtual bool EventGoodAddCancel(ClassFinishedGood obj) { return false; }
+        public virtual bool EventGoodDisassembleFull(ClassProductEx obj) { return false; }
+        public virtual bool EventGoodDisassembleParts(ClassProductEx obj) { return false; }
+        public virtual bool EventGoodIssue(ClassShipmentGood obj) { return false; }
+        public virtual bool EventGoodIssueCancel(ClassShipmentGood obj) { return false; }
+        public virtual bool EventSub(ClassComponentEx Comp, decimal SubNum) { return false; }
+        public virtual bool ExecuteSQLCommand(string SQL) { return false; }
+        public virtual DataTable ExecuteSQLQuery(string SQL) { return null; }
+        public virtual int GoodAdd(ClassProductEx obj) { return 0; }
+        public virtual bool GoodAdd(int StoreID, int ProductID, int Qty) { return false; }
+        public virtual bool GoodAddQty(int ID, int Qty) { return false; }
+        public virtual bool GoodDelete(int ID) { return false; }
+        public virtual bool GoodEdit(ClassProductEx obj) { return false; }
+        public virtual int GoodFind(ClassProduct obj, int Qty, int StoreID = 0) { return 0; }
+        public virtual bool GoodLoad(ClassProductEx obj) { return false; }
+        public virtual bool GoodSubQty(int ID, int Qty) { return false; }
+        public virtual decimal GoodsAmount(int Semi = -1, int Buy = -1) { return 0; }
+        public virtual bool GoodsDelete(int StoreID) { return false; }
+        public virtual bool GoodsLoad(int StoreID, int Kind, int ProductID, int ParentID, string FullText, ClassList<ClassProductEx> Goods) { return false; }
+        public virtual bool GoodsMove(ClassProductEx obj, int newStore, int MoveQty) { return false; }
+        public virtual int GoodsQty(int ProductID = 0) { return 0; }
+        public virtual int HolidayAdd(ClassHoliday obj) { return 0; }
+        public virtual bool HolidayDel(int ID) { return false; }
+        public virtual bool HolidaysDel() { return false; }
+        public virtual bool HolidaysLoad(List<ClassHoliday> Items) { return false; }
+        public virtual bool InfoEditCurr(int CurrID) { return false; }
+        public virtual bool InfoEditSettings(string SettingsJSON) { return false; }
+        public virtual bool InfoLoadSettings(ref string SettingsJSON) { return false; }
+        public virtual bool InventoriesDel() { return false; }
+        public virtual bool InventoriesLoad(ClassList<ClassInventory> Inventories) { return false; }
+        public virtual bool InventoriesPosDel() { return false; }
+        public virtual int InventoryAdd(ClassInventory obj) { return 0; }
+        public virtual bool InventoryDel(int ID) { return false; }
+        public virtual bool InventoryEdit(ClassInventory obj) { return false; }
+        public virtual int InventoryPosAdd(ClassInventoryPos obj) { return 0; }
+        public virtual bool InventoryPosDel(int ID) { return false; }
+        public virtual bool InventoryPosDelByDoc(int InventoryID) { return false; }
+        public virtual bool InventoryPosEdit(ClassInventoryPos obj) { return false; }
+        public virtual bool InventoryPosLoad(int InventoryID, ClassList<ClassInventoryPos> Positions) { return false; }
+        public virtual bool KitsLoad(ClassFilterRec Filter = null, ClassList<ClassKit> Kits = null) { return false; }
+        public virtual int LinkDocOrderAdd(ClassLinkDocOrder obj) { return 0; }
+        public virtual bool LinkDocOrderDel(int ID) { return false; }
+        public virtual bool LinkDocOrderDelAll() { return false; }
+        public virtual bool LinkDocOrderDelByCust(int CustOrderID) { return false; }
+        public virtual bool LinkDocOrderDelByDoc(int DocID) { return false; }
+        public virtual bool LinkDocOrderEdit(ClassLinkDocOrder obj) { return false; }
+        public virtual bool LinkDocOrdersLoad(int DocID, int CustOrderID, List<ClassLinkDocOrder> lst) { return false; }
+        public virtual int LinkOrderAdd(ClassLinkOrder obj) { return 0; }
+        public virtual bool LinkOrderDel(int ID) { return false; }
+        public virtual bool LinkOrderDelAll() { return false; }
+        public virtual bool LinkOrderDelByCust(int CustOrderID) { return false; }
+        public virtual bool LinkOrderDelBySupp(int SuppOrderID) { return false; }
+        public virtual bool LinkOrderEdit(ClassLinkOrder obj) { return false; }
+        public virtual bool LinkOrdersLoad(int SuppOrderID, int CustOrderID, ClassList<ClassLinkOrder> lst) { return false; }
+        public virtual int LogProductAdd(ClassFinishedGood obj) { return 0; }
+        public virtual bool LogProductDel(ClassFinishedGood obj) { return false; }
+        public virtual bool LogProductEdit(ClassFinishedGood obj) { return false; }
+        public virtual bool LogProductsDel() { return false; }
+        public virtual bool LogProductsLoad(ClassFilterRec Filter, ClassList<ClassFinishedGood> Records) { return false; }
+        public virtual int LogShipmentAdd(ClassShipmentGood obj) { return 0; }
+        public virtual bool LogShipmentDel(ClassShipmentGood obj) { return false; }
+        public virtual bool LogShipmentsDel() { return false; }
+        public virtual bool LogShipmentsLoad(ClassFilterRec Filter, ClassList<ClassShipmentGood> Records) { return false; }
+        public virtual bool ManProDelAll() { return false; }
+        public virtual bool ManufacturersLoad(string Name = "") { return false; }
+        public virtual int MeasureAdd(ClassMeasure obj) { return 0; }
+        public virtual bool MeasureDel(int ID) { return false; }
+        public virtual bool MeasureEdit(ClassMeasure obj) { return false; }
+        public virtual bool MeasuresLoad(ClassList<ClassMeasure> Items) { return false; }
+        public virtual int NParamAdd(ClassNParam obj) { return 0; }
+        public virtual bool NParamDel(ClassNParam obj) { return false; }
+        public virtual bool NParamEdit(ClassNParam obj) { return false; }
+        public virtual bool NParamsDel() { return false; }
+        public virtual bool NParamsLoad(ClassList<ClassNParam> NParams) { return false; }
+        public virtual int NoticeAdd(ClassNotice obj) { return 0; }
+        public virtual bool NoticeDel(int ID) { return false; }
+        public virtual bool NoticeEdit(ClassNotice obj) { return false; }
+        public virtual bool NoticesDel() { return false; }
+        public virtual bool NoticesLoad(ClassList<ClassNotice> Notices) { return false; }
+        public virtual int OpTPAdd(ClassTechProcOp obj) { return 0; }
+        public virtual bool OpTPDel(int ID) { return false; }
+        public virtual bool OpTPEdit(ClassTechProcOp obj) { return false; }
+        public virtual bool Open() { return false; }
+        public virtual int OperationAdd(ClassOperation obj) { return 0; }
+        public virtual bool OperationDel(int ID) { return false; }
+        public virtual bool OperationEdit(ClassOperation obj) { return false; }
+        public virtual bool OperationsDel() { return false; }
+        public virtual bool OperationsLoad(ClassList<ClassOperation> Operations) { return false; }
+        public virtual bool OpsTPDel(int TProcID) { return false; }
+        public virtual bool OpsTPDelAll() { return false; }
+        public virtual bool OpsTPLoad(int TProcID, ClassList<ClassTechProcOp> Recs, int MapID = 0) { return false; }
+        public virtual int OrderAdd(ClassOrder obj) { return 0; }
+        public virtual bool OrderDel(int ID) { return false; }
+        public virtual bool OrderEdit(ClassOrder obj) { return false; }
+        public virtual bool OrderEditState(int ID, int State) { return false; }
+        public virtual int OrderPosAdd(ClassOrderPos obj) { return 0; }
+        public virtual int OrderPosCount(int State = 0) { return 0; }
+        public virtual bool OrderPosDel(int ID) { return false; }
+        public virtual bool OrderPosDelAll() { return false; }
+        public virtual bool OrderPosDelByComp(int CompID) { return false; }
+        public virtual bool OrderPosEdit(ClassOrderPos obj) { return false; }
+        public virtual decimal OrderPosGetQtyOrdered(int CompID, int ClientID = 0) { return 0; }
+        public virtual int OrderPosGetQtyOrderedByBatch(int BatchID, int CompID, int ItemID = 0) { return 0; }
+        public virtual bool OrderPosLoad(ClassFilterRec Filter, ClassList<ClassOrderPos> Positions) { return false; }
+        public virtual int OrdersCount(int State = 0) { return 0; }
+        public virtual bool OrdersDel() { return false; }
+        public virtual bool OrdersLoad(ClassFilterRec Filter, ClassList<ClassOrder> Orders) { return false; }
+        public virtual int PayOrderAdd(ClassPayOrder obj) { return 0; }
+        public virtual bool PayOrderDel(int ID) { return false; }
+        public virtual bool PayOrderEdit(ClassPayOrder obj) { return false; }
+        public virtual bool PayOrdersDel() { return false; }
+        public virtual bool PayOrdersLoad(ClassFilterRec Filter, BindingList<ClassPayOrder> PayOrders) { return false; }
+        public virtual int PaymentAdd(ClassPayment obj) { return 0; }
+        public virtual bool PaymentDel(ClassPayment obj) { return false; }
+        public virtual bool PaymentEdit(ClassPayment obj) { return false; }
+        public virtual int PaymentsCount() { return 0; }
+        public virtual bool PaymentsDel() { return false; }
+        public virtual bool PaymentsLoad(ClassFilter Filter, ClassList<ClassPayment> Payments) { return false; }
+        public virtual int PersonAdd(ClassPerson obj) { return 0; }
+        public virtual bool PersonDel(int ID) { return false; }
+        public virtual bool PersonEdit(ClassPerson obj) { return false; }
+        public virtual int PersonPositionAdd(ClassPersonPosition obj) { return 0; }
+        public virtual bool PersonPositionDel(int ID) { return false; }
+        public virtual bool PersonPositionEdit(ClassPersonPosition obj) { return false; }
+        public virtual bool PersonPositionsLoad(List<ClassPersonPosition> PersonPositions) { return false; }
+        public virtual bool PersonsDel() { return false; }
+        public virtual bool PersonsLoad(ClassList<ClassPerson> Persons) { return false; }
+        public virtual int PhotoAdd(ClassPhoto obj) { return 0; }
+        public virtual bool PhotoDel(int ID) { return false; }
+        public virtual bool PhotoEdit(ClassPhoto obj) { return false; }
+        public virtual bool PhotoLoad(int SNoID, int ServItemID, int ServOrderID, ClassList<ClassPhoto> Photos) { return false; }
+        public virtual bool PhotosDelAll() { return false; }
+        public virtual bool PhotosDelBySN(int SNoID) { return false; }
+        public virtual bool PhotosDelByServItem(int ServItemID) { return false; }
+        public virtual bool PhotosDelByServOrder(int ServOrderID) { return false; }
+        public virtual int PositionAdd(ClassPosition obj) { return 0; }
+        public virtual bool PositionDel(int ID) { return false; }
+        public virtual bool PositionEdit(ClassPosition obj) { return false; }
+        public virtual bool PositionsDel() { return false; }
+        public virtual bool PositionsLoad(ClassList<ClassPosition> Items) { return false; }
+        public virtual int ProdTaskAdd(ClassProdTask obj) { return 0; }
+        public virtual bool ProdTaskDel(int ID) { return false; }
+        public virtual bool ProdTaskEdit(ClassProdTask obj) { return false; }
+        public virtual bool ProdTasksDel() { return false; }
+        public virtual bool ProdTasksLoad(ClassList<ClassProdTask> ProdTasks) { return false; }
+        public virtual int ProductFindIDByName(string Name, int ExcludeID = 0) { return 0; }
+        public virtual bool ProductLoadByID(int ProductID, ClassProduct obj, bool WithImage = false) { return false; }
+        public virtual bool ProductStockAdd(int ID, int Qty) { return false; }
+        public virtual bool ProductStockSub(int ID, int Qty) { return false; }
+        public virtual int ProductStructAdd(ClassStructure obj) { return 0; }
+        public virtual bool ProductStructDelAll() { return false; }
+        public virtual bool ProductStructDelByID(int ID) { return false; }
+        public virtual bool ProductStructDelByParent(int ParentID) { return false; }
+        public virtual bool ProductStructEdit(ClassStructure obj) { return false; }
+        public virtual bool ProductStructFind(int WhatID, int WhereID) { return false; }
+        public virtual int ProductStructFindEntryCount(int ProductID) { return 0; }
+        public virtual void ProductStructLoad(TreeNode ParentNode, int ParentID, bool AllLevels, List<ClassStructure> Struct = null, List<ClassESI> ESI = null, bool OnlyAsm = false) { }
+        public virtual void ProductStructsLoad(List<ClassStructure> Struct) { }
+        public virtual bool ProductsLoad(ClassList<ClassProduct> Products, bool WithImage = false) { return false; }
+        public virtual bool ProviderLoad(ClassProvider obj) { return false; }
+        public virtual int ProvidersCount(int Type = 0) { return 0; }
+        public virtual bool ProvidersLoad(int Type, ClassFilter Filter = null) { return false; }
+        public virtual int RecAdd(int DocID, ClassRec Rec, bool IsNow = true) { return 0; }
+        public virtual bool RecEditPrice(int ID, float Price) { return false; }
+        public virtual bool RecEditQty(int ID, decimal Qty) { return false; }
+        public virtual int RecsCount(int Kind) { return 0; }
+        public virtual bool RecsDelAll() { return false; }
+        public virtual int RecsGetQtyIssuedOnBatch(int BatchID, int CompID, int Kind, int ItemID = 0) { return 0; }
+        public virtual decimal RecsGetQtyIssuedOnOrder(int OrderID, int CompID) { return 0; }
+        public virtual decimal RecsGetQtyIssuedOnOrders(int CompID, DateTime? DTEnd, int ClientID, int ProdOrderID, int State = 1, int Kind = 2, int Product = 0) { return 0; }
+        public virtual int RecsGetQtyIssuedOnOrdersDSE(int ItemID, DateTime? DTEnd, int ClientID, int ProdOrderID, int Kind = 2, int Product = 0) { return 0; }
+        public virtual int RecsGetQtyReceivedOnBatch(int BatchID, int CompID, int ItemID = 0) { return 0; }
+        public virtual decimal RecsGetQtyReceivedOnOrders(int CompID, int ClientID = 0) { return 0; }
+        public virtual bool RecsLoad(int DocID, BindingList<ClassRec> Recs) { return false; }
+        public virtual bool RecsLoadByComponents(DateTime dtBegin, DateTime dtEnd, int StoreID, List<ClassRec> Recs) { return false; }
+        public virtual bool RecsLoadByMovement(ClassFilterRec Filter, List<ClassRec> Recs) { return false; }
+        public virtual bool RecsLoadForVendor(int ComponentID, List<ClassRec> Recs) { return false; }
+        public virtual bool RecsLoadOnOrder(int ProdOrderID, int DocKind, List<ClassRec> Recs) { return false; }
+        public virtual int RefEquipmentAdd(ClassRefEquipment obj) { return 0; }
+        public virtual bool RefEquipmentDel(int ID) { return false; }
+        public virtual bool RefEquipmentEdit(ClassRefEquipment obj) { return false; }
+        public virtual bool RefEquipmentsDel() { return false; }
+        public virtual bool RefEquipmentsLoad(ClassList<ClassRefEquipment> Items) { return false; }
+        public virtual int RefMeasureAdd(ClassRefMeasure obj) { return 0; }
+        public virtual bool RefMeasureDel(int ID) { return false; }
+        public virtual bool RefMeasureEdit(ClassRefMeasure obj) { return false; }
+        public virtual bool RefMeasuresDel() { return false; }
+        public virtual bool RefMeasuresLoad(ClassList<ClassRefMeasure> Items) { return false; }
+        public virtual int RefServiceAdd(ClassRefService obj) { return 0; }
+        public virtual bool RefServiceDel(int ID) { return false; }
+        public virtual bool RefServiceEdit(ClassRefService obj) { return false; }
+        public virtual bool RefServicesDel() { return false; }
+        public virtual bool RefServicesLoad(ClassList<ClassRefService> Items) { return false; }
+        public virtual int ResPosAdd(ClassResItem obj) { return 0; }
+        public virtual bool ResPosDel(int ID) { return false; }
+        public virtual bool ResPosDelAll() { return false; }
+        public virtual bool ResPosDelByStock(int StockID) { return false; }
+        public virtual bool ResPosEdit(ClassResItem obj) { return false; }
+        public virtual bool ResPosFind(int StockID) { return false; }
+        public virtual bool ResPosLoad(ClassFilterRec Filter, ClassList<ClassResItem> Items) { return false; }
+        public virtual int ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID) { return 0; }
+        public virtual int ResPosSum(int StockID, int ID) { return 0; }
+        public virtual int ReserveAdd(ClassReserve obj) { return 0; }
+        public virtual bool ReserveDel(int ID) { return false; }
+        public virtual bool ReserveEdit(ClassReserve obj) { return false; }
+        public virtual bool ReservesCancelByDate() { return false; }
+        public virtual bool ReservesCancelByOrder(int OrderID) { return false; }
+        public virtual bool ReservesDel() { return false; }
+        public virtual int ReservesGetAutoNo() { return 0; }
+        public virtual bool ReservesLoad(ClassFilterRec Filter, ClassList<ClassReserve> Reserves) { return false; }
+        public virtual int RoleAdd(ClassRole obj) { return 0; }
+        public virtual bool RoleDel(ClassRole obj) { return false; }
+        public virtual bool RoleEdit(ClassRole obj) { return false; }
+        public virtual bool RolesDel() { return false; }
+        public virtual bool RolesLoad() { return false; }
+        public virtual int RouteMapAdd(ClassRouteMap obj) { return 0; }
+        public virtual bool RouteMapDel(int ID) { return false; }
+        public virtual bool RouteMapEdit(ClassRouteMap obj) { return false; }
+        public virtual bool RouteMapsDel() { return false; }
+        public virtual bool RouteMapsLoad(ClassList<ClassRouteMap> Items) { return false; }
+        public virtual int RuleAdd(ClassRule obj) { return 0; }
+        public virtual bool RuleDel(int ID) { return false; }
+        public virtual bool RuleEdit(ClassRule obj) { return false; }
+        public virtual bool RulesDel() { return false; }
+        public virtual bool RulesLoad(int Rule, ClassList<ClassRule> Records) { return false; }
+        public virtual int SNAdd(ClassSN obj) { return 0; }
+        public virtual bool SNDel() { return false; }
+        public virtual bool SNDel(int ID) { return false; }
+        public virtual bool SNEdit(ClassSN obj) { return false; }
+        public virtual string SNGetLast() { return ""; }
+        public virtual string SNGetLast(int ProductID) { return ""; }
+        public virtual bool SNLoad(ClassFilterRec Filter, ClassList<ClassSN> SNs) { return false; }
+        public virtual int SParamAdd(ClassSParam obj) { return 0; }
+        public virtual bool SParamDel(ClassSParam obj) { return false; }
+        public virtual bool SParamEdit(ClassSParam obj) { return false; }
+        public virtual bool SParamsDel() { return false; }
+        public virtual bool SParamsLoad(ClassList<ClassSParam> SParams) { return false; }
+        public virtual int ServiceItemAdd(ClassServiceItem obj) { return 0; }
+        public virtual bool ServiceItemDel(int ID) { return false; }
+        public virtual bool ServiceItemEdit(ClassServiceItem obj) { return false; }
+        public virtual bool ServiceItemsDel(int OrderID) { return false; }
+        public virtual bool ServiceItemsLoad(int OrderID, ClassList<ClassServiceItem> Items) { return false; }
+        public virtual int ServiceOrderAdd(ClassServiceOrder obj) { return 0; }
+        public virtual bool ServiceOrderDel(int ID) { return false; }
+        public virtual bool ServiceOrderEdit(ClassServiceOrder obj) { return false; }
+        public virtual bool ServiceOrdersDel(int PartnerID) { return false; }
+        public virtual bool ServiceOrdersLoad(ClassList<ClassServiceOrder> Orders) { return false; }
+        public virtual int ShiftAdd(ClassShift obj) { return 0; }
+        public virtual bool ShiftDel(int ID) { return false; }
+        public virtual bool ShiftEdit(ClassShift obj) { return false; }
+        public virtual bool ShiftsDel() { return false; }
+        public virtual bool ShiftsLoad(ClassList<ClassShift> Shifts) { return false; }
+        public virtual int SpecPosAdd(ClassSpecPos obj) { return 0; }
+        public virtual bool SpecPosDel(int ID) { return false; }
+        public virtual bool SpecPosDelAll() { return false; }
+        public virtual bool SpecPosDelBySpec(int SpecID) { return false; }
+        public virtual bool SpecPosEdit(ClassSpecPos obj) { return false; }
+        public virtual bool SpecPosLoad(int SpecID, ClassList<ClassSpecPos> Positions) { return false; }
+        public virtual int StatusAdd(ClassStatus obj) { return 0; }
+        public virtual bool StatusDel(ClassStatus obj) { return false; }
+        public virtual bool StatusDelAll() { return false; }
+        public virtual bool StatusEdit(ClassStatus obj) { return false; }
+        public virtual bool StatusesLoad() { return false; }
+        public virtual bool StockAddPriceLast(int StoreID, int CompID, decimal Num, float Price) { return false; }
+        public virtual decimal StockCompCount(int CompID, int StoreID) { return 0; }
+        public virtual int StockFind(int StoreID, int CompID, float Price) { return 0; }
+        public virtual int StockIDFind(int StoreID, int CompID, decimal Num, float Price) { return 0; }
+        public virtual int StockInsert(int StoreID, int CompID, decimal Num, float Price) { return 0; }
+        public virtual bool StockInventoryUpdate(int StoreID, int CompID, DateTime Data) { return false; }
+        public virtual bool StockMove(int newStoreID, ClassComponentEx obj, decimal Num) { return false; }
+        public virtual bool StockSub(int StockID, decimal SubNum) { return false; }
+        public virtual bool StockUpdate(int ID, bool Plus, decimal DeltaNum, float Price) { return false; }
+        public virtual bool StockUpdate(int CompID, float NewPrice) { return false; }
+        public virtual bool StocksLoadByFilter(ClassFilter Filter, BindingList<ClassComponentEx> Stocks, bool FlagNoPhoto = false) { return false; }
+        public virtual bool StoreFindByNamePID(ClassStore obj) { return false; }
+        public virtual bool StoresLoad(ClassStores Stores) { return false; }
+        public virtual bool StoresLoad(List<ClassStore> Stores) { return false; }
+        public virtual int SymbolAdd(ClassSymbol obj) { return 0; }
+        public virtual bool SymbolDel(ClassSymbol obj) { return false; }
+        public virtual bool SymbolEdit(ClassSymbol obj) { return false; }
+        public virtual int SymbolFindIDByName(string Name) { return 0; }
+        public virtual bool SymbolPhotoSave(int ID, byte[] Img) { return false; }
+        public virtual bool SymbolsDel() { return false; }
+        public virtual bool SymbolsLoad() { return false; }
+        public virtual int TaskAdd(ClassTask obj) { return 0; }
+        public virtual bool TaskDel(ClassTask obj) { return false; }
+        public virtual bool TaskEdit(ClassTask obj) { return false; }
+        public virtual int TasksCount(int PersonID, int State) { return 0; }
+        public virtual bool TasksDel() { return false; }
+        public virtual bool TasksLoad(int PersonID, int State, string FullText, ClassList<ClassTask> Tasks) { return false; }
+        public virtual bool TechCardAdd(ClassTechCardPos obj) { return false; }
+        public virtual bool TechCardDel(int ID) { return false; }
+        public virtual bool TechCardDelAll(int ProductID = 0) { return false; }
+        public virtual bool TechCardEdit(ClassTechCardPos obj) { return false; }
+        public virtual bool TechCardEditPos(ClassTechCardPos obj) { return false; }
+        public virtual bool TechCardLoad(int ProductID, ClassList<ClassTechCardPos> Recs) { return false; }
+        public virtual int TechDocAdd(ClassTechDoc obj) { return 0; }
+        public virtual bool TechDocDel(int ID) { return false; }
+        public virtual bool TechDocEdit(ClassTechDoc obj) { return false; }
+        public virtual bool TechDocsDel() { return false; }
+        public virtual bool TechDocsLoad(int ProductID, BindingList<ClassTechDoc> TechDocs) { return false; }
+        public virtual int TechProcAdd(ClassTechProc obj) { return 0; }
+        public virtual bool TechProcDel(int ID) { return false; }
+        public virtual bool TechProcDelAll() { return false; }
+        public virtual bool TechProcEdit(ClassTechProc obj) { return false; }
+        public virtual bool TechProcsLoad(ClassList<ClassTechProc> TPs) { return false; }
+        public virtual int ToolAdd(ClassTool obj) { return 0; }
+        public virtual bool ToolDel(int ID) { return false; }
+        public virtual bool ToolEdit(ClassTool obj) { return false; }
+        public virtual bool ToolsDel() { return false; }
+        public virtual bool ToolsLoad(ClassList<ClassTool> Items) { return false; }
+        public virtual int ToolsPlaceAdd(ClassToolPlace obj) { return 0; }
+        public virtual bool ToolsPlaceDel() { return false; }
+        public virtual bool ToolsPlaceDel(int ID) { return false; }
+        public virtual bool ToolsPlaceEdit(ClassToolPlace obj) { return false; }
+        public virtual bool ToolsPlaceLoad(ClassList<ClassToolPlace> Items) { return false; }
+        public virtual int UnitAdd(ClassUnit obj) { return 0; }
+        public virtual bool UnitDel(ClassUnit obj) { return false; }
+        public virtual bool UnitEdit(ClassUnit obj) { return false; }
+        public virtual int UnitKoefAdd(ClassUnitK obj) { return 0; }
+        public virtual bool UnitKoefDel(ClassUnitK obj) { return false; }
+        public virtual bool UnitKoefDelAll() { return false; }
+        public virtual bool UnitKoefEdit(ClassUnitK obj) { return false; }
+        public virtual bool UnitKoefFind(ClassUnit objUnit, ClassList<ClassUnitK> Koefs, int CompID = 0) { return false; }
+        public virtual bool UnitKoefLoad(ClassList<ClassUnitK> Koefs) { return false; }
+        public virtual bool UnitKoefLoad(ClassUnitK obj) { return false; }
+        public virtual bool UnitsDel() { return false; }
+        public virtual bool UnitsLoad() { return false; }
+        public virtual bool UserEditUI(int ID, string XML) { return false; }
+        public virtual bool UserLoadUI(int ID, out string XML) { XML = ""; return false; }
+        public virtual int UserLogAdd(ClassUserLog.eAction Action, int CompID = 0, string Note = "", int UserID = 0, DateTime? DT = null) { return 0; }
+        public virtual bool UserLogDelAll() { return false; }
+        public virtual bool UserLogModify(int CompID) { return false; }
+        public virtual bool UserLogsLoad(ClassFilterRec Filter, ClassList<ClassUserLog> Logs) { return false; }
+        public virtual bool UsersDel() { return false; }
+        public virtual int WorkAdd(ClassWork obj) { return 0; }
+        public virtual bool WorkDel(int ID) { return false; }
+        public virtual bool WorkEdit(ClassWork obj) { return false; }
+        public virtual int WorkplaceAdd(ClassWorkplace obj) { return 0; }
+        public virtual bool WorkplaceDel(int ID) { return false; }
+        public virtual bool WorkplaceEdit(ClassWorkplace obj) { return false; }
+        public virtual bool WorkplacesDel() { return false; }
+        public virtual bool WorkplacesLoad(ClassList<ClassWorkplace> Items) { return false; }
+        public virtual bool WorksDel() { return false; }
+        public virtual bool WorksLoad(ClassList<ClassWork> Items) { return false; }
+
         public struct structInfo
         {
             public int Version;
             public bool Login;
             public bool Mode;
+            public int CurrID;
         }
     }
 

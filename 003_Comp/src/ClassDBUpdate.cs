@@ -1,5 +1,6 @@
 using System;
 using System.Data.OleDb;
+using System.Data.Common;
 namespace Comp
 {
   /// <summary>
@@ -9,9 +10,10 @@ namespace Comp
   public class ClassDBUpdate
   {
     OleDbConnection Connection;
-    public ClassDBUpdate(OleDbConnection objConnection)
+    protected ClassDBUpdate() { }
+    public ClassDBUpdate(DbConnection objConnection)
     {
-      Connection=objConnection;
+      Connection=(OleDbConnection)objConnection;
     }
     /// <summary>
     /// Version is the schema version currently stored in Info. Each step runs only if the schema is
@@ -20,7 +22,7 @@ namespace Comp
     /// Info reflects the last step that fully succeeded and the next run resumes from there; e.g.
     /// Version 9 runs Update10 through Update17.
     /// </summary>
-    public bool Update(int Version)
+    public virtual bool Update(int Version)
     {
       if (Version<2)
         if (!Update2())return false;else VersionEdit(2);
