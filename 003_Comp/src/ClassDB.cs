@@ -2082,10 +2082,10 @@ namespace Comp
                             StoreID = Recs[i].Comp.Store.ID;
                         }
                         else { StoreID = Doc.Store.ID; }
-                        Res = this.StockAdd(StoreID, Recs[i].Comp.ID, Recs[i].Num, Recs[i].Price);
+                        Res = this.StockAdd(StoreID, Recs[i].Comp.ID, (int)Recs[i].Num, Recs[i].Price);
                         break;
                     case ClassDoc.enumKind.Output:
-                        Res = this.StockSub(Recs[i].Comp.StockID, Recs[i].Num);
+                        Res = this.StockSub(Recs[i].Comp.StockID, (int)Recs[i].Num);
                         break;
                 }
                 if (!Res)

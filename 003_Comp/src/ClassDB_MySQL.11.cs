@@ -6,11 +6,8 @@ using MySql.Data.MySqlClient;
 
 namespace Comp
 {
-    public class ClassDB_MySQL : ClassDB
+    public partial class ClassDB_MySQL : ClassDB
     {
-        MySqlConnection Connection;
-        MySqlTransaction Transaction;
-        MySqlDataAdapter Adapter;
         public override bool DocsLoad(ClassFilterRec Filter, BindingList<ClassDoc> Docs)
         {
             ClassLog.WriteEx($"DocsLoad Loading");

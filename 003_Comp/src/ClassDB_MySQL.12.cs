@@ -7,12 +7,9 @@ using System.Data;
 namespace Comp
 {
 
-	public class ClassDB_MySQL : ClassDB
+	public partial class ClassDB_MySQL : ClassDB
 	{
 
-		private MySqlConnection Connection;
-		private MySqlTransaction Transaction;
-		private MySqlDataAdapter Adapter;
 
 		public override int RecsGetQtyIssuedOnOrdersDSE(int ItemID, DateTime? DTEnd, int ClientID, int ProdOrderID, int Kind = 2, int Product = 0)
 		{

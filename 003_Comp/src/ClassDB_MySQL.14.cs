@@ -1,4 +1,3 @@
-using Comp.My;
 using MySql.Data.MySqlClient;
 using System;
 using System.Data;

@@ -1,7 +1,6 @@
 using System;
 using Npgsql;
 using System.Windows.Forms;
-using static Comp.ClassSponsor;
 using System.Data;
 
 namespace Comp

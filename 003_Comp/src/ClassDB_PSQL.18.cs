@@ -1,4 +1,3 @@
-using TorlafenReportLib;
 using Npgsql;
 using System;
 using System.Collections.Generic;

@@ -13,11 +13,8 @@ namespace Comp
     /// Connection, Transaction and Adapter are shared by every method, so calls must not overlap
     /// and each query replaces Adapter.SelectCommand.
     /// </summary>
-    public class ClassDB_PSQL : ClassDB
+    public partial class ClassDB_PSQL : ClassDB
     {
-        private NpgsqlConnection Connection;
-        private NpgsqlTransaction Transaction;
-        private NpgsqlDataAdapter Adapter;
 
         // Описание наличия продуктов на складе (START)
         public override bool ProductStockAdd(int ID, int Qty) // приём на склад

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using Npgsql;
 using System.Security.Cryptography;
-using TorlafenReportLib;
 using System.ComponentModel;
 
 namespace Comp

@@ -4,7 +4,6 @@ namespace Comp
 	using System.Data;
 	using System.Data.SqlClient;
 	using System.Windows.Forms;
-	using TorlafenReportLib;
 	using System.Net.Mail;
 
 	//--- РАБОТА С БД MS SQL ---
