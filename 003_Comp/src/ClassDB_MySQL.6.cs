@@ -84,7 +84,7 @@ namespace Comp
             query.CommandText = "DELETE FROM Kit";
             try { query.ExecuteNonQuery(); } catch { Transaction.Rollback(); return false; }
             Transaction.Commit();
-            if (!KitsLoad()) return false;
+            if (!KitsLoad(null)) return false;
             return true;
         }
         /// <summary>

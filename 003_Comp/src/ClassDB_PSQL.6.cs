@@ -791,7 +791,7 @@ namespace Comp
             Transaction.Commit();
 
             // Reloads _Kits so the shared list matches the now empty table.
-            if (! this.KitsLoad()) return false;
+            if (! this.KitsLoad(null)) return false;
             return true;
         }
 

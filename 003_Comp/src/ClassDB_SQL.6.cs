@@ -484,7 +484,7 @@ namespace Comp
       catch { Transaction.Rollback(); return false; }
       Transaction.Commit();
       // Reloading clears the shared _Kits list after the delete.
-      if (!KitsLoad()) return false;
+      if (!KitsLoad(null)) return false;
 
       return true;
       }
