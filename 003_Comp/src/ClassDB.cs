@@ -2798,7 +2798,7 @@ namespace Comp
                     SQLString = SQLString + " AND [Stock.Store] = " + Filter.StoreID;
                 }
             }
-            if (Filter.SortOrder == ClassFilter.Sort.ByComponent) { SQLString = SQLString + " ORDER BY [Component.Name]"; }
+            if (Filter.SortOrder == ClassFilter.Sort.ByName) { SQLString = SQLString + " ORDER BY [Component.Name]"; }
             if (Filter.SortOrder == ClassFilter.Sort.ByGroup) { SQLString = SQLString + " ORDER BY [Groups.Name], [Component.Name]"; }
 
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);

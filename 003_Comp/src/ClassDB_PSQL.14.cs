@@ -87,7 +87,7 @@ namespace Comp
 
 			//ORDER
             if (Filter.SortOrder == ClassFilter.Sort.ByGroup) cmd += " ORDER BY Groups.Name, Component.Name, Stock.ID";
-            else if (Filter.SortOrder == ClassFilter.Sort.ByComp) cmd += " ORDER BY Component.Name, Stock.ID";
+            else if (Filter.SortOrder == ClassFilter.Sort.ByName) cmd += " ORDER BY Component.Name, Stock.ID";
             else cmd += " ORDER BY Stock.ID";
 
 			NpgsqlCommand SelectCommand = new NpgsqlCommand(cmd, Connection);
