@@ -84,7 +84,7 @@ namespace Comp
             this.Name = "FormPathDB";
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "База данных";
+            this.Text = "Выбрать базу данных";
             this.Load += new System.EventHandler(this.FormPathDB_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

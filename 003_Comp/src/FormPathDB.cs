@@ -15,7 +15,7 @@ namespace Comp
         {
             InitializeComponent();
 
-            this.Text = ClassLoc.Str("Database");
+            this.Text = ClassLoc.Str("SelectDatabase");
             groupBox1.Text = ClassLoc.Str("MDB");
             lblPath.Text = ClassLoc.Str("PathDatabaseFile") + ":";
             btnSave.Text = ClassLoc.Str("Save");
@@ -31,7 +31,7 @@ namespace Comp
         private void btnPath_Click(object sender, EventArgs e)
         {
             OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Title = ClassLoc.Str("SelectDatabase");
+            dialog.Title = ClassLoc.Str("Database");
             dialog.Filter = "*.mdb|*.mdb";
             if (dialog.ShowDialog(this) != DialogResult.OK) return;
             txtPath.Text = dialog.FileName;
