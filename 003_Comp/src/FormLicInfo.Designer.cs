@@ -48,7 +48,7 @@ namespace Comp
             // 
             this.grid.AllowUserToAddRows = false;
             this.grid.AllowUserToDeleteRows = false;
-            this.grid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.grid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.grid.Location = new System.Drawing.Point(12, 40);
             this.grid.MultiSelect = false;
             this.grid.Name = "grid";
