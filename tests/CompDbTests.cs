@@ -15,7 +15,7 @@ namespace Tests
     public class CompDbTests : IDisposable
     {
         // The schema before Update2: what the update steps add or drop is not there yet.
-        const string Version1 =
+        internal const string Version1 =
             "CREATE TABLE [Info] ([Version] int, [Login] logical, [Password] text(10));" +
             "INSERT INTO [Info] VALUES (1, 0, '');" +
             "CREATE TABLE [Body] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Name] text(255), [Description] text(255));" +
@@ -39,8 +39,8 @@ namespace Tests
         [Fact]
         public void OldDatabaseUpdatedTo17LikeComp_sql()
         {
-            string old = Create("old.mdb", Version1);
-            string empty = Create("Comp.mdb", File.ReadAllText(CompSql()));
+            string old = Create(Path.Combine(Dir, "old.mdb"), Version1);
+            string empty = Create(Path.Combine(Dir, "Comp.mdb"), File.ReadAllText(CompSql()));
 
             using (DbConnection conn = Jet(old))
                 Assert.True(new ClassDBUpdate(conn).Update(1));
@@ -55,7 +55,7 @@ namespace Tests
         public void UpdateStopsAtFailingStepAndKeepsLastVersion()
         {
             // Update9 creates Users: a table already there makes that step fail.
-            string old = Create("old.mdb", Version1 + "CREATE TABLE [Users] ([ID] int);");
+            string old = Create(Path.Combine(Dir, "old.mdb"), Version1 + "CREATE TABLE [Users] ([ID] int);");
 
             using (DbConnection conn = Jet(old))
                 Assert.False(new ClassDBUpdate(conn).Update(1));
@@ -66,7 +66,7 @@ namespace Tests
 
         // --- the SQLite files, read and written past the stand-in
 
-        static string CompSql()
+        internal static string CompSql()
         {
             DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(d.FullName, "003_Comp", "Comp.sql"))) d = d.Parent;
@@ -90,9 +90,8 @@ namespace Tests
             return conn;
         }
 
-        string Create(string file, string sql)
+        internal static string Create(string path, string sql)
         {
-            string path = Path.Combine(Dir, file);
             using (DbConnection conn = Sqlite(path))
             using (DbCommand cmd = conn.CreateCommand())
             {

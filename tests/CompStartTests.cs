@@ -1,0 +1,128 @@
+// Waits for ClassDB.cs and FormLogin.cs to join Comp's build: then delete this #if and its #endif.
+#if CLASSDB_IN_BUILD
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+using Comp;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Comp's start as FormMain runs it (open, version check and update, loading, login) and the
+    /// catalog calls whose Jet SQL the stand-in rewrites, through ClassDB over SQLite files.
+    /// </summary>
+    public class CompStartTests : IDisposable
+    {
+        readonly string Dir = Path.Combine(Path.GetTempPath(), "CompStart_" + Path.GetRandomFileName());
+
+        public CompStartTests() { Directory.CreateDirectory(Dir); }
+
+        public void Dispose() { Directory.Delete(Dir, true); }
+
+        ClassDB Open(string sql)
+        {
+            ClassDB db = new ClassDB();
+            Assert.True(db.Open(CompDbTests.Create(Path.Combine(Dir, "Comp.mdb"), sql)));
+            return db;
+        }
+
+        ClassDB Empty() { return Open(File.ReadAllText(CompDbTests.CompSql())); }
+
+        [Fact]
+        public void StartOnEmptyDatabaseEntersAsDefaultUser()
+        {
+            ClassDB db = Empty();
+            Assert.True(db.InfoLoad());
+            Assert.Equal(ClassDB.Version, db.Info.Version);
+            Assert.False(db.Info.Login);
+            db.LoadData();
+            db.Users.SetDefault();
+            Assert.Equal("Admin", db.Users.ActiveUser.Name);
+            Assert.True(db.Users.ActiveUser.GrantAdm);
+            db.Close();
+        }
+
+        [Fact]
+        public void WrongDatabasePathDoesNotOpen()
+        {
+            ClassDB db = new ClassDB();
+            Assert.False(db.Open(Path.Combine(Dir, "absent.mdb")));
+            Assert.False(db.IsDBOpen());
+        }
+
+        [Fact]
+        public void OldDatabaseUpdatedThenLoaded()
+        {
+            ClassDB db = Open(CompDbTests.Version1);
+            db.InfoLoad();
+            Assert.Equal(1, db.Info.Version);
+            Assert.True(new ClassDBUpdate(db.Conn).Update(db.Info.Version));
+            db.InfoLoad();
+            Assert.Equal(17, db.Info.Version);
+            db.LoadData();
+            Assert.Equal("Admin", db.Users.Items[0].Name);
+        }
+
+        [Fact]
+        public void LoginRefusesWrongPasswordAndEntersWithRightOne()
+        {
+            ClassDB db = Empty();
+            db.LoadData();
+            Assert.Equal(2, db.UserAdd(new ClassUser { Name = "Bob", Password = "pw", Grants = 1 }));
+
+            Assert.Equal(DialogResult.Cancel, Login(db, "Bob", "123456"));
+            Assert.NotEqual("Bob", db.Users.ActiveUser.Name);
+
+            Assert.Equal(DialogResult.OK, Login(db, "Bob", " pw "));
+            Assert.Equal("Bob", db.Users.ActiveUser.Name);
+            Assert.True(db.Users.ActiveUser.GrantAdd);
+            Assert.False(db.Users.ActiveUser.GrantAdm);
+        }
+
+        static DialogResult Login(ClassDB db, string user, string password)
+        {
+            using (FormLogin form = new FormLogin(db))
+            {
+                form.Show();
+                ((ComboBox)form.Controls.Find("cbUser", true)[0]).SelectedItem = user;
+                form.Controls.Find("txtPassword", true)[0].Text = password;
+                ((Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
+                return form.DialogResult;
+            }
+        }
+
+        [Fact]
+        public void ComponentsLoadedWithTheirCatalogNames()
+        {
+            ClassDB db = Empty();
+            ClassGroup group = new ClassGroup { Name = "Resistors", Description = "" };
+            ClassBody body = new ClassBody { Name = "0805", Description = "" };
+            ClassComponent comp = new ClassComponent { Name = "R 1k", Code = "7", Description = "", PriceValue = 1.5f };
+            comp.Group.ID = db.GroupAdd(group);
+            comp.Body.ID = db.BodyAdd(body);
+            Assert.NotEqual(0, db.ComponentAdd(comp));
+
+            BindingList<ClassComponent> list = new BindingList<ClassComponent>();
+            Assert.True(db.ComponentsLoad(new ClassFilter { IsName = true, CompName = "1k" }, list));
+            ClassComponent c = Assert.Single(list);
+            Assert.Equal("R 1k", c.Name);
+            Assert.Equal("Resistors", c.Group.Name);
+            Assert.Equal("0805", c.Body.Name);
+            Assert.Equal(1.5f, c.PriceValue);
+            Assert.Equal(8, db.ComponentsGetAutoCompID());
+        }
+
+        [Fact]
+        public void StoresDeletedTogether()
+        {
+            ClassDB db = Empty();
+            db.StoreAdd(new ClassStore { Name = "Shelf", Description = "" });
+            db.StoreAdd(new ClassStore { Name = "Box", Description = "" });
+            Assert.True(db.StoresDel());
+            Assert.Equal(0, db.Stores.Count);
+        }
+    }
+}
+#endif
