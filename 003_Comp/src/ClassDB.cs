@@ -1994,12 +1994,12 @@ namespace Comp
                 obj.DocN = (string)Row["DocN"];
                 if (Kind == ClassDoc.enumKind.Input)
                 {
-                    if (!Row.IsNull("Provider")) { obj.Provider = (int)Row["Provider"]; }
+                    if (!Row.IsNull("Provider")) { obj.Provider.ID = (int)Row["Provider"]; }
                     if (!Row.IsNull("Name")) { obj.ProviderName = (string)Row["Name"]; }
                 }
                 else
                 {
-                    if (!Row.IsNull("Product")) { obj.Product = (int)Row["Product"]; }
+                    if (!Row.IsNull("Product")) { obj.Product.ID = (int)Row["Product"]; }
                     if (!Row.IsNull("Name")) { obj.ProductName = (string)Row["Name"]; }
                 }
                 if (!Row.IsNull("Note")) { obj.Note = (string)Row["Note"]; }
@@ -2109,13 +2109,13 @@ namespace Comp
             Command.Parameters.AddWithValue("@DocN", Doc.DocN);
             if (Doc.Kind == ClassDoc.enumKind.Input)
             {
-                Command.Parameters.AddWithValue("@Provider", Doc.Provider);
+                Command.Parameters.AddWithValue("@Provider", Doc.Provider.ID);
                 Command.Parameters.AddWithValue("@Product", DBNull.Value);
             }
             else
             {
                 Command.Parameters.AddWithValue("@Provider", DBNull.Value);
-                if (Doc.Product != 0) { Command.Parameters.AddWithValue("@Product", Doc.Product); }
+                if (Doc.Product.ID != 0) { Command.Parameters.AddWithValue("@Product", Doc.Product.ID); }
                 else { Command.Parameters.AddWithValue("@Product", DBNull.Value); }
             }
             Command.Parameters.AddWithValue("@Note", Doc.Note);
@@ -2148,12 +2148,12 @@ namespace Comp
             Command.Parameters.AddWithValue("@DocN", Doc.DocN);
             if (Doc.Kind == ClassDoc.enumKind.Input)
             {
-                if (Doc.Provider != 0) { Command.Parameters.AddWithValue("@Provider", Doc.Provider); }
+                if (Doc.Provider.ID != 0) { Command.Parameters.AddWithValue("@Provider", Doc.Provider.ID); }
                 else { Command.Parameters.AddWithValue("@Provider", DBNull.Value); }
             }
             else
             {
-                if (Doc.Product != 0) { Command.Parameters.AddWithValue("@Product", Doc.Product); }
+                if (Doc.Product.ID != 0) { Command.Parameters.AddWithValue("@Product", Doc.Product.ID); }
                 else { Command.Parameters.AddWithValue("@Product", DBNull.Value); }
             }
             Command.Parameters.AddWithValue("@Note", Doc.Note);
