@@ -2443,6 +2443,7 @@ namespace Comp
                 obj.SN = SN;
                 obj.Comp.Name = (string)Row["Name"];
                 if (!Row.IsNull("Kind")) { obj.Doc.Kind = (ClassDoc.enumKind)Row["Kind"]; }
+                if (!Row.IsNull("Event")) { obj.EventCode = (ClassRec.enumEvent)Row["Event"]; }
                 obj.Num = (int)Row["Num"];
                 obj.Price = (float)Row["Price"];
                 Recs.Add(obj);
