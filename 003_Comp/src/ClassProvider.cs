@@ -8,6 +8,10 @@ namespace Comp
     /// </summary>
     public class ClassProvider : GlobalizedObject
     {
+        // Kind of partner the later version's pickers ask FormProvider for; this version's
+        // Providers table keeps no kind.
+        public enum eType { All, Vendor, Customer }
+
         private int _ID;
         private string _Name;
         private string _FullName;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace Comp
@@ -16,6 +17,8 @@ namespace Comp
         private bool FlagNeedSort;
 
         public ClassProvider SelectedProvider { get { return _SelectedProvider; } }
+        public List<ClassProvider> SelectedProviders { get { return _SelectedProviders; } }
+        private List<ClassProvider> _SelectedProviders = new List<ClassProvider>();
 
         public FormProvider(ClassDB objDB)
         {
@@ -32,6 +35,14 @@ namespace Comp
 
             ClassUI.AdjustForm(this);
             ClassKeyPressed.ControlForm(FormMain.Conf, this);
+        }
+
+        /// <summary>
+        /// The later version's pickers pass the kind of partner; the Providers table keeps no
+        /// kind, so every distributor is listed.
+        /// </summary>
+        public FormProvider(ClassDB objDB, ClassProvider.eType Type) : this(objDB)
+        {
         }
 
         private void FormProvider_Load(object sender, EventArgs e)
@@ -121,6 +132,7 @@ namespace Comp
         private void toolSelect_Click(object sender, EventArgs e)
         {
             _SelectedProvider = (ClassProvider)grid.CurrentRow.DataBoundItem;
+            _SelectedProviders.Add(_SelectedProvider);
             DialogResult = DialogResult.OK;
             Close();
         }
