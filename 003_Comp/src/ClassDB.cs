@@ -2286,7 +2286,7 @@ namespace Comp
                 obj.Price = (float)Row["Price"];
                 if (!Row.IsNull("Store")) { obj.Comp.Store.ID = (int)Row["Store"]; }
                 if (!Row.IsNull("Store.Name")) { obj.Comp.Store.Name = (string)Row["Store.Name"]; }
-                if (!Row.IsNull("DT")) { obj.Doc.Data = (DateTime)Row["DT"]; }
+                if (!Row.IsNull("DT")) { obj.Doc.Data = (DateTime)Row["DT"]; obj.DT = obj.Doc.Data; }
                 if (!Row.IsNull("Event")) { obj.EventCode = (ClassRec.enumEvent)Row["Event"]; }
                 if (!Row.IsNull("Users.Name")) { obj.UserName = (string)Row["Users.Name"]; }
                 if (!Row.IsNull("DocN")) { obj.Doc.DocN = (string)Row["DocN"]; }
