@@ -335,7 +335,7 @@ namespace Comp
                 graph.DrawString(Recs[i].Price.ToString("0.00"), f8, b, new RectangleF(155, (float)(Y), 20, (float)al), sfr);
                 // The line sum is computed here and not read from the record. For example, 3 pcs
                 // at 12.50 gives 37.50. The same value goes into the invoice total.
-                float O = Recs[i].Num * Recs[i].Price;
+                float O = (float)Recs[i].Num * Recs[i].Price;
                 graph.DrawString(O.ToString("0.00"), f8, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
                 Summa = Summa + O;
                 Y += 7;

@@ -171,7 +171,7 @@ namespace Comp
                 g.DrawString(Recs[i].Price.ToString("0.00"), f8, b, new RectangleF(157, y, 18, h), sfr);
                 // Summa adds the same rounded-free float products that are printed, so the grand
                 // total is summed across all pages before it is drawn on the last one.
-                s1 = Recs[i].Num * Recs[i].Price;
+                s1 = (float)Recs[i].Num * Recs[i].Price;
                 g.DrawString(s1.ToString("0.00"), f8, b, new RectangleF(175, y, 20, h), sfr);
                 Summa += s1;
                 y += 7;

@@ -112,7 +112,7 @@ namespace Comp
             int Count = DB.StockCount() + Comp.Num;
             foreach (ClassRec R in Recs)
             {
-                Count += R.Num;
+                Count += (int)R.Num;
             }
             if (Count > ClassLic.MaxStockCount)
             {
@@ -189,7 +189,7 @@ namespace Comp
             float Sum = 0;
             foreach (ClassRec R in Recs)
             {
-                Sum += R.Num * R.Price;
+                Sum += R.Summa;
             }
             statusSumma.Text = Sum.ToString("0.00");
         }

@@ -162,13 +162,13 @@ namespace Comp
                 if (Rec.Doc.Kind == ClassDoc.enumKind.Input ||
                     (Rec.Doc.Kind == 0 && Rec.EventCode == ClassRec.enumEvent.Receipt))
                 {
-                    Row.CountIn += Rec.Num;
-                    Row.SummaIn += Rec.Num * Rec.Price;
+                    Row.CountIn += (int)Rec.Num;
+                    Row.SummaIn += Rec.Summa;
                 }
                 else
                 {
-                    Row.CountOut += Rec.Num;
-                    Row.SummaOut += Rec.Num * Rec.Price;
+                    Row.CountOut += (int)Rec.Num;
+                    Row.SummaOut += Rec.Summa;
                 }
             }
         }

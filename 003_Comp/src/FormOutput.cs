@@ -458,7 +458,7 @@ namespace Comp
             {
                 if (this.Recs[i].Comp.StockID == Comp.StockID)
                 {
-                    Sum += this.Recs[i].Num;
+                    Sum += (int)this.Recs[i].Num;
                 }
             }
             if (Sum + Value > Comp.Num)
@@ -695,7 +695,7 @@ namespace Comp
             {
                 // The total is Num times Price summed over all records. 3 at 1.50 and 2 at 0.25
                 // give 5.00.
-                Sum += this.Recs[i].Num * this.Recs[i].Price;
+                Sum += (float)this.Recs[i].Num * this.Recs[i].Price;
             }
             this.statusSumma.Text = Sum.ToString("0.00");
         }
