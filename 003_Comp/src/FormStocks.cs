@@ -710,8 +710,8 @@ namespace Comp
 
         private void toolSave_Click(object sender, EventArgs e)
         {
-            // Возможность недоступна в демоверсии
-            if (ClassLic.Lic == LICENSE.DEMO)
+            // Возможность недоступна в бесплатной версии
+            if (ClassLic.Lic == ClassLic.eLic.Free)
             {
                 FormBuy fb = new FormBuy(ClassLoc.St("Опция недоступна|This option is not available"));
                 fb.ShowDialog(this);
