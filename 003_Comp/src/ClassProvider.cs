@@ -8,10 +8,6 @@ namespace Comp
     /// </summary>
     public class ClassProvider : GlobalizedObject, System.ICloneable
     {
-        // Kind of partner the later version's pickers ask FormProvider for; this version's
-        // Providers table keeps no kind.
-        public enum eType { All, Vendor, Customer }
-
         private int _ID;
         private string _Name;
         private string _FullName;
