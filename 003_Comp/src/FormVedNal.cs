@@ -232,7 +232,7 @@ namespace Comp
         {
             // The licence check runs before Report, so no database queries are made when export is
             // unavailable.
-            if (ClassLic.Lic == ClassLic.eLic.Free)
+            if (ClassLic.Lic == ClassLic.Licence.OFF)
             {
                 FormBuy frm = new FormBuy(ClassLoc.St("Опция недоступна|This option is not available"));
                 frm.ShowDialog(this);
