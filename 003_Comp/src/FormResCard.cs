@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using Microsoft.Win32;
-using TorlafenReportLib;
 using Npgsql;
 using System.Net.Mail;
 using System.Net.Http;

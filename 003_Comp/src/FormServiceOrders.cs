@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TorlafenReportLib;
 using System.Linq;
 namespace Comp
 {

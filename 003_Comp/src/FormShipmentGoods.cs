@@ -9,7 +9,6 @@ using System.Drawing;
 
 using Torlafen;
 using MySql.Data.MySqlClient;
-using AGRpt;
 
 namespace Comp
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Torlafen;
 using TalleLia;
-using Assistant;
 
 
 namespace Comp

@@ -1,8 +1,6 @@
-using TorlafenReportLib;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using AGConst;
 using TalleLia;
 using System.Linq;
 

@@ -1,4 +1,3 @@
-using AGForm;
 using Torlafen;
 using System;
 using System.Collections.Generic;
@@ -6,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Peak;
 
 namespace Comp
 {
