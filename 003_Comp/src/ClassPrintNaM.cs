@@ -186,7 +186,7 @@ namespace Comp
 
             d.Document = _Doc.Document;
 
-            if (objReport.Page.Orientation == ClassPage.ePage.pgLandscape)
+            if (objReport.Page.Orientation == ClassPage.ePage.Landscape)
             {
                 d.Width = 950;
                 d.Height = 750 - 80;

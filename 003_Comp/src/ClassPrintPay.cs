@@ -70,7 +70,7 @@ namespace Comp
                 PrintPreviewDialog pPrintPreview = new PrintPreviewDialog();
                 pPrintPreview.UseAntiAlias = true;
                 pPrintPreview.Document = _Doc.Document;
-                if (objReport.Page.Orientation == ClassPage.ePage.Portret)
+                if (objReport.Page.Orientation == ClassPage.ePage.Portrait)
                 {
                     pPrintPreview.Width = 950;
                     pPrintPreview.Height = 670;

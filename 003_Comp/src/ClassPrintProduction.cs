@@ -90,7 +90,7 @@ namespace Comp
             d.UseAntiAlias = true;
             d.Document = _Doc.Document;
 
-            if (objReport.Page.Orientation == ClassPage.ePage.pgLandscape)
+            if (objReport.Page.Orientation == ClassPage.ePage.Landscape)
             {
                 d.Width = 950;
                 d.Height = 750 - 80;

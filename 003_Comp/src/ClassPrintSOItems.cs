@@ -68,7 +68,7 @@ namespace Comp
             ((ToolStrip)pPrintPreview.Controls[1]).Items.Insert(0, btnPrint);
 
             pPrintPreview.UseAntiAlias = true;
-            if (objReport.Page.Orientation == ClassPage.ePage.Portret)
+            if (objReport.Page.Orientation == ClassPage.ePage.Portrait)
             {
                 pPrintPreview.Width = 950;
                 pPrintPreview.Height = 670;

@@ -62,7 +62,7 @@ namespace Comp
 			Dlg.UseAntiAlias = true;
 			Dlg.Document = _Doc.Document;
 
-			if (objReport.Page.Orientation == Torlafen.ClassPage.ePage.pgLandscape)
+			if (objReport.Page.Orientation == Torlafen.ClassPage.ePage.Landscape)
 			{
 				Dlg.Width = 950;
 				Dlg.Height = 670;

@@ -329,7 +329,7 @@ namespace Comp
 			dialog.UseAntiAlias = true;
 			dialog.Document = Doc.Document;
 
-			if (Rep.Page.Orientation == Torlafen.ClassPage.ePage.ALBUM )
+			if (Rep.Page.Orientation == Torlafen.ClassPage.ePage.Landscape )
 			{
 				dialog.Width  = 950;
 				dialog.Height = 670;
