@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.VisualBasic;
 
 using System.Windows.Forms;
@@ -250,6 +251,10 @@ namespace Comp
         float Summa;
 
 
+        public ClassPrintNa() : this(FormMain.Conf)
+        {
+        }
+
         public ClassPrintNa(ClassConfig objConfig)
         {
             Config = objConfig;
@@ -424,6 +429,35 @@ namespace Comp
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// Through a report template: preview
+        /// </summary>
+        public bool Print(Torlafen.Report objReport, ClassDoc objNacl, List<ClassRec> objRecs)
+        {
+            Nacl = objNacl;
+            Recs = objRecs;
+            Torlafen.ClassDocument D = new Torlafen.ClassDocument();
+            D.Rep = objReport;
+            D.RowCount = Recs.Count;
+            D.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(D_EventFieldReport);
+            D.EventFieldTable += new Torlafen.ClassDocument.EventHandlerFieldTable(D_EventFieldTable);
+            return ShowReport(D, true);
+        }
+
+        void D_EventFieldReport(string Field, ref string Value)
+        {
+            if (Field == "Num") Value = Nacl.DocN;
+            if (Field == "Date") Value = Nacl.Data.ToShortDateString();
+            if (Field == "Provider") Value = Nacl.ProviderName;
+            if (Field == "Note") Value = Nacl.Note;
+            if (Field == "Total") Value = Recs.Sum(x => x.Summa).ToString("0.00");
+        }
+
+        void D_EventFieldTable(string Field, int RowIndex, ref string Value)
+        {
+            RecField(Recs[RowIndex], Field, ref Value);
         }
     }
     /// <summary>
@@ -632,6 +666,36 @@ namespace Comp
             }
             return true;
 
+        }
+
+        /// <summary>
+        /// Through a report template: preview, or print after the printer dialog
+        /// </summary>
+        public bool Print(bool OnlyPreview, Torlafen.Report objReport, string newCaptionPeriod, string newCaptionComponent, List<ClassRec> objRecs)
+        {
+            CaptionPeriod = newCaptionPeriod;
+            CaptionComponent = newCaptionComponent;
+            Recs = objRecs;
+            Torlafen.ClassDocument D = new Torlafen.ClassDocument();
+            D.Rep = objReport;
+            D.RowCount = Recs.Count;
+            D.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(D_EventFieldReport);
+            D.EventFieldTable += new Torlafen.ClassDocument.EventHandlerFieldTable(D_EventFieldTable);
+            return ShowReport(D, OnlyPreview);
+        }
+
+        void D_EventFieldReport(string Field, ref string Value)
+        {
+            if (Field == "Period") Value = CaptionPeriod;
+            if (Field == "Component") Value = CaptionComponent;
+            if (Field == "ChangeInPrice" && Recs.Count > 0) Value = (Recs.Max(x => x.Price) - Recs.Min(x => x.Price)).ToString("0.00");
+        }
+
+        void D_EventFieldTable(string Field, int RowIndex, ref string Value)
+        {
+            if (Field == "Date") Value = Recs[RowIndex].DT.ToShortDateString();
+            else if (Field == "Vendor") Value = Recs[RowIndex].VendorName;
+            else RecField(Recs[RowIndex], Field, ref Value);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Management;
 
@@ -16,6 +17,55 @@ namespace Comp
         public static Torlafen.Report LoadReport(string FileName)
         {
             return Torlafen.Report.Load(FileName);
+        }
+
+        /// <summary>
+        /// Report template filled by Doc: preview, or print after the printer dialog (a cancel is no
+        /// failure); false - no printer
+        /// </summary>
+        protected static bool ShowReport(Torlafen.ClassDocument Doc, bool OnlyPreview)
+        {
+            try
+            {
+                if (!Doc.Document.PrinterSettings.IsValid)
+                    return false;
+                if (OnlyPreview)
+                {
+                    PrintPreviewDialog V = new PrintPreviewDialog();
+                    V.Width = 860;
+                    V.Height = 660;
+                    V.UseAntiAlias = true;
+                    V.Document = Doc.Document;
+                    V.ShowDialog();
+                }
+                else
+                {
+                    PrintDialog D = new PrintDialog();
+                    D.Document = Doc.Document;
+                    if (D.ShowDialog() == DialogResult.OK)
+                        Doc.Document.Print();
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A table field of an invoice template from its record
+        /// </summary>
+        protected static void RecField(ClassRec R, string Field, ref string Value)
+        {
+            if (Field == "SN") Value = R.SN.ToString();
+            if (Field == "Name") Value = R.ItemName;
+            if (Field == "Code") Value = R.ItemCode;
+            if (Field == "Vendor") Value = R.ItemManufactName;
+            if (Field == "Storage") Value = R.StoreName;
+            if (Field == "Qty") Value = R.Num.ToString(FormMain.Conf.QtyFormat);
+            if (Field == "Price") Value = R.Price.ToString(FormMain.Conf.PriceFormat);
+            if (Field == "Amount") Value = R.Summa.ToString("0.00");
         }
 
         private const string CopyRight_ru = "ПО 'Компонент 2014' (C) ООО 'MelvoTec'";
@@ -265,6 +315,36 @@ namespace Comp
             }
 
             return true;
+        }
+
+        //***************************************************************************
+        /// <summary>
+        /// Through a report template: preview
+        /// </summary>
+        public bool Print(Torlafen.Report objReport, ClassDoc objNacl, List<ClassRec> objRecs)
+        {
+            Nacl = objNacl;
+            Recs = objRecs;
+            Torlafen.ClassDocument D = new Torlafen.ClassDocument();
+            D.Rep = objReport;
+            D.RowCount = Recs.Count;
+            D.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(D_EventFieldReport);
+            D.EventFieldTable += new Torlafen.ClassDocument.EventHandlerFieldTable(D_EventFieldTable);
+            return ShowReport(D, true);
+        }
+
+        void D_EventFieldReport(string Field, ref string Value)
+        {
+            if (Field == "Num") Value = Nacl.DocN;
+            if (Field == "Date") Value = Nacl.Data.ToShortDateString();
+            if (Field == "Product") Value = Nacl.ProductName;
+            if (Field == "Note") Value = Nacl.Note;
+            if (Field == "Total") Value = Recs.Sum(x => x.Summa).ToString("0.00");
+        }
+
+        void D_EventFieldTable(string Field, int RowIndex, ref string Value)
+        {
+            RecField(Recs[RowIndex], Field, ref Value);
         }
 
     } // ClassPrintNaR

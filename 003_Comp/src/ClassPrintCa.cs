@@ -17,6 +17,10 @@ namespace Comp
         private ClassProduct Product;
         private ClassConfig Config;
 
+        public ClassPrintCa() : this(FormMain.Conf)
+        {
+        }
+
         public ClassPrintCa(ClassConfig objConfig)
         {
             Config = objConfig;
@@ -212,6 +216,35 @@ namespace Comp
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Through a report template: preview
+        /// </summary>
+        public bool Print(Torlafen.Report objReport, ClassProduct objProduct)
+        {
+            Product = objProduct;
+            Torlafen.ClassDocument D = new Torlafen.ClassDocument();
+            D.Rep = objReport;
+            D.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(D_EventFieldReport);
+            return ShowReport(D, true);
+        }
+
+        void D_EventFieldReport(string Field, ref string Value)
+        {
+            float Plate = Product.PlateSize * Config.PricePlate;
+            float soldering = Product.PointsDIP * Config.PriceDIP + Product.PointsSMD * Config.PriceSMD;
+            if (Field == "Name") Value = Product.Name;
+            if (Field == "ElementsTypes") Value = Product.ElementsTypes.ToString();
+            if (Field == "ElementsQuantity") Value = Product.ElementsQuantity.ToString();
+            if (Field == "ElementsAmount") Value = Product.ElementsAmount.ToString("0.00");
+            if (Field == "PlateSize") Value = Product.PlateSize.ToString("0.00");
+            if (Field == "PlateCost") Value = Plate.ToString("0.00");
+            if (Field == "PointsDIP") Value = Product.PointsDIP.ToString();
+            if (Field == "PointsSMD") Value = Product.PointsSMD.ToString();
+            if (Field == "PointsAll") Value = Product.PointsAll.ToString();
+            if (Field == "SolderingCost") Value = soldering.ToString("0.00");
+            if (Field == "Cost") Value = (Product.ElementsAmount + Plate + soldering).ToString("0.00");
         }
     }
 }

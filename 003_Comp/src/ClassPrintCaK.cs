@@ -20,6 +20,10 @@ namespace Comp
 
     float Cost;
 
+    public ClassPrintCaK() : this(FormMain.Conf)
+    {
+    }
+
     public ClassPrintCaK(ClassConfig objConfig)
     {
       Config = objConfig;
@@ -255,5 +259,49 @@ namespace Comp
       return true;
     }
 
+
+    /// <summary>
+    /// Through a report template: preview, or print after the printer dialog
+    /// </summary>
+    public bool Print(bool OnlyPreview, Torlafen.Report objReport, ClassKit objKit)
+    {
+      Kit = objKit;
+      Torlafen.ClassDocument D = new Torlafen.ClassDocument();
+      D.Rep = objReport;
+      D.RowCount = Kit.Parties.Count;
+      D.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(D_EventFieldReport);
+      D.EventFieldTable += new Torlafen.ClassDocument.EventHandlerFieldTable(D_EventFieldTable);
+      return ShowReport(D, OnlyPreview);
+    }
+
+    // Cost of one product: parts, board and soldering
+    float UnitCost(ClassProduct P)
+    {
+      return P.ElementsAmount + P.PlateSize * Config.PricePlate + P.PointsDIP * Config.PriceDIP + P.PointsSMD * Config.PriceSMD;
+    }
+
+    void D_EventFieldReport(string Field, ref string Value)
+    {
+      if (Field == "Name") Value = Kit.Name;
+      if (Field == "Cost")
+      {
+        float c = 0;
+        foreach (var party in Kit.Parties) c += UnitCost(party.Product) * party.Size;
+        Value = c.ToString("0.00");
+      }
+    }
+
+    void D_EventFieldTable(string Field, int RowIndex, ref string Value)
+    {
+      ClassProduct P = Kit.Parties[RowIndex].Product;
+      if (Field == "SN") Value = (RowIndex + 1).ToString();
+      if (Field == "Name") Value = P.Name;
+      if (Field == "ElementsTypes") Value = P.ElementsTypes.ToString();
+      if (Field == "ElementsQuantity") Value = P.ElementsQuantity.ToString();
+      if (Field == "ElementsAmount") Value = P.ElementsAmount.ToString("0.00");
+      if (Field == "UnitCost") Value = UnitCost(P).ToString("0.00");
+      if (Field == "Size") Value = Kit.Parties[RowIndex].Size.ToString();
+      if (Field == "PartyCost") Value = (UnitCost(P) * Kit.Parties[RowIndex].Size).ToString("0.00");
+    }
   }
 }
