@@ -30,6 +30,7 @@ namespace Comp
         private System.Windows.Forms.ToolStripButton toolExport;
         private System.Windows.Forms.RadioButton rbMinQty;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton toolSelect;
         private ClassDB DB;
         private ClassConfig Config;
         private ClassProduct objProduct;
@@ -67,6 +68,7 @@ namespace Comp
             this.rbKit = new System.Windows.Forms.RadioButton();
             this.rbProduct = new System.Windows.Forms.RadioButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolSelect = new System.Windows.Forms.ToolStripButton();
             this.toolStrip1.SuspendLayout();
             this.gbObject.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numCount)).BeginInit();
@@ -82,7 +84,8 @@ namespace Comp
             this.toolExport,
             this.toolStripSeparator1,
             this.toolView,
-            this.toolPrint});
+            this.toolPrint,
+            this.toolSelect});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(330, 39);
@@ -118,6 +121,15 @@ namespace Comp
             this.toolExport.Size = new System.Drawing.Size(36, 36);
             this.toolExport.Text = "Экспорт в файл...";
             this.toolExport.Click += new System.EventHandler(this.toolExport_Click);
+            // 
+            // toolSelect
+            // 
+            this.toolSelect.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolSelect.Name = "toolSelect";
+            this.toolSelect.Size = new System.Drawing.Size(60, 36);
+            this.toolSelect.Text = "Выбрать";
+            this.toolSelect.Visible = false;
+            this.toolSelect.Click += new System.EventHandler(this.toolSelect_Click);
             // 
             // gbObject
             // 
@@ -353,6 +365,24 @@ namespace Comp
             ClassKeyPressed.ControlForm(this.Config, this);
         }
 
+        private ClassVedPok.structCriteria Criteria;
+
+        /// <summary>
+        /// Items to buy by the criteria, after Select (the later version's purchase sheet)
+        /// </summary>
+        public List<ClassItem> SelectedItems { get; private set; }
+
+        /// <summary>
+        /// The later version's purchase sheet: the kit or product of the criteria is already
+        /// chosen; Select returns the items to buy.
+        /// </summary>
+        public FormVedPok(ClassDB objDB, ClassConfig objConfig, ClassVedPok.structCriteria objCriteria) : this(objDB, objConfig)
+        {
+            this.toolSelect.Text = ClassLoc.Str("Select");
+            this.toolSelect.Visible = true;
+            this.Criteria = objCriteria;
+        }
+
         /// <summary>
         /// Output stays disabled until a product or kit is chosen, because the default criterion
         /// needs one.
@@ -371,6 +401,37 @@ namespace Comp
                 this.cbProviders.Items.Add(this.DB.Providers[i].Name);
             }
             this.cbProviders.SelectedIndex = 0;
+
+            if (this.Criteria.Kit != null)
+            {
+                this.rbKit.Checked = true;
+                this.objKit = this.Criteria.Kit;
+                this.txtObject.Text = this.objKit.Name;
+            }
+            else if (this.Criteria.Product != null)
+            {
+                this.rbProduct.Checked = true;
+                this.objProduct = this.Criteria.Product;
+                this.txtObject.Text = this.objProduct.Name;
+            }
+            else return;
+            this.toolView.Enabled = true;
+            this.toolPrint.Enabled = true;
+            this.toolExport.Enabled = true;
+        }
+
+        private void toolSelect_Click(object sender, EventArgs e)
+        {
+            if (!this.rbMinQty.Checked && this.objKit == null && this.objProduct == null) return;
+            ClassVedPok.structCriteria C = this.Criteria;
+            C.VedType = this.rbKit.Checked ? ClassVedPok.eVedType.Order : this.rbMinQty.Checked ? ClassVedPok.eVedType.MinQty : ClassVedPok.eVedType.Product;
+            C.Kit = this.objKit;
+            C.Product = this.objProduct;
+            C.Qty = (int)this.numCount.Value;
+            C.OnlyAbsent = this.rbOnly.Checked;
+            this.SelectedItems = ClassVedPok.Calc(C).ToList();
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         /// <summary>

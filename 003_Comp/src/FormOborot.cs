@@ -51,6 +51,15 @@ namespace Comp
             ClassKeyPressed.ControlForm(Config, this);
         }
 
+        /// <summary>
+        /// The later version's turnover of one product: consumption for products, the product's
+        /// description in the title
+        /// </summary>
+        public FormOborot(ClassDB objDB, ClassConfig objConfig, string Description) : this(enumKind.Products, objDB, objConfig)
+        {
+            Text += ": " + Description;
+        }
+
         private void FormOborot_Load(object sender, EventArgs e)
         {
             dtBegin.Value = DateTime.Now.Date.AddDays(1 - DateTime.Now.Day);

@@ -625,7 +625,7 @@ namespace Comp
         void AddComp(ClassComponentEx comp)
         {
             // количество для добавления
-            FormOutput form = new FormOutput(comp, 1);
+            FormMove form = new FormMove(comp, 1);
             if (form.ShowDialog(this) != DialogResult.OK)
                 return;
             decimal num = form.Num;
@@ -1053,9 +1053,9 @@ namespace Comp
             // компоненты
             if (obj.Comp.ID != 0)
             {
-                FormOutput form;
+                FormMove form;
                 obj.Comp.Num = obj.Qty;  // количество для диалога = общее количество на складе по компоненту
-                form = new FormOutput(obj.Comp, obj.Num, obj.Unit);
+                form = new FormMove(obj.Comp, obj.Num, obj.Unit);
                 if (form.ShowDialog(this) != DialogResult.OK)
                     return;
                 obj.Num = form.Num;

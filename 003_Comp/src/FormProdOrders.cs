@@ -527,7 +527,7 @@ namespace Comp
         // ---------------------------------------------------------------
         private void toolContextFindComp_Click(object sender, EventArgs e)
         {
-            ClassVedPok.structCriteria criteria;
+            ClassVedPok.structCriteria criteria = new ClassVedPok.structCriteria();
             criteria.VedType = ClassVedPok.eVedType.Order;
             criteria.Kit = (ClassKit)grid.CurrentRow.DataBoundItem;
             criteria.AllLevels = false;

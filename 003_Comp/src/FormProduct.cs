@@ -19,6 +19,11 @@ namespace Comp
 
         public ClassProduct SelectedProduct { get { return _SelectedProduct; } }
 
+        /// <summary>
+        /// The product of the card (the later version's catalog); null in the catalog tree
+        /// </summary>
+        public ClassProduct Product { get; private set; }
+
         public FormProduct(ClassDB objDB, ClassConfig objConfig)
         {
             InitializeComponent();
@@ -38,8 +43,34 @@ namespace Comp
             ClassKeyPressed.ControlForm(Config, this);
         }
 
+        /// <summary>
+        /// Card of one product: its properties and photo; Save returns OK and the caller stores
+        /// Product.
+        /// </summary>
+        public FormProduct(ClassProduct objProduct)
+        {
+            InitializeComponent();
+
+            this.Text = ClassLoc.Str("Product");
+            toolPhoto.Text = ClassLoc.Str("Image") + "...";
+            toolSelect.Text = ClassLoc.Str("Save");
+            toolAdd.Visible = false;
+            toolMove.Visible = false;
+            toolDel.Visible = false;
+            statusStrip1.Visible = false;
+            splitContainer1.Panel1Collapsed = true;
+
+            Product = objProduct;
+        }
+
         private void FormProduct_Load(object sender, EventArgs e)
         {
+            if (Product != null)
+            {
+                prop.SelectedObject = Product;
+                return;
+            }
+
             Application.DoEvents();
             if (this.Owner.Name != "FormMain") FlagCanSelect = true;
 
@@ -193,12 +224,13 @@ namespace Comp
 
         private void toolPhoto_Click(object sender, EventArgs e)
         {
-            ClassProduct Product = (ClassProduct)tree.SelectedNode.Tag;
+            ClassProduct Product = this.Product ?? (ClassProduct)tree.SelectedNode.Tag;
             FormPhoto F = new FormPhoto(Product.Name, Product.Img.Photo, true);
             if (F.ShowDialog(this) != DialogResult.OK) return;
 
             // A removed photo is stored as NULL.
             Product.Img.Photo = F.Photo;
+            if (this.Product != null) return;
             byte[] Img = null;
             if (Product.Img.Photo != null) Img = Product.Img.olePhoto;
             if (!DB.ProductPhotoSave(Product.ID, Img))
@@ -209,13 +241,14 @@ namespace Comp
 
         private void toolSelect_Click(object sender, EventArgs e)
         {
-            _SelectedProduct = (ClassProduct)tree.SelectedNode.Tag;
+            if (Product == null) _SelectedProduct = (ClassProduct)tree.SelectedNode.Tag;
             DialogResult = DialogResult.OK;
             Close();
         }
 
         private void prop_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
+            if (this.Product != null) return;
             ClassProduct Product = (ClassProduct)tree.SelectedNode.Tag;
             if (!DB.ProductEdit(Product))
             {

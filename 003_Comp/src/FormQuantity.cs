@@ -8,13 +8,24 @@ namespace Comp
     public partial class FormQuantity : Form
     {
         /// <summary>
-        /// The value always falls within numNum's range of 1 to 1000.
+        /// Whole quantity; the batch size keeps within numNum's range of 1 to 1000.
         /// </summary>
         public Int32 Num
         {
             get
             {
                 return (Int32)this.numNum.Value;
+            }
+        }
+
+        /// <summary>
+        /// The quantity with its fraction (the later version's quantities are decimal)
+        /// </summary>
+        public decimal Qty
+        {
+            get
+            {
+                return this.numNum.Value;
             }
         }
 
@@ -41,6 +52,25 @@ namespace Comp
 
             this._IsKit = IsKit;
             this._Name = newName;
+        }
+
+        /// <summary>
+        /// The later version's quantity: Caption asks for it, from Min up to Max (0 - no limit)
+        /// </summary>
+        public FormQuantity(String Caption, decimal Value, decimal Max, decimal Min)
+        {
+            InitializeComponent();
+
+            this.Text = Caption;
+            this.label1.Visible = false;
+            this.txtName.Visible = false;
+            this.label2.Text = ClassLoc.Str("Quantity") + ":";
+            this.btnOK.Text = ClassLoc.Str("Save");
+
+            this.numNum.DecimalPlaces = 3;
+            this.numNum.Minimum = Min;
+            this.numNum.Maximum = Max > 0 ? Max : decimal.MaxValue;
+            this.numNum.Value = Math.Min(Math.Max(Value, this.numNum.Minimum), this.numNum.Maximum);
         }
 
         /// <summary>

@@ -25,6 +25,12 @@ namespace Comp
         private ClassTabMenu TabMenu;
         public ClassComponentEx SelectedObj { get { return _SelectedObj; } }
 
+        public delegate void DelegateComponentExSelected(ClassComponentEx objComponentEx);
+        /// <summary>
+        /// A stock line picked with Select (the later version's documents add it from here)
+        /// </summary>
+        public event DelegateComponentExSelected EventComponentExSelected;
+
         public FormStocks(ClassDB objDB, ClassConfig objConfig)
         {
             InitializeComponent();
@@ -548,6 +554,7 @@ namespace Comp
         private void toolSelect_Click(object sender, EventArgs e)
         {
             _SelectedObj = (ClassComponentEx)grid.CurrentRow.DataBoundItem;
+            EventComponentExSelected?.Invoke(_SelectedObj);
             Close();
         }
 

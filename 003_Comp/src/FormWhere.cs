@@ -17,6 +17,11 @@ namespace Comp
         /// </summary>
         public int StoreID { get { return _StoreID; } }
 
+        /// <summary>
+        /// Позиция запаса выбранной строки; читается после OK.
+        /// </summary>
+        public ClassComponentEx SelectedComp { get; private set; }
+
         public FormWhere(BindingList<ClassComponentEx> objStocks)
         {
             InitializeComponent();
@@ -53,7 +58,8 @@ namespace Comp
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (grid.CurrentRow == null) return;
-            _StoreID = ((ClassComponentEx)grid.CurrentRow.DataBoundItem).Store.ID;
+            SelectedComp = (ClassComponentEx)grid.CurrentRow.DataBoundItem;
+            _StoreID = SelectedComp.Store.ID;
             DialogResult = DialogResult.OK;
             Close();
         }
