@@ -143,11 +143,11 @@ namespace Comp
         /// <summary>
         /// Компоненты на весь заказ, одинаковые объединены
         /// </summary>
-        public List<ClassComponentEx> GetComps(bool WithSemi = false)
+        public List<ClassComponentEx> GetComps(bool WithSemi = false, int Levels = 0)
         {
             List<ClassComponentEx> Comps = new List<ClassComponentEx>();
             foreach (ClassComplex pos in GetPositions())
-                Comps.AddRange(pos.Product.GetESI_Comps(WithSemi, pos.Num, 0));
+                Comps.AddRange(pos.Product.GetESI_Comps(WithSemi, pos.Num, Levels));
             return ClassComponentEx.MergeDuplicates(Comps).OrderBy(x => x.Name).ToList();
         }
 
