@@ -19,6 +19,7 @@ namespace Comp
         private List<ClassRec> Recs;
         private ClassDoc Doc;
         private ClassDoc _SelectedDoc;
+        private ClassKit ProdOrder;
 
         /// <summary>
         /// The chosen document; set only when the form closes with OK.
@@ -53,6 +54,15 @@ namespace Comp
 
             ClassUI.AdjustForm(this);
             ClassKeyPressed.ControlForm(Config, this);
+        }
+
+        /// <summary>
+        /// The later version's lists: only the documents of the production order (null - all)
+        /// </summary>
+        public FormNacl(ClassDB objDB, ClassConfig objConfig, ClassDoc.enumKind objKind, bool CanSelect, ClassKit objProdOrder)
+            : this(objDB, objConfig, objKind, CanSelect)
+        {
+            ProdOrder = objProdOrder;
         }
 
         private void FormNacl_Load(object sender, EventArgs e)
@@ -110,6 +120,10 @@ namespace Comp
             gridRecs.Columns["Summa"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
 
             DB.DocsLoad(Kind, Docs);
+            for (int i = Docs.Count - 1; i >= 0 && ProdOrder != null; i--)
+            {
+                if (Docs[i].ProdOrder == null || Docs[i].ProdOrder.ID != ProdOrder.ID) Docs.RemoveAt(i);
+            }
             grid.DataSource = Docs;
             statusCount.Text = Docs.Count.ToString();
             grid_CurrentCellChanged(sender, e);

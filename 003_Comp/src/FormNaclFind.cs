@@ -361,11 +361,7 @@ namespace Comp
 
         private void refDetail_EventRefClick()
         {
-            FormProducts frm = new FormProducts(
-                DB: DB,
-                FilterMode: false,
-                FilterID: 0
-                );
+            FormProducts frm = new FormProducts(DB, false, 0);
 
             if (frm.ShowDialog(this) != DialogResult.OK) { return; }
 
