@@ -199,5 +199,20 @@ namespace Comp
             _Hidden = false;
             _ListCopyID = new List<int>();
         }
+
+        /// <summary>
+        /// A copy of the account: changing it leaves the original (e.g. the active user) as it is.
+        /// </summary>
+        public ClassUser(ClassUser obj)
+        {
+            _ID = obj._ID;
+            _Name = obj._Name;
+            _Password = obj._Password;
+            _Grants = obj._Grants;
+            _Role = obj._Role;
+            _Person = obj._Person;
+            _Hidden = obj._Hidden;
+            _ListCopyID = new List<int>(obj._ListCopyID);
+        }
     }
 }
