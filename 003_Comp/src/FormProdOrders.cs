@@ -571,7 +571,7 @@ namespace Comp
 
             ClassKit order = (ClassKit)grid.CurrentRow.DataBoundItem;
 
-            if (DB.RecsGetQtyIssuedOnOrder(order.ID) == 0)
+            if (DB.RecsGetQtyIssuedOnOrder(order.ID, 0) == 0)
             {
                 DialogResult res = MessageBox.Show(
                         ClassLoc.S("Нет списания комплектующих на производство заказа") + Environment.NewLine +
@@ -638,7 +638,7 @@ namespace Comp
             ClassCash.RefreshResItems();
 
 
-            IEnumerable<ClassResItem> items = ClassCash.ResItems.Where(x => x.Reserve.State == ClassReserve.eState.Active && x.Reserve.Order.ID == order.ID);
+            IEnumerable<ClassResItem> items = ClassCash.ResItems.Where(x => x.Reserve.State == (int)ClassReserve.eState.Active && x.Reserve.Order.ID == order.ID);
             if (items != null && items.Count() > 0)
             {
                 if (MessageBox.Show(ClassLoc.S("Обнаружены активные резервы") + Environment.NewLine +

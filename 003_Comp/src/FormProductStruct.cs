@@ -224,7 +224,7 @@ namespace Comp
 
             obj.ID = ID;
 
-            FormMain.DBase.UserLogAdd(ClassUserLog.eAction.StructAdd, objName: obj.Name);
+            FormMain.DBase.UserLogAdd(ClassUserLog.eAction.StructAdd, Note: obj.Name);
 
             TreeNode nod = new TreeNode();
             nod.Name = "z" + ID.ToString();
@@ -366,7 +366,7 @@ namespace Comp
                 DeleteNode(obj.ID, ecnt);
             }
 
-            FormMain.DBase.UserLogAdd(ClassUserLog.eAction.StructDel, objName: obj.Name);
+            FormMain.DBase.UserLogAdd(ClassUserLog.eAction.StructDel, Note: obj.Name);
         }
 
         private void toolRefresh_Click(object sender, EventArgs e)

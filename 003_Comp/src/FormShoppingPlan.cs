@@ -255,7 +255,7 @@ namespace Comp
 
         private void toolExport_Click(object sender, EventArgs e)
         {
-            if (ClassLic.Lic == eLic.Demo)
+            if (ClassLic.Lic == ClassLic.eLic.Demo)
             {
                 var F = new FormBuy(ClassLoc.S(113002, ""));
                 F.ShowDialog(this);
