@@ -145,7 +145,7 @@ namespace Comp
                 g.DrawString(Sum.ToString("0.00"), this.f8, b, new RectangleF(162, iy, 15, h), sfr);
                 g.DrawString(Components[i].StoreName, this.f8, b, new RectangleF(180, iy, 20, h), sfl);
                 // Инкремент
-                this.Num = this.Num + Components[i].Num;
+                this.Num = this.Num + (int)Components[i].Num;
                 this.Summa = this.Summa + Sum;
                 //
                 iy += 7;

@@ -43,7 +43,7 @@ namespace Comp
 
         private void FormDocIn_Shown(object sender, EventArgs e)
         {
-            if (_Doc.Provider != 0) objRef.ObjText = _Doc.ProviderName;
+            if (_Doc.Provider.ID != 0) objRef.ObjText = _Doc.ProviderName;
             if (_Doc.Store.ID != 0) objRefStore.ObjText = _Doc.Store.Name;
         }
 
@@ -51,14 +51,14 @@ namespace Comp
         {
             FormProvider f = new FormProvider(DB);
             if (f.ShowDialog(this) != DialogResult.OK) return;
-            _Doc.Provider = f.SelectedProvider.ID;
+            _Doc.Provider.ID = f.SelectedProvider.ID;
             _Doc.ProviderName = f.SelectedProvider.Name;
             objRef.ObjText = _Doc.ProviderName;
         }
 
         private void objRef_EventDelClick()
         {
-            _Doc.Provider = 0;
+            _Doc.Provider.ID = 0;
             _Doc.ProviderName = "";
         }
 

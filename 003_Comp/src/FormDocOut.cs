@@ -201,7 +201,7 @@ namespace Comp
             if (_Doc == null) _Doc = new ClassDoc();
             dtPicker.Value = _Doc.Data;
             txtDoc.Text = _Doc.DocN;
-            if (_Doc.Product != 0)
+            if (_Doc.Product.ID != 0)
             {
                 objRef.ObjText = _Doc.ProductName;
             }
@@ -213,14 +213,14 @@ namespace Comp
             FormProduct f = new FormProduct(DB, Config);
             DialogResult d = f.ShowDialog(this);
             if (d != DialogResult.OK) return;
-            _Doc.Product = f.SelectedProduct.ID;
+            _Doc.Product.ID = f.SelectedProduct.ID;
             _Doc.ProductName = f.SelectedProduct.Name;
             objRef.ObjText = _Doc.ProductName;
         }
 
         private void objRef_EventDelClick()
         {
-            _Doc.Product = 0;
+            _Doc.Product.ID = 0;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -109,7 +109,7 @@ namespace Comp
             FormStock FS = new FormStock(DB, Comp);
             if (FS.ShowDialog(this) != DialogResult.OK) return;
 
-            int Count = DB.StockCount() + Comp.Num;
+            int Count = DB.StockCount() + (int)Comp.Num;
             foreach (ClassRec R in Recs)
             {
                 Count += (int)R.Num;

@@ -50,7 +50,7 @@ namespace Comp
             comboEvent.Items.Add(ClassLoc.St("Расход|Issue"));
             // Item order must match the Event values: 0 all, 1 receipt, 2 issue. A value outside
             // 0..2 throws when assigned.
-            comboEvent.SelectedIndex = Filter.Event;
+            comboEvent.SelectedIndex = (int)Filter.Event;
 
             comboDoc.Items.Add(ClassLoc.St("Все|All"));
             comboDoc.Items.Add(ClassLoc.St("По накладной|With Invoice"));
@@ -163,7 +163,7 @@ namespace Comp
             // The time of day is dropped, e.g. 14:35 on the chosen day becomes 00:00 of that day.
             Filter.DTBegin = dtBegin.Value.Date;
             Filter.DTEnd = dtEnd.Value.Date;
-            Filter.Event = comboEvent.SelectedIndex;
+            Filter.Event = (ClassRec.enumEvent)comboEvent.SelectedIndex;
             // This is the inverse of the cast in Load; reordering the items changes the meaning of
             // the saved value.
             Filter.DocFlag = (ClassFilterRec.EnumDoc)comboDoc.SelectedIndex;

@@ -370,7 +370,7 @@ namespace Comp
             {
                 if (Count > Stocks[i].Num) // запрошенное количество на складе не хватит
                 {
-                    Current = Stocks[i].Num;
+                    Current = (int)Stocks[i].Num;
                 }
                 else // на складе хватит запрошенного количества
                 {

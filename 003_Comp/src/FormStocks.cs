@@ -365,7 +365,7 @@ namespace Comp
         private void toolMoveAll_Click(object sender, EventArgs e)
         {
             // "Move all" takes the full quantity of the current line, for example 25 of 25.
-            moveNum = moveObj.Num;
+            moveNum = (int)moveObj.Num;
             MoveComp();
         }
 
@@ -562,8 +562,8 @@ namespace Comp
             statusCount.Text = Stocks.Count.ToString();
             for (int i = 0; i < Stocks.Count; i++)
             {
-                tmpCount += Stocks[i].Num;
-                tmpSumma += Stocks[i].Num * Stocks[i].Price;
+                tmpCount += (int)Stocks[i].Num;
+                tmpSumma += Stocks[i].Summa;
             }
             statusCount2.Text = tmpCount.ToString();
             statusCount3.Text = tmpSumma.ToString("0.00");
