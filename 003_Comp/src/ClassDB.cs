@@ -3054,7 +3054,7 @@ namespace Comp
             Transaction = Connection.BeginTransaction();
 
             //Таблица "Остатки"
-            bool Res = this.StockAdd(Comp.Store.ID, Comp.ID, Comp.Num, Comp.Price);
+            bool Res = this.StockAdd(Comp.Store.ID, Comp.ID, (int)Comp.Num, Comp.Price);
             if (!Res)
             {
                 Transaction.Rollback();

@@ -129,8 +129,8 @@ namespace Comp
                 }
                 // Count and Summa are fields and persist across pages, so they accumulate over the
                 // whole list for the final totals.
-                this.Count += this.Recs[i].Num;
-                this.Summa += this.Recs[i].Num * this.Recs[i].Price;
+                this.Count += (int)this.Recs[i].Num;
+                this.Summa += (float)this.Recs[i].Num * this.Recs[i].Price;
 
                 y += 7;
 

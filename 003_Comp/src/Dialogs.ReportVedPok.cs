@@ -521,7 +521,7 @@ namespace Comp
                 int qtystocks = 0;
                 for (j = 0; j < objListStocks.Count; j++)
                 {
-                    qtystocks += objListStocks[j].Num;
+                    qtystocks += (int)objListStocks[j].Num;
                     // Keeps the highest stock price as a fallback for components that FindPrice
                     // finds no record for.
                     if (objListStocks[j].Price > objComp.Price)
@@ -614,7 +614,7 @@ namespace Comp
                 int qtystocks = 0;
                 for (j = 0; j < objListStocks.Count; j++)
                 {
-                    qtystocks += objListStocks[j].Num;
+                    qtystocks += (int)objListStocks[j].Num;
                     if (objListStocks[j].Price > objListComps[i].Price)
                     {
                         objListComps[i].Price = objListStocks[j].Price;

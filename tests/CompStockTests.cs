@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Comp;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Stock, invoices, log and analytics of Comp (FormInputs, FormOutput, FormNacl, FormLog,
+    /// FormOborot, FormPrimAll) through ClassDB over the OleDb stand-in and the ClassPrint* class
+    /// that prints each of them.
+    /// </summary>
+    public class CompStockTests : IDisposable
+    {
+        readonly string Dir = Path.Combine(Path.GetTempPath(), "CompStock_" + Path.GetRandomFileName());
+        readonly ClassConfig Config = new ClassConfig();
+        readonly ClassDB DB = new ClassDB();
+        readonly int Store1, Store2, R1, R2;
+
+        public CompStockTests()
+        {
+            Directory.CreateDirectory(Dir);
+            Assert.True(DB.Open(CompDbTests.Create(Path.Combine(Dir, "Comp.mdb"), File.ReadAllText(CompDbTests.CompSql()))));
+            DB.LoadData();
+            DB.Users.SetDefault();
+            Store1 = DB.StoreAdd(new ClassStore { Name = "A1" });
+            Store2 = DB.StoreAdd(new ClassStore { Name = "A2" });
+            R1 = DB.ComponentAdd(new ClassComponent { Name = "R1 10k" });
+            R2 = DB.ComponentAdd(new ClassComponent { Name = "R2 1k" });
+        }
+
+        public void Dispose()
+        {
+            DB.Close();
+            Directory.Delete(Dir, true);
+        }
+
+        // --- what the forms hand to ClassDB
+
+        ClassDoc Doc(ClassDoc.enumKind kind, string number, int store = 0)
+        {
+            ClassDoc doc = new ClassDoc { Kind = kind, DocN = number, Data = DateTime.Today };
+            doc.Store.ID = store;
+            return doc;
+        }
+
+        static ClassRec Rec(ClassRec.enumEvent ev, int comp, int num, float price, int stockID = 0)
+        {
+            ClassRec rec = new ClassRec { EventCode = ev, Num = num, Price = price };
+            rec.Comp.ID = comp;
+            rec.Comp.StockID = stockID;
+            return rec;
+        }
+
+        bool Save(ClassDoc doc, params ClassRec[] recs) { return DB.DocAddFull(doc, new BindingList<ClassRec>(recs.ToList())); }
+
+        List<ClassComponentEx> Stock(int comp)
+        {
+            BindingList<ClassComponentEx> stocks = new BindingList<ClassComponentEx>();
+            Assert.True(DB.StocksLoadByFilter(new ClassFilter { IsComp = true, CompID = comp }, stocks));
+            return stocks.ToList();
+        }
+
+        /// <summary>
+        /// Runs a print class's Preview, and while its dialog is open prints the same document to a
+        /// preview controller: the pages it makes.
+        /// </summary>
+        static int PreviewPages(Func<bool> preview)
+        {
+            int pages = -1;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                PrintPreviewDialog dlg = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault();
+                if (dlg == null) return;
+                Application.Idle -= idle;
+                PreviewPrintController ctl = new PreviewPrintController();
+                dlg.Document.PrintController = ctl;
+                dlg.Document.Print();
+                pages = ctl.GetPreviewPageInfo().Length;
+                dlg.Close();
+            };
+            Application.Idle += idle;
+            Assert.True(preview());
+            return pages;
+        }
+
+        [Fact]
+        public void ReceiptRaisesStockAndWriteOffLowersIt()
+        {
+            // FormInputs: two lines of one component into one section make one stock row.
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1),
+                Rec(ClassRec.enumEvent.Receipt, R1, 10, 1.5f), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1.5f)));
+            ClassComponentEx row = Assert.Single(Stock(R1));
+            Assert.Equal(15, (int)row.Num);
+            Assert.Equal(Store1, row.Store.ID);
+
+            // FormOutput: 4 off leaves 11; more than the row holds is refused and nothing moves.
+            Assert.True(Save(Doc(ClassDoc.enumKind.Output, "1"), Rec(ClassRec.enumEvent.Issue, R1, 4, 2f, row.StockID)));
+            Assert.Equal(11, DB.StockCount());
+            Assert.False(Save(Doc(ClassDoc.enumKind.Output, "2"), Rec(ClassRec.enumEvent.Issue, R1, 12, 2f, row.StockID)));
+            Assert.Equal(11, DB.StockCount());
+            BindingList<ClassDoc> outs = new BindingList<ClassDoc>();
+            DB.DocsLoad(ClassDoc.enumKind.Output, outs);
+            Assert.Single(outs);
+
+            // The rest written off: the row goes.
+            Assert.True(Save(Doc(ClassDoc.enumKind.Output, "2"), Rec(ClassRec.enumEvent.Issue, R1, 11, 2f, row.StockID)));
+            Assert.Empty(Stock(R1));
+        }
+
+        [Fact]
+        public void FreeLimitsCountComponentsAndPieces()
+        {
+            Assert.Equal(ClassLic.eLic.Free, ClassLic.Lic);
+            Assert.Equal(70, ClassLic.MaxStockComps);
+            Assert.Equal(1000, ClassLic.MaxStockCount);
+            // One component in two sections counts once against MaxStockComps.
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 600, 1f)));
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "2", Store2), Rec(ClassRec.enumEvent.Receipt, R1, 300, 1f), Rec(ClassRec.enumEvent.Receipt, R2, 100, 1f)));
+            Assert.Equal(2, DB.StockComps());
+            Assert.Equal(1000, DB.StockCount());
+            Assert.True(DB.StockCount() >= ClassLic.MaxStockCount);
+        }
+
+        [Fact]
+        public void InvoiceListedEditedPrintedAndDeletedWithItsRecords()
+        {
+            ClassProvider vendor = new ClassProvider { Name = "Vendor A" };
+            DB.ProviderAdd(vendor);
+            ClassDoc doc = Doc(ClassDoc.enumKind.Input, "7", Store1);
+            doc.Provider.ID = vendor.ID;
+            Assert.True(Save(doc, Rec(ClassRec.enumEvent.Receipt, R1, 3, 2f), Rec(ClassRec.enumEvent.Receipt, R2, 4, 0.5f)));
+
+            // FormNacl: the incoming list, the header edited, the records of the invoice.
+            BindingList<ClassDoc> docs = new BindingList<ClassDoc>();
+            DB.DocsLoad(ClassDoc.enumKind.Input, docs);
+            ClassDoc listed = Assert.Single(docs);
+            Assert.Equal("Vendor A", listed.ProviderName);
+            listed.DocN = "7a";
+            Assert.True(DB.DocEdit(listed));
+            DB.DocsLoad(ClassDoc.enumKind.Input, docs);
+            Assert.Equal("7a", docs[0].DocN);
+            List<ClassRec> recs = new List<ClassRec>();
+            DB.RecsLoad(listed.ID, recs);
+            Assert.Equal(new[] { "R1 10k", "R2 1k" }, recs.Select(r => r.CompName));
+            Assert.Equal(8f, recs.Sum(r => r.Summa));
+            Assert.Equal(1, PreviewPages(() => new ClassPrintNa(Config).Preview(listed, recs)));
+
+            Assert.True(DB.DocDel(listed.ID));
+            DB.DocsLoad(ClassDoc.enumKind.Input, docs);
+            Assert.Empty(docs);
+            DB.RecsLoad(listed.ID, recs);
+            Assert.Empty(recs);
+        }
+
+        [Fact]
+        public void LogFiltersByEventPrintsAndDeletesByComponent()
+        {
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1f), Rec(ClassRec.enumEvent.Receipt, R2, 2, 1f)));
+            int stock = Stock(R1)[0].StockID;
+            Assert.True(Save(Doc(ClassDoc.enumKind.Output, "1"), Rec(ClassRec.enumEvent.Issue, R1, 1, 1f, stock)));
+
+            // FormLog over the current month, then receipts only (FormLogFind's Event).
+            ClassFilterRec filter = new ClassFilterRec { IsPeriod = true, DTBegin = DateTime.Today.AddDays(1 - DateTime.Today.Day), DTEnd = DateTime.Today };
+            BindingList<ClassRec> log = new BindingList<ClassRec>();
+            Assert.True(DB.RecsLoad(filter, log));
+            Assert.Equal(3, log.Count);
+            Assert.All(log, r => Assert.Equal(DateTime.Today, r.DT.Date));
+            filter.Event = ClassRec.enumEvent.Receipt;
+            DB.RecsLoad(filter, log);
+            Assert.Equal(new[] { "R1 10k", "R2 1k" }, log.Select(r => r.CompName).OrderBy(n => n));
+            Assert.Equal(1, PreviewPages(() => new ClassPrintLo(Config).Preview(filter, log.ToList())));
+
+            // Deleting by the filter's component takes that component's records only.
+            filter.Event = 0;
+            filter.CompID = R1;
+            Assert.True(DB.RecsDel(filter));
+            filter.CompID = 0;
+            DB.RecsLoad(filter, log);
+            Assert.Equal("R2 1k", Assert.Single(log).CompName);
+        }
+
+        [Fact]
+        public void TurnoverSumsReceiptsAndIssuesPerComponentVendorAndProduct()
+        {
+            ClassProvider vendor = new ClassProvider { Name = "Vendor A" };
+            DB.ProviderAdd(vendor);
+            int board = DB.ProductAdd(new ClassProduct { Name = "Board" });
+            ClassDoc inDoc = Doc(ClassDoc.enumKind.Input, "1", Store1);
+            inDoc.Provider.ID = vendor.ID;
+            Assert.True(Save(inDoc, Rec(ClassRec.enumEvent.Receipt, R1, 10, 1.5f), Rec(ClassRec.enumEvent.Receipt, R1, 10, 1.5f), Rec(ClassRec.enumEvent.Receipt, R2, 5, 1f)));
+            ClassComponentEx r1 = Stock(R1)[0];
+            ClassDoc outDoc = Doc(ClassDoc.enumKind.Output, "1");
+            outDoc.Product.ID = board;
+            Assert.True(Save(outDoc, Rec(ClassRec.enumEvent.Issue, R1, 4, 2f, r1.StockID)));
+            // A receipt from the stock window has no invoice; it is still a receipt.
+            r1.Num = 3;
+            r1.Price = 1f;
+            Assert.True(DB.EventAdd(r1));
+
+            List<ClassRecPrim> rows = new List<ClassRecPrim>();
+            FormOborot.LoadRecs(DB, FormOborot.enumKind.Components, DateTime.Today, DateTime.Today, rows);
+            ClassRecPrim a = rows.Single(r => r.CompName == "R1 10k");
+            Assert.Equal(23, a.CountIn);
+            Assert.Equal(33f, a.SummaIn);
+            Assert.Equal(4, a.CountOut);
+            Assert.Equal(8f, a.SummaOut);
+            Assert.Equal(5, rows.Single(r => r.CompName == "R2 1k").CountIn);
+            Assert.Equal(1, PreviewPages(() => new ClassPrintOb(Config).Preview("period", rows)));
+
+            FormOborot.LoadRecs(DB, FormOborot.enumKind.Providers, DateTime.Today, DateTime.Today, rows);
+            ClassRecPrim v = Assert.Single(rows);
+            Assert.Equal("Vendor A", v.VendorName);
+            Assert.Equal(3, (int)v.Count);
+            Assert.Equal(25, v.CountIn);
+            Assert.Equal(35f, v.SummaIn);
+            Assert.Equal(1, PreviewPages(() => new ClassPrintPo(Config).Preview("period", rows)));
+
+            FormOborot.LoadRecs(DB, FormOborot.enumKind.Products, DateTime.Today, DateTime.Today, rows);
+            ClassRecPrim p = Assert.Single(rows);
+            Assert.Equal("Board", p.ProductName);
+            Assert.Equal(4, p.CountOut);
+            Assert.Equal(1, PreviewPages(() => new ClassPrintSp(Config).Preview("period", rows)));
+
+            // Yesterday holds nothing.
+            FormOborot.LoadRecs(DB, FormOborot.enumKind.Components, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-1), rows);
+            Assert.Empty(rows);
+        }
+
+        [Fact]
+        public void UsedComponentsCountProductsAndPieces()
+        {
+            int a = DB.ProductAdd(new ClassProduct { Name = "A" });
+            int b = DB.ProductAdd(new ClassProduct { Name = "B" });
+            Assert.True(DB.ComplectAdd(new ClassComplect { Product = a, ComponentID = R1, Num = 3, Position = "R1", Note = "" }));
+            Assert.True(DB.ComplectAdd(new ClassComplect { Product = b, ComponentID = R1, Num = 2, Position = "R5", Note = "" }));
+            Assert.True(DB.ComplectAdd(new ClassComplect { Product = b, ComponentID = R2, Num = 1, Position = "R6", Note = "" }));
+
+            // FormPrimAll
+            ClassList<ClassRecPrim> rows = new ClassList<ClassRecPrim>();
+            Assert.True(DB.ComplectLoadAll(rows));
+            ClassRecPrim r1 = rows.Single(r => r.CompName == "R1 10k");
+            Assert.Equal(2, r1.Products);
+            Assert.Equal(5, (int)r1.Count);
+            Assert.Equal(1, rows.Single(r => r.CompName == "R2 1k").Products);
+            Assert.Equal(1, PreviewPages(() => new ClassPrintPrA(Config).Preview(rows.ToList())));
+        }
+    }
+}
