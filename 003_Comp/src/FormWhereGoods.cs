@@ -8,10 +8,10 @@ namespace Comp
     /// </summary>
     public partial class FormWhereGoods : Form
     {
-        private ClassProductEx Product;
+        private ClassProduct Product;
         private ClassList<ClassProductEx> Goods;
 
-        public FormWhereGoods(ClassProductEx objProduct, ClassList<ClassProductEx> objGoods)
+        public FormWhereGoods(ClassProduct objProduct, ClassList<ClassProductEx> objGoods)
         {
             InitializeComponent();
             Product = objProduct;
