@@ -25,6 +25,12 @@ namespace Comp
         private ClassTabMenu TabMenu;
         public ClassComponentEx SelectedObj { get { return _SelectedObj; } }
 
+        public delegate void DelegateComponentExSelected(ClassComponentEx objComponentEx);
+        /// <summary>
+        /// A stock line picked with Select (the later version's documents add it from here)
+        /// </summary>
+        public event DelegateComponentExSelected EventComponentExSelected;
+
         public FormStocks(ClassDB objDB, ClassConfig objConfig)
         {
             InitializeComponent();
@@ -365,7 +371,7 @@ namespace Comp
         private void toolMoveAll_Click(object sender, EventArgs e)
         {
             // "Move all" takes the full quantity of the current line, for example 25 of 25.
-            moveNum = moveObj.Num;
+            moveNum = (int)moveObj.Num;
             MoveComp();
         }
 
@@ -548,6 +554,7 @@ namespace Comp
         private void toolSelect_Click(object sender, EventArgs e)
         {
             _SelectedObj = (ClassComponentEx)grid.CurrentRow.DataBoundItem;
+            EventComponentExSelected?.Invoke(_SelectedObj);
             Close();
         }
 
@@ -562,8 +569,8 @@ namespace Comp
             statusCount.Text = Stocks.Count.ToString();
             for (int i = 0; i < Stocks.Count; i++)
             {
-                tmpCount += Stocks[i].Num;
-                tmpSumma += Stocks[i].Num * Stocks[i].Price;
+                tmpCount += (int)Stocks[i].Num;
+                tmpSumma += Stocks[i].Summa;
             }
             statusCount2.Text = tmpCount.ToString();
             statusCount3.Text = tmpSumma.ToString("0.00");
@@ -710,8 +717,8 @@ namespace Comp
 
         private void toolSave_Click(object sender, EventArgs e)
         {
-            // Возможность недоступна в демоверсии
-            if (ClassLic.Lic == LICENSE.DEMO)
+            // Возможность недоступна в бесплатной версии
+            if (ClassLic.Lic == ClassLic.eLic.Free)
             {
                 FormBuy fb = new FormBuy(ClassLoc.St("Опция недоступна|This option is not available"));
                 fb.ShowDialog(this);
