@@ -1,5 +1,4 @@
 using TalleLia;
-using TorlafenReportLib;
 using System;
 using System.Collections.Generic;
 using System.Data;

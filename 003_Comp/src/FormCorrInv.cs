@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using TorlafenBase;
 using System.Windows.Forms;
 
 namespace Comp

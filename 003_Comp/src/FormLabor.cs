@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ClassLibrary1;
-using ClassTechProcOp;
 
 namespace Comp
 	{

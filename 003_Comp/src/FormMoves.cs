@@ -1,5 +1,4 @@
 using TalleLia;
-using VelteNix;
 using Torlafen;
 using System;
 using System.Collections.Generic;
