@@ -309,7 +309,7 @@ namespace Comp {
       var obj = ( ClassItem)grid.CurrentRow.DataBoundItem;
 
       if( obj is ClassComponentEx compEx) {
-        var dlg = new DialogMove( compEx);
+        var dlg = new FormMove( compEx);
         if( dlg.ShowDialog( this) != DialogResult.OK) {
           return;
         }
