@@ -215,7 +215,7 @@ namespace Comp
 		// Выбор подразделения
 		private void refDept_EventRefClick()
 		{
-			FormDepts Form = new FormDepts();
+			FormResources Form = new FormResources();
 			if(Form.ShowDialog(this) == DialogResult.OK)
 			{
 				// Выбрано подразделение

@@ -181,7 +181,7 @@ namespace Comp
 
         private void refDept_EventRefClick()
         {
-            FormDepts frm = new FormDepts();
+            FormResources frm = new FormResources();
             if (frm.ShowDialog(this) != DialogResult.OK) return;
             if (frm.SelectedDept == null) return;
             _TechProcOp.Dept = frm.SelectedDept;
