@@ -37,6 +37,19 @@ namespace Comp
         public string ProductDes { get { return Product.Description; } }
         public string UserName { get { return User.Name; } }
 
+        /// <summary>
+        /// Названия состояний по их номерам (0 - нет состояния)
+        /// </summary>
+        public static string[] StateNames =
+        {
+            "",
+            ClassLoc.S("Черновик"),
+            ClassLoc.S("Действующий"),
+            ClassLoc.S("Архивный")
+        };
+
+        public string StateName { get { return StateNames[(int)State]; } }
+
         public ClassBomInfo()
         {
             Product = new ClassProduct();

@@ -37,6 +37,19 @@ namespace Comp
 
         public string ProductName { get { return Product.Name; } }
 
+        /// <summary>
+        /// Названия состояний по их номерам (0 - нет состояния)
+        /// </summary>
+        public static string[] StateNames =
+        {
+            "",
+            ClassLoc.S("Черновик"),
+            ClassLoc.S("Действующий"),
+            ClassLoc.S("Архивный")
+        };
+
+        public string StateName { get { return StateNames[(int)State]; } }
+
         public ClassEsiInfo()
         {
             Product = new ClassProduct();
