@@ -24,6 +24,7 @@ namespace Comp
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolAdd = new System.Windows.Forms.ToolStripButton();
             this.toolDel = new System.Windows.Forms.ToolStripButton();
+            this.toolSave = new System.Windows.Forms.ToolStripButton();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.statusInfo = new System.Windows.Forms.ToolStripStatusLabel();
             this.statusCount = new System.Windows.Forms.ToolStripStatusLabel();
@@ -81,7 +82,8 @@ namespace Comp
             this.toolLabelKit,
             this.toolStripSeparator1,
             this.toolAdd,
-            this.toolDel});
+            this.toolDel,
+            this.toolSave});
             this.toolStrip1.Location = new System.Drawing.Point(0, 0);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(420, 39);
@@ -124,6 +126,16 @@ namespace Comp
             this.toolDel.Size = new System.Drawing.Size(60, 36);
             this.toolDel.Text = "Удалить";
             this.toolDel.Click += new System.EventHandler(this.toolDel_Click);
+            // 
+            // toolSave
+            // 
+            this.toolSave.Image = global::Comp.Properties.Resources.Document_Disk;
+            this.toolSave.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolSave.Name = "toolSave";
+            this.toolSave.Size = new System.Drawing.Size(100, 36);
+            this.toolSave.Text = "Сохранить";
+            this.toolSave.Visible = false;
+            this.toolSave.Click += new System.EventHandler(this.toolSave_Click);
             // 
             // statusStrip1
             // 
@@ -183,6 +195,7 @@ namespace Comp
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripButton toolAdd;
         private System.Windows.Forms.ToolStripButton toolDel;
+        private System.Windows.Forms.ToolStripButton toolSave;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel statusInfo;
         private System.Windows.Forms.ToolStripStatusLabel statusCount;

@@ -14,6 +14,7 @@ namespace Comp
         private ClassConfig Config;
         private ClassKit Kit;
         private BindingList<ClassComplex> Complex = new BindingList<ClassComplex>();
+        private bool FlagCard = false;
 
         public FormKit(ClassDB objDB, ClassConfig objConfig)
         {
@@ -32,8 +33,39 @@ namespace Comp
             ClassKeyPressed.ControlForm(Config, this);
         }
 
+        /// <summary>
+        /// Карточка одного заказа (так его открывают формы поздней версии): поля заказа в таблице
+        /// свойств, без состава; объект правится на месте, вызывающий пишет его в БД после OK.
+        /// </summary>
+        public FormKit(ClassKit objKit)
+        {
+            InitializeComponent();
+
+            this.Text = ClassLoc.S("Производственный заказ");
+            toolSave.Text = ClassLoc.S("Сохранить");
+
+            Kit = objKit;
+            FlagCard = true;
+
+            ClassUI.AdjustForm(this);
+        }
+
         private void FormKit_Load(object sender, EventArgs e)
         {
+            if (FlagCard)
+            {
+                splitContainer1.Panel1Collapsed = true;
+                toolKit.Visible = false;
+                toolLabelKit.Visible = false;
+                toolStripSeparator1.Visible = false;
+                toolAdd.Visible = false;
+                toolDel.Visible = false;
+                toolSave.Visible = true;
+                statusStrip1.Visible = false;
+                prop.SelectedObject = Kit;
+                return;
+            }
+
             grid.AutoGenerateColumns = false;
             grid.RowHeadersVisible = false;
             grid.Columns.Add("SN", ClassLoc.Str("N"));
@@ -106,11 +138,18 @@ namespace Comp
 
         private void prop_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
+            if (FlagCard) return;
             if (!DB.ComplexEdit((ClassComplex)grid.CurrentRow.DataBoundItem))
             {
                 MessageBox.Show(ClassLoc.Str("FailedSave"), ClassLoc.Str("Save"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             grid.Invalidate();
+        }
+
+        private void toolSave_Click(object sender, EventArgs e)
+        {
+            DialogResult = DialogResult.OK;
+            Close();
         }
     }
 }
