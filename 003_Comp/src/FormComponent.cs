@@ -94,6 +94,16 @@ namespace Comp
       this.tipInfo.IsBalloon = false;
     }
 
+    /// <summary>
+    /// Карточка компонента, как ее открывают формы поздней версии (база и настройки из FormMain);
+    /// с ReadOnly компонент только показывается.
+    /// </summary>
+    public FormComponent(ClassComponent newComp, bool ReadOnly)
+      : this(FormMain.DBase, FormMain.Conf, newComp)
+    {
+      this.btnSave.Enabled = !ReadOnly;
+    }
+
     private void FormComponent_Load(object sender, EventArgs e)
     {
       Application.DoEvents();

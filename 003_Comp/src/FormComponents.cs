@@ -25,6 +25,19 @@ namespace Comp
     // Закладки для таблиц
     //
     private ClassTabMenu TabMenu;
+    //
+    // Раздел спецификации, компоненты которого показываются (0 - все; 1 - прочие изделия,
+    // 2 - стандартные изделия, 3 - материалы), и текст поиска при открытии
+    //
+    private int FilterMode;
+    private string FilterText;
+    private static readonly ClassComponent.eBOMSection[] FilterSections =
+    {
+      ClassComponent.eBOMSection.Standard,
+      ClassComponent.eBOMSection.Other,
+      ClassComponent.eBOMSection.Standard,
+      ClassComponent.eBOMSection.Material
+    };
 
     /// <summary>
     /// This is null until toolSelect is used. The caller reads it after ShowDialog returns
@@ -75,6 +88,17 @@ namespace Comp
       // TabMenu is bound to the grid before the columns are added in Load.
       TabMenu = new ClassTabMenu(grid);
       ClassKeyPressed.ControlForm(Config, this);
+    }
+
+    /// <summary>
+    /// Выбор компонента только из раздела спецификации FilterMode, с поиском FilterText при
+    /// открытии (так открывают справочник формы поздней версии).
+    /// </summary>
+    public FormComponents(ClassDB objDB, ClassConfig objConfig, int FilterMode, string FilterText = "")
+      : this(objDB, objConfig)
+    {
+      this.FilterMode = FilterMode;
+      this.FilterText = FilterText;
     }
 
     //
@@ -172,6 +196,12 @@ namespace Comp
       statusCount.Text = DB.ComponentsCount().ToString();
 
       toolTip1.SetToolTip(cbGroupSub, ClassLoc.St("Отображать компоненты подкатегорий|Show subcategories components"));
+
+      if (!string.IsNullOrEmpty(FilterText))
+      {
+        toolName.Text = FilterText;
+        toolFind_Click(this, EventArgs.Empty);
+      }
     }
 
     //
@@ -683,6 +713,8 @@ namespace Comp
         // rebound below. Without subcategories the database order is kept.
         _Components = new ClassList<ClassComponent>(lst);
       }
+      if (FilterMode != 0)
+        _Components = new ClassList<ClassComponent>(_Components.Where(x => x.BOMSection == FilterSections[FilterMode]).ToList());
       //
       // Прорисовка таблицы
       //

@@ -318,6 +318,15 @@ namespace Comp {
 			Import = new ClassImport();
 		}
 		
+		/// <summary>
+		/// As the later version's forms open it, with the object the imported rows belong to
+		/// (an ESI, a process, a product). ClassImport knows none of those entities, so the
+		/// object is not used and the data type list shows no choice.
+		/// </summary>
+		public FormImport(ClassDB objDB, ClassConfig objConfig, string newEntityName, object newOwner)
+			: this(objDB, objConfig, newEntityName) {
+		}
+		
 		// Инициализация
 		private void FormImport_Load(object sender, System.EventArgs e) {
 			// Save stays disabled until CheckFields finds the file ready for the selected data

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.OleDb;
 using System.Drawing;
@@ -17,6 +18,11 @@ namespace Comp
         private ClassKit _SelectedKit = null;
         //
         public ClassKit SelectedKit { get { return _SelectedKit; } }
+        //
+        // Выбранные комплекты (формы поздней версии выбирают список)
+        //
+        public List<ClassKit> SelectedKits { get { return _SelectedKits; } }
+        private List<ClassKit> _SelectedKits = new List<ClassKit>();
         //
         private Boolean FlagCanSelect = false;
         /// <summary>
@@ -246,6 +252,7 @@ namespace Comp
         private void toolSelect_Click(object sender, EventArgs e)
         {
             _SelectedKit = (ClassKit)grid.CurrentRow.DataBoundItem;
+            _SelectedKits.Add(_SelectedKit);
             // DialogResult is set before closing so the caller can read SelectedKit.
             this.DialogResult = DialogResult.OK;
             this.Close();
