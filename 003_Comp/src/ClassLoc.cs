@@ -141,4 +141,13 @@ namespace Comp
             }
         }
     }
+
+    /// <summary>
+    /// Сообщения, на которые формы поздней версии ссылаются по номеру (как ClassLoc.Loc; таблицы
+    /// номеров нет)
+    /// </summary>
+    public enum eMess
+    {
+        Mess_Unavailable
+    }
 }
