@@ -165,9 +165,10 @@ namespace Comp
 
 	private void RefreshTable()
 	{
-		var recs = new List<ClassRecPrim>();
-
-		FormMain.DBase.ComplectLoadByComponent(Filter.CompID, !cbFull.Checked, recs);
+		// The data layer gives the component's use as applicability records.
+		var apps = new List<ClassApplicability>();
+		FormMain.DBase.ComplectLoadByComponent(Filter.CompID, !cbFull.Checked, apps);
+		var recs = apps.Select(a => new ClassRecPrim { BomID = a.BomID, Position = a.Position, Products = a.Products, Count = a.Qty, Product = a.Product }).ToList();
 
 		var res = new List<ClassRecPrim>();
 

@@ -173,10 +173,10 @@ namespace Comp
 			// Удалить все данные
 			PrintMessage(ClassLoc.S(167010)); // Очистка базы назначения
 			NewDB.PhotosDelAll();
-			NewDB.ServiceItemsDel();
-			NewDB.ServiceOrdersDel();
-			NewDB.ContactsDel();
-			NewDB.AccountsDel();
+			NewDB.ServiceItemsDel(0);
+			NewDB.ServiceOrdersDel(0);
+			NewDB.ContactsDel(0);
+			NewDB.AccountsDel(0);
 			NewDB.ProdTasksDel();
 			NewDB.OpsTPDelAll();
 			NewDB.TechProcDelAll();
@@ -206,7 +206,7 @@ namespace Comp
 			NewDB.RefEquipmentsDel();
 			NewDB.OperationsDel();
 			NewDB.SNDel();
-			NewDB.GoodsDelete();
+			NewDB.GoodsDelete(0);
 			NewDB.UserLogDelAll();
 			NewDB.LogShipmentsDel();
 			NewDB.LogProductsDel();
@@ -571,7 +571,7 @@ namespace Comp
 			var Groups = FormMain.DBase.Groups.GetList();
 			foreach (var G in Groups)
 			{
-				G.Parent.ID = Mig.Find("Group", G.Parent.ID); // Установить нового родителя
+				G.Parent = Mig.Find("Group", G.Parent); // Установить нового родителя
 				var OldID = G.ID;
 				var NewID = NewDB.GroupAdd(G);
 				Mig.Add("Group", OldID, NewID);

@@ -809,7 +809,7 @@ namespace Comp
 
 				if(complex.Product.Kind == ClassProduct.eKind.Part)
 				{
-					if(complex.Product.KindOwn == ClassProduct.eKindOwn.Own &&
+					if(complex.Product.KindOwn == ClassProduct.eOwn.Own &&
 						complex.Product.Blank == ClassProduct.eBlank.Detail &&
 						complex.Product.Detail.ID != 0)
 					{
