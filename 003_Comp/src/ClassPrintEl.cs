@@ -17,6 +17,7 @@ namespace Comp
 
         ClassProduct Product;
         List<ClassComplect> Complects;
+        List<ClassBOM> BOMs;
 
         ClassConfig Config;
 
@@ -213,6 +214,56 @@ namespace Comp
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Перечень элементов версии перечня (позиции ClassBOM) по шаблону отчета: предпросмотр,
+        /// из которого можно печатать; false - принтер недоступен.
+        /// </summary>
+        public bool Print(Torlafen.Report objReport, ClassProduct objProduct, List<ClassBOM> objBOMs)
+        {
+            Product = objProduct;
+            BOMs = objBOMs;
+
+            Torlafen.ClassDocument D = new Torlafen.ClassDocument();
+            D.Rep = objReport;
+            D.RowCount = BOMs.Count;
+            D.EventFieldReport += new Torlafen.ClassDocument.EventHandlerFieldReport(D_EventFieldReport);
+            D.EventFieldTable += new Torlafen.ClassDocument.EventHandlerFieldTable(D_EventFieldTable);
+
+            PrintPreviewDialog V = new PrintPreviewDialog();
+            V.Width = 860;
+            V.Height = 660;
+            V.UseAntiAlias = true;
+            V.Document = D.Document;
+            try
+            {
+                if (!V.Document.PrinterSettings.IsValid) return false;
+                V.ShowDialog();
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+
+        void D_EventFieldReport(string Field, ref string Value)
+        {
+            if (Field == "Product") Value = Product.Name;
+            if (Field == "ProductName") Value = Product.Description;
+        }
+
+        void D_EventFieldTable(string Field, int RowIndex, ref string Value)
+        {
+            ClassBOM R = BOMs[RowIndex];
+            if (Field == "SN") Value = R.RowSN.ToString();
+            if (Field == "Pos") Value = R.Position;
+            if (Field == "Name") Value = R.PartName;
+            if (Field == "Code") Value = R.CompCode;
+            if (Field == "Qty") Value = R.Num.ToString();
+            if (Field == "UOM") Value = R.sUnit;
+            if (Field == "Note") Value = R.Note;
         }
     }
 }
