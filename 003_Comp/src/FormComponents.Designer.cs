@@ -172,6 +172,7 @@ namespace Comp
             this.grid.Size = new System.Drawing.Size(576, 355);
             this.grid.TabIndex = 1;
             this.grid.CurrentCellChanged += new System.EventHandler(this.grid_CurrentCellChanged);
+            this.grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid_CellDoubleClick);
             // 
             // toolStrip1
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
@@ -47,6 +48,16 @@ namespace Comp
     {
       get { return _SelectedComponent; }
     }
+    //
+    // Выбранные компоненты (формы поздней версии берут список)
+    //
+    public List<ClassComponent> SelectedComponents { get { return _SelectedComponents; } }
+    private List<ClassComponent> _SelectedComponents = new List<ClassComponent>();
+    //
+    // Двойной щелчок по компоненту в таблице передает его подписчику, форма остается открытой
+    //
+    public delegate void DelegateComponentSelected(ClassComponent objComponent);
+    public event DelegateComponentSelected EventComponentSelected;
 
     //
     // Конструктор дочерней формы
@@ -641,12 +652,19 @@ namespace Comp
     //
     // Выбираем нужный компонент
     //
+    private void grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+    {
+      if (e.RowIndex < 0 || EventComponentSelected == null) return;
+      EventComponentSelected((ClassComponent)grid.Rows[e.RowIndex].DataBoundItem);
+    }
+
     private void toolSelect_Click(object sender, EventArgs e)
     {
       //
       // Получаем объект текущей строки таблицы
       //
       _SelectedComponent = (ClassComponent)grid.CurrentRow.DataBoundItem;
+      _SelectedComponents.Add(_SelectedComponent);
       //
       // Закрываем форму с передачей нужного результата
       //
