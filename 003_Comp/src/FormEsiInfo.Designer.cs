@@ -103,6 +103,7 @@ namespace Comp
             this.dtData.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtData.Location = new System.Drawing.Point(150, 73);
             this.dtData.Name = "dtData";
+            this.dtData.ShowCheckBox = true;
             this.dtData.Size = new System.Drawing.Size(120, 20);
             this.dtData.TabIndex = 5;
             // 

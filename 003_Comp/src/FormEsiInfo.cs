@@ -26,7 +26,8 @@ namespace Comp
 
             txtProduct.Text = _Esi.ProductName;
             numMod.Value = _Esi.Modification;
-            dtData.Value = _Esi.Data;
+            dtData.Checked = _Esi.Data.HasValue;
+            if (_Esi.Data.HasValue) dtData.Value = _Esi.Data.Value;
             cbState.SelectedIndex = (int)_Esi.State - 1;
             txtUser.Text = _Esi.User.Name;
             txtNote.Text = _Esi.Note;
@@ -35,7 +36,7 @@ namespace Comp
         private void btnSave_Click(object sender, EventArgs e)
         {
             _Esi.Modification = (int)numMod.Value;
-            _Esi.Data = dtData.Value;
+            _Esi.Data = dtData.Checked ? dtData.Value : (DateTime?)null;
             _Esi.State = (ClassEsiInfo.eState)(cbState.SelectedIndex + 1);
             _Esi.Note = txtNote.Text;
             DialogResult = DialogResult.OK;
