@@ -92,6 +92,17 @@ namespace Comp
         public string KPP { get; set; }
         [Browsable(false)]
         public bool VAT { get; set; }
+        [Browsable(false)]
+        public string Bank { get; set; }
+        [Browsable(false)]
+        public string Account { get; set; }
+        [Browsable(false)]
+        public string Email { get; set; }
+        [Browsable(false)]
+        public string Note { get; set; }
+        // Вид контрагента (eType) числом, как он хранится в столбце Type
+        [Browsable(false)]
+        public int iType { get; set; }
 
         // Склад (секция), закрепленный за контрагентом
         [Browsable(false)]
@@ -131,6 +142,10 @@ namespace Comp
             Phone = "";
             INN = "";
             KPP = "";
+            Bank = "";
+            Account = "";
+            Email = "";
+            Note = "";
             Store = new ClassStore();
         }
     }
