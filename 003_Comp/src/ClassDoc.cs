@@ -156,6 +156,12 @@ namespace Comp
             set { _Note = value; }
         }
 
+        public string Invoice { get; set; } // номер счет-фактуры
+        public string ComInv { get; set; } // номер товарной накладной
+        public DateTime? DocDate { get; set; } // дата передачи документов
+        public int PosQty { get; set; } // число позиций
+        public float Amount { get; set; } // сумма
+
         ClassStore _Store; // объект - склад
         public ClassStore Store // объект - склад
         {
@@ -190,6 +196,8 @@ namespace Comp
             WhomPerson = new ClassPerson();
             Recs = new ClassList<ClassRec>();
             _Note = "";
+            Invoice = "";
+            ComInv = "";
             // Store is never null after construction, though the setter still accepts null.
             _Store = new ClassStore();
         }
