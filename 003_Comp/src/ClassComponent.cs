@@ -345,6 +345,19 @@ namespace Comp
         public ClassStatus Status { get; set; }
         public ClassSymbol Symbol { get; set; }
         public ClassUser User { get; set; }
+        public System.DateTime DT { get; set; } // дата изменения
+        // 6 значений параметров (SParID)
+        public string Val0 { get; set; }
+        public string Val1 { get; set; }
+        public string Val2 { get; set; }
+        public string Val3 { get; set; }
+        public string Val4 { get; set; }
+        public string Val5 { get; set; }
+        public string Marking { get; set; } // маркировка
+        public int Margin { get; set; } // наценка, %
+        public string URL { get; set; }
+        public bool Hidden { get; set; } // скрыт в списках
+        public decimal QtyStockSum { get; set; } // количество на всех складах
 
         public override decimal QtyStock { get { return _QtyStock; } set { _QtyStock = value; } }
         public override string NomNumberDes { get { return Code; } }
@@ -439,6 +452,10 @@ namespace Comp
             Status = new ClassStatus();
             Symbol = new ClassSymbol();
             User = new ClassUser();
+            DT = System.DateTime.Now;
+            Val0 = Val1 = Val2 = Val3 = Val4 = Val5 = "";
+            Marking = "";
+            URL = "";
         }
         /// <summary>
         /// Копирующий конструктор
@@ -475,6 +492,13 @@ namespace Comp
             Status = obj.Status;
             Symbol = obj.Symbol;
             User = obj.User;
+            DT = obj.DT;
+            Val0 = obj.Val0; Val1 = obj.Val1; Val2 = obj.Val2; Val3 = obj.Val3; Val4 = obj.Val4; Val5 = obj.Val5;
+            Marking = obj.Marking;
+            Margin = obj.Margin;
+            URL = obj.URL;
+            Hidden = obj.Hidden;
+            QtyStockSum = obj.QtyStockSum;
         }
     }
             
