@@ -38,6 +38,11 @@ namespace Comp
 
         public ClassImage Img { get; }
 
+        // Посадочное место: путь к библиотеке и ссылки на него
+        public string FootprintPath { get; set; }
+        public string FootprintRef { get; set; }
+        public string FootprintRef2 { get; set; }
+
         public ClassBody()
         {
             ID = 0;
@@ -45,6 +50,9 @@ namespace Comp
             Description = "";
             Pins = 0;
             _SMT = 0;
+            FootprintPath = "";
+            FootprintRef = "";
+            FootprintRef2 = "";
             Img = new ClassImage();
         }
     }
