@@ -104,6 +104,28 @@ namespace Comp
             set { _StoreSubset = value; }
         }
 
+        // условие по тексту в наименовании, коде, номере по каталогу, маркировке и описании
+        public bool IsFullText { get; set; }
+        public string FullText { get; set; }
+
+        // условие по периоду
+        public bool IsPeriod { get; set; }
+        public System.DateTime DTBegin { get; set; }
+        public System.DateTime DTEnd { get; set; }
+
+        // условие по сумме
+        public bool IsAmount { get; set; }
+        public decimal AmountMin { get; set; }
+        public decimal AmountMax { get; set; }
+
+        /// <summary>
+        /// Ни одно условие не задано
+        /// </summary>
+        public bool IsNull
+        {
+            get { return !(_IsName || _IsComp || _IsGroup || _IsStore || IsFullText || IsPeriod || IsAmount); }
+        }
+
         Sort _SortOrder; // сортировка
         public Sort SortOrder
         {
@@ -150,6 +172,7 @@ namespace Comp
             _StoreID = 0;
             _StoreName = "";
             _StoreSubset = false;
+            FullText = "";
             // Sorting by name is the default.
             _SortOrder = Sort.ByName;
         }
