@@ -170,7 +170,7 @@ namespace Comp
 			{
 				ClassGroup Group = new ClassGroup();
 				Group.ID = (Int32)row["ID"];
-				Group.Parent.ID = (Int32)row["Parent"];
+				Group.ParentID = (Int32)row["Parent"];
 				Group.Name = (String)row["Name"];
 				if (row.IsNull("Description") == false) Group.Description = (String)row["Description"];
 				
@@ -226,7 +226,7 @@ namespace Comp
 				return false;
 			DataRow R = DS.Tables[0].Rows[0];
 			obj.ID = (Int32)R["ID"];
-			obj.Parent.ID = (Int32)R["Parent"];
+			obj.ParentID = (Int32)R["Parent"];
 			obj.Name = (String)R["Name"];
 			if (R.IsNull("Description") == false) obj.Description = (String)R["Description"];
 			return true;
@@ -248,7 +248,7 @@ namespace Comp
 				return false;
 			DataRow R = DS.Tables[0].Rows[0];			
 			obj.ID = (Int32)R["ID"];
-			obj.Parent.ID = (Int32)R["Parent"];
+			obj.ParentID = (Int32)R["Parent"];
 			obj.Name = (String)R["Name"];
 			if (R.IsNull("Description") == false) obj.Description = (String)R["Description"];
 			return true;

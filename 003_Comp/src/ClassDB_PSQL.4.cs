@@ -166,7 +166,7 @@ namespace Comp
       {
         ClassGroup tmpGroup = new ClassGroup();
         tmpGroup.ID = (int)row["ID"];
-        tmpGroup.Parent.ID = (int)row["Parent"];
+        tmpGroup.ParentID = (int)row["Parent"];
         tmpGroup.Name = (string)row["Name"];
         if (!row.IsNull("Description")) tmpGroup.Description = (string)row["Description"];
         //Конструирование узла
@@ -219,7 +219,7 @@ namespace Comp
       if (ds.Tables[0].Rows.Count == 0) return false;
       DataRow row = ds.Tables[0].Rows[0];
       obj.ID = (int)row["ID"];
-      obj.Parent.ID = (int)row["Parent"];
+      obj.ParentID = (int)row["Parent"];
       obj.Name = (string)row["Name"];
       if (!row.IsNull("Description")) obj.Description = (string)row["Description"];
       return true;
@@ -229,7 +229,6 @@ namespace Comp
     public override bool GroupFindByNamePID(ClassGroup obj)
     {
       NpgsqlCommand cmd = new NpgsqlCommand("SELECT * FROM Groups WHERE Parent = @Parent AND Name = @Name", Connection);
-      // ParentID is used for the lookup while the result is written to Parent.ID.
       cmd.Parameters.AddWithValue("@Parent", obj.ParentID);
       cmd.Parameters.AddWithValue("@Name", obj.Name);
       Adapter.SelectCommand = cmd;
@@ -238,7 +237,7 @@ namespace Comp
       if (ds.Tables[0].Rows.Count == 0) return false;
       DataRow row = ds.Tables[0].Rows[0];
       obj.ID = (int)row["ID"];
-      obj.Parent.ID = (int)row["Parent"];
+      obj.ParentID = (int)row["Parent"];
       obj.Name = (string)row["Name"];
       if (!row.IsNull("Description")) obj.Description = (string)row["Description"];
       return true;

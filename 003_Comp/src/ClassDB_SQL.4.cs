@@ -84,7 +84,7 @@ namespace Comp
             {
                 ClassGroup group = new ClassGroup();
                 group.ID = (int)iRow["ID"];
-                group.Parent.ID = (int)iRow["Parent"];
+                group.ParentID = (int)iRow["Parent"];
                 group.Name = (string)iRow["Name"];
                 if (!iRow.IsNull("Description")) { group.Description = (string)iRow["Description"]; }
 
@@ -141,7 +141,7 @@ namespace Comp
             if (st.Tables[0].Rows.Count == 0) { return false; }
             DataRow iRow = st.Tables[0].Rows[0];
             obj.ID = (int)iRow["ID"];
-            obj.Parent.ID = (int)iRow["Parent"];
+            obj.ParentID = (int)iRow["Parent"];
             obj.Name = (string)iRow["Name"];
             if (!iRow.IsNull("Description")) { obj.Description = (string)iRow["Description"]; }
             return true;
@@ -161,7 +161,7 @@ namespace Comp
             if (st.Tables[0].Rows.Count == 0) { return false; }
             DataRow iRow = st.Tables[0].Rows[0];
             obj.ID = (int)iRow["ID"];
-            obj.Parent.ID = (int)iRow["Parent"];
+            obj.ParentID = (int)iRow["Parent"];
             obj.Name = (string)iRow["Name"];
             if (!iRow.IsNull("Description")) { obj.Description = (string)iRow["Description"]; }
             return true;

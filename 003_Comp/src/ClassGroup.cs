@@ -31,6 +31,14 @@ namespace Comp
             set { _Parent = value; }
         }
 
+        // ID родительской категории, то же, что Parent
+        [Browsable(false)]
+        public int ParentID
+        {
+            get { return _Parent; }
+            set { _Parent = value; }
+        }
+
         public string Name
         {
             get { return _Name; }
