@@ -92,6 +92,17 @@ namespace Comp
         public float GrossAmountDefault { get { return Summa + VATDefault; } }
 
         /// <summary>
+        /// Количество в единице компонента: в другой единице записи оно пересчитывается по ее
+        /// коэффициенту (3 упаковки с Koef 12 - 36)
+        /// </summary>
+        public decimal GetUnitQty()
+        {
+            if (Unit.ID != Comp.Unit.ID)
+                return Num * Unit.Koef;
+            return Num;
+        }
+
+        /// <summary>
         /// Название события
         /// </summary>
         public string EventName
