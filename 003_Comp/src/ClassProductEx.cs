@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Comp
 {
@@ -98,6 +99,14 @@ namespace Comp
             {
                 return Qty - (Int32)QtyStock - QtyProduced;
             }
+        }
+
+        /// <summary>
+        /// Строки действующего перечня элементов на Qty изделий (без входящих изделий)
+        /// </summary>
+        public List<ClassBOM> GetBOM()
+        {
+            return GetESI_BOM(false, Qty, 1);
         }
 
         public ClassProductEx()
