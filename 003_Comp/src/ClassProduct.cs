@@ -138,6 +138,14 @@ namespace Comp
             Detail = 1
         }
 
+        /// <summary>
+        /// Состояние версии перечня элементов изделия (значения ClassBomInfo.eState)
+        /// </summary>
+        public enum eState
+        {
+            Active = (int)ClassBomInfo.eState.Active
+        }
+
         private ClassProduct _Detail;
         private ClassRouteMap _Map;
         private List<ClassESI> _ESI = new List<ClassESI>();
@@ -158,6 +166,7 @@ namespace Comp
         public bool Hidden { get; set; }
         public int Qty { get; set; }
         public int QtyProduced { get; set; }
+        public int GoodsQty { get; set; } // количество на складе готовой продукции
         public string DesDoc { get; set; }
         public new eKind Kind { get; set; }
         public eGoods KindGoods { get; set; }
@@ -238,6 +247,20 @@ namespace Comp
         public override decimal GetOrderedQty()
         {
             return FormMain.DBase.OrderPosGetQtyOrdered(ID);
+        }
+
+        /// <summary>
+        /// Следующий серийный номер изделия: префикс и число после последнего номера изделия,
+        /// дополненное нулями до SNLen знаков
+        /// </summary>
+        public string GetNewSN()
+        {
+            string last = FormMain.DBase.SNGetLast(ID);
+            int i = last.Length;
+            while (i > 0 && char.IsDigit(last[i - 1])) i--;
+            long num;
+            long.TryParse(last.Substring(i), out num);
+            return Prefix + (num + 1).ToString().PadLeft(SNLen, '0');
         }
 
         public object Clone()
