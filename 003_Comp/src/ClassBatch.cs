@@ -17,7 +17,8 @@ namespace Comp
         {
             Unknown = 0,
             NotFinished = 1,
-            Finished = 2
+            Finished = 2,
+            pAll = Unknown // отбор без состояния - все
         }
 
         private int _SN, _ID;

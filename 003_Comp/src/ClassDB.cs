@@ -3532,7 +3532,7 @@ namespace Comp
         public virtual bool StatusEdit(ClassStatus obj) { return false; }
         public virtual bool StatusesLoad() { return false; }
         public virtual bool StockAddPriceLast(int StoreID, int CompID, decimal Num, float Price) { return false; }
-        public virtual decimal StockCompCount(int CompID, int StoreID) { return 0; }
+        public virtual decimal StockCompCount(int CompID, int StoreID = 0) { return 0; }
         public virtual int StockFind(int StoreID, int CompID, float Price) { return 0; }
         public virtual int StockIDFind(int StoreID, int CompID, decimal Num, float Price) { return 0; }
         public virtual int StockInsert(int StoreID, int CompID, decimal Num, float Price) { return 0; }
