@@ -698,7 +698,7 @@ namespace Comp
             // matching parameter added below.
             if (Filter != null && Filter.IsPeriod == true)
                 SqlText += " AND (k.Data >= @Begin AND k.Data < @End)";
-            if (Filter != null && Filter.State != ClassKit.enumProduction.Unknown)
+            if (Filter != null && Filter.State != (int)ClassKit.enumProduction.Unknown)
                 SqlText += " AND k.State = @State";
             if (Filter != null && Filter.CustomerOrder.ID != 0)
                 SqlText += " AND k.ClientOrderID = @ClientOrderID";
@@ -715,7 +715,7 @@ namespace Comp
                 // before the 6th 00:00.
                 Command.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1).Date);
             }
-            if (Filter != null && Filter.State != ClassKit.enumProduction.Unknown)
+            if (Filter != null && Filter.State != (int)ClassKit.enumProduction.Unknown)
                 Command.Parameters.AddWithValue("@State", Filter.State);
             if (Filter != null && Filter.CustomerOrder.ID != 0)
                 Command.Parameters.AddWithValue("@ClientOrderID", Filter.CustomerOrder.ID);

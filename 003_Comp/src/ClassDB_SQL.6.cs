@@ -405,7 +405,7 @@ namespace Comp
       // The k.ID > 0 base condition lets each optional filter be appended with AND.
       string sql = "SELECT k.*, p.Name AS p_name, o.Number AS o_num, o.Data AS o_data FROM Kit k LEFT JOIN Providers p ON (k.ClientID = p.ID) LEFT JOIN CustomerOrder o ON (k.ClientOrderID = o.ID) WHERE k.ID > 0";
       if (Filter != null && Filter.IsPeriod) sql += " AND (k.Data >= @Begin AND k.Data < @End)";
-      if (Filter != null && Filter.State != ClassKit.enumProduction.none) sql += " AND k.State = @State";
+      if (Filter != null && Filter.State != (int)ClassKit.enumProduction.none) sql += " AND k.State = @State";
 
       if (Filter != null && Filter.CustomerOrder.ID != 0)
         sql += " AND k.ClientOrderID = @ClientOrderID";
@@ -423,7 +423,7 @@ namespace Comp
         // included. For example, 5 to 7 March queries [5 Mar 00:00, 8 Mar 00:00).
         command.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1).Date);
         }
-      if (Filter != null && Filter.State != ClassKit.enumProduction.none)
+      if (Filter != null && Filter.State != (int)ClassKit.enumProduction.none)
         command.Parameters.AddWithValue("@State", Filter.State);
 
       if (Filter != null && Filter.CustomerOrder.ID != 0)
