@@ -30,7 +30,7 @@ namespace Comp
         public int SN { get; set; }
         public ClassProduct Product { get; set; }
         public int Modification { get; set; }
-        public DateTime Data { get; set; }
+        public DateTime? Data { get; set; }
         public ClassUser User { get; set; }
         public eState State { get; set; }
         public string Note { get; set; }
