@@ -875,7 +875,7 @@ namespace Comp
                     R.Product.Name = (string)row["Name"];
 
                 //Кол-во товаров в расходных накладных
-                R.CountOut = (decimal)Convert.ToInt32(row["X"]);
+                R.CountOut = Convert.ToInt32(row["X"]);
 
                 //Сумма по расходным
                 R.SummaOut = Convert.ToSingle(row["Y"]);
