@@ -30,12 +30,25 @@ namespace Comp
         public int SN { get; set; }
         public ClassProduct Product { get; set; }
         public int Modification { get; set; }
-        public DateTime Data { get; set; }
+        public DateTime? Data { get; set; }
         public ClassUser User { get; set; }
         public eState State { get; set; }
         public string Note { get; set; }
 
         public string ProductName { get { return Product.Name; } }
+
+        /// <summary>
+        /// Названия состояний по их номерам (0 - нет состояния)
+        /// </summary>
+        public static string[] StateNames =
+        {
+            "",
+            ClassLoc.S("Черновик"),
+            ClassLoc.S("Действующий"),
+            ClassLoc.S("Архивный")
+        };
+
+        public string StateName { get { return StateNames[(int)State]; } }
 
         public ClassEsiInfo()
         {
