@@ -1,5 +1,3 @@
-// Waits for ClassDB.cs and FormLogin.cs to join Comp's build: then delete this #if and its #endif.
-#if CLASSDB_IN_BUILD
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -125,4 +123,3 @@ namespace Tests
         }
     }
 }
-#endif

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing.Printing;
+using Torlafen;
 
 namespace Comp
 {
