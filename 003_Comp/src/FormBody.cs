@@ -57,6 +57,8 @@ namespace Comp
         private void FormBody_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Adds and edits change DB.Bodies in place; reloading sorts it by name again.
+            // Unbound first: a grid left bound to DB.Bodies would go on taking its changes.
+            grid.DataSource = null;
             if (FlagNeedSort) DB.BodiesLoad();
         }
 

@@ -72,6 +72,8 @@ namespace Comp
         private void FormProvider_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Adds and edits change DB.Providers in place; reloading sorts it by name again.
+            // Unbound first: a grid left bound to DB.Providers would go on taking its changes.
+            grid.DataSource = null;
             if (FlagNeedSort) DB.ProvidersLoad();
         }
 

@@ -1,0 +1,285 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Comp;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Comp's catalog jobs over the OleDb stand-in: each form on an empty database, driven through
+    /// its own handlers (toolbar, property grid) as far as no question box stops it; the rest of the
+    /// job goes through the ClassDB calls the form makes after the question.
+    /// </summary>
+    public class CompCatalogTests : IDisposable
+    {
+        readonly string Dir = Path.Combine(Path.GetTempPath(), "CompCatalog_" + Path.GetRandomFileName());
+        readonly ClassDB DB = new ClassDB();
+
+        public CompCatalogTests()
+        {
+            Directory.CreateDirectory(Dir);
+            Assert.True(DB.Open(CompDbTests.Create(Path.Combine(Dir, "Comp.mdb"), File.ReadAllText(CompDbTests.CompSql()))));
+            DB.LoadData();
+        }
+
+        public void Dispose()
+        {
+            DB.Close();
+            Directory.Delete(Dir, true);
+        }
+
+        // Opened by a form other than FormMain, so the catalogs offer Select.
+        static T Open<T>(T form) where T : Form
+        {
+            form.Owner = new Form();
+            form.Show();
+            return form;
+        }
+
+        static object Call(Form form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static void Click(Form form, string handler) { Call(form, handler, null, EventArgs.Empty); }
+
+        static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        static byte[] Png()
+        {
+            using (Bitmap bmp = new Bitmap(4, 3))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                bmp.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
+        [Fact]
+        public void PackagesAddEditPhotoSelectDelete()
+        {
+            FormBody form = Open(new FormBody(DB));
+            Click(form, "toolAdd_Click");
+            ClassBody body = DB.Bodies[0];
+            Assert.Equal(ClassLoc.Str("NewPackage"), body.Name);
+
+            body.Name = "SOT-23";
+            body.Pins = 3;
+            Call(form, "prop_PropertyValueChanged", null, null);
+            Assert.True(DB.BodyPhotoSave(body.ID, Png()));
+            Click(form, "toolSelect_Click");             // closes the form
+            Assert.Same(body, form.SelectedBody);
+
+            DB.BodiesLoad();
+            Assert.Equal("SOT-23 3 4", DB.Bodies[0].Name + " " + DB.Bodies[0].Pins + " " + DB.Bodies[0].Img.Photo.Width);
+            Assert.True(DB.BodyDel(DB.Bodies[0]));
+            DB.BodiesLoad();
+            Assert.Empty(DB.Bodies);
+        }
+
+        [Fact]
+        public void DistributorsAddEditClearLoginsDelete()
+        {
+            FormProvider form = Open(new FormProvider(DB));
+            Click(form, "toolAdd_Click");
+            ClassProvider provider = DB.Providers[0];
+            provider.Login = "user";
+            provider.Password = "secret";
+            Call(form, "prop_PropertyValueChanged", null, null);
+            form.Close();
+
+            DB.ProvidersLoad();
+            Assert.Equal("user", DB.Providers[0].Login);
+            Assert.True(DB.ProvidersEmpty());
+            Assert.Equal("", DB.Providers[0].Login + DB.Providers[0].Password);
+
+            ClassManufacturer man = new ClassManufacturer();
+            Assert.NotEqual(0, DB.ManufacturerAdd(man));
+            DB.ManProAdd(new ClassManPro { ManID = man.ID, ProID = DB.Providers[0].ID });
+            Assert.True(DB.ManProDelByPro(DB.Providers[0].ID) && DB.ProviderDel(DB.Providers[0]));
+            Assert.False(DB.ManProLinks.IsSupply(man.ID, provider.ID));
+            DB.ProvidersLoad();
+            Assert.Empty(DB.Providers);
+        }
+
+        [Fact]
+        public void CategoryTreeAddAndMoveRule()
+        {
+            FormGroup form = Open(new FormGroup(DB));
+            TreeView tree = Field<TreeView>(form, "tree");
+            TreeNode root = tree.Nodes[0];
+            Click(form, "toolAdd_Click");               // under the root
+            TreeNode parent = tree.SelectedNode;
+            Click(form, "toolAdd_Click");               // under the new category
+            TreeNode child = tree.SelectedNode;
+            Assert.Same(parent, child.Parent);
+
+            // Not into its own branch, not where it is already; anywhere else, the root included.
+            Assert.False((bool)Call(form, "CanMove", parent, child));
+            Assert.False((bool)Call(form, "CanMove", parent, parent));
+            Assert.False((bool)Call(form, "CanMove", child, parent));
+            Assert.True((bool)Call(form, "CanMove", child, root));
+            form.Close();
+
+            DB.GroupsLoad();
+            Assert.Equal(2, DB.Groups.Count);
+            Assert.Equal(((ClassGroup)parent.Tag).ID, ((ClassGroup)DB.Groups.Node.Nodes[0].Nodes[0].Tag).Parent);
+        }
+
+        [Fact]
+        public void TreePickerGivesTheNodeIdAndZeroForTheRoot()
+        {
+            ClassGroup group = new ClassGroup();
+            group.ID = DB.GroupAdd(group);
+            DB.GroupsLoad();
+            TreeView source = new TreeView();
+            source.Nodes.Add(DB.Groups.Node);
+
+            FormTree form = Open(new FormTree(source, ""));
+            TreeView tree = Field<TreeView>(form, "tree");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Click(form, "btnOK_Click");
+            Assert.Equal(group.ID, form.SelectedID);
+
+            form = Open(new FormTree(source, ""));
+            Click(form, "btnOK_Click");
+            Assert.Equal(0, form.SelectedID);
+            Assert.Same(source, DB.Groups.Node.TreeView);
+        }
+
+        [Fact]
+        public void ProductsStopAtTheFreeLimit()
+        {
+            FormProduct form = Open(new FormProduct(DB, new ClassConfig()));
+            for (int i = 0; i < ClassLic.MaxProducts; i++)
+            {
+                Assert.True((bool)Call(form, "CanAdd"));
+                Click(form, "toolAdd_Click");
+            }
+            Assert.Equal(5, ClassLic.MaxProducts);
+            Assert.False((bool)Call(form, "CanAdd"));
+            form.Close();
+
+            DB.ProductsLoad();
+            Assert.Equal(ClassLic.MaxProducts, DB.Products.Count);
+        }
+
+        [Fact]
+        public void BillOfMaterialsLinesOfOneProduct()
+        {
+            ClassProduct product = new ClassProduct();
+            product.ID = DB.ProductAdd(product);
+            ClassComponent comp = new ClassComponent();
+            comp.Name = "R1k";
+            int compID = DB.ComponentAdd(comp);
+            foreach (string pos in new[] { "R2", "R1" })
+            {
+                ClassComplect line = new ClassComplect();
+                line.Product = product.ID;
+                line.ComponentID = compID;
+                line.Position = pos;
+                line.Num = 1;
+                Assert.True(DB.ComplectAdd(line));
+            }
+
+            FormComplect form = Open(new FormComplect(DB, new ClassConfig()));
+            form.GetType().GetField("Product", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, product);
+            Call(form, "ShowProduct");
+            BindingList<ClassComplect> lines = Field<BindingList<ClassComplect>>(form, "Complects");
+            Assert.Equal("R1 R2", lines[0].Position + " " + lines[1].Position);
+            Assert.Equal("R1k", lines[0].ComponentName);
+
+            Field<DataGridView>(form, "grid").CurrentCell = Field<DataGridView>(form, "grid").Rows[0].Cells[0];
+            lines[0].Num = 4;
+            Call(form, "prop_PropertyValueChanged", null, null);
+            Assert.True(DB.ComplectDel(lines[1].ID));
+            Call(form, "ShowProduct");
+            Assert.Equal("R1 4", lines[0].Position + " " + lines[0].Num);
+            Assert.Single(lines);
+        }
+
+        [Fact]
+        public void KitContentsAddEditDelete()
+        {
+            ClassKit kit = new ClassKit();
+            Assert.NotEqual(0, DB.KitAdd(kit));
+            ClassProduct product = new ClassProduct();
+            product.ID = DB.ProductAdd(product);
+            Assert.True(DB.ComplexAdd(new ClassComplex { KitID = kit.ID, ProductID = product.ID, Num = 2 }));
+
+            FormKit form = Open(new FormKit(DB, new ClassConfig()));
+            form.GetType().GetField("Kit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, kit);
+            Call(form, "ShowKit");
+            BindingList<ClassComplex> lines = Field<BindingList<ClassComplex>>(form, "Complex");
+            Assert.Equal(product.Name + " 2", lines[0].ProductName + " " + lines[0].Num);
+
+            Field<DataGridView>(form, "grid").CurrentCell = Field<DataGridView>(form, "grid").Rows[0].Cells[0];
+            lines[0].Num = 5;
+            Call(form, "prop_PropertyValueChanged", null, null);
+            Call(form, "ShowKit");
+            Assert.Equal(5, lines[0].Num);
+            Assert.True(DB.ComplexDel(lines[0].ID));
+            Call(form, "ShowKit");
+            Assert.Empty(lines);
+        }
+
+        [Fact]
+        public void StoreSectionNamesFromPrefixAndFirstNumber()
+        {
+            FormStoreAdd form = Open(new FormStoreAdd());
+            Field<NumericUpDown>(form, "numCount").Value = 3;
+            Field<TextBox>(form, "txtPrefix").Text = "R";
+            Field<TextBox>(form, "txtFirst").Text = "05";
+            Assert.True(Field<Button>(form, "btnOK").Enabled);
+            // FormStore names the sections so: R05, R06, R07.
+            Assert.Equal("R07", form.SectionPrefix + (form.SectionFirst + form.SectionCount - 1).ToString(form.Format));
+
+            Field<TextBox>(form, "txtFirst").Text = "5a";
+            Assert.False(Field<Button>(form, "btnOK").Enabled);
+        }
+
+        [Fact]
+        public void PasswordModeStored()
+        {
+            Assert.True(DB.InfoEdit(true, DB.Info.Mode));
+            ClassDB again = new ClassDB();
+            Assert.True(again.Open(Path.Combine(Dir, "Comp.mdb")));
+            again.InfoLoad();
+            Assert.True(again.Info.Login);
+            again.Close();
+        }
+
+        [Fact]
+        public void DeleteDataEmptiesEveryTableInItsOrder()
+        {
+            ClassProduct product = new ClassProduct();
+            product.ID = DB.ProductAdd(product);
+            ClassKit kit = new ClassKit();
+            DB.KitAdd(kit);
+            DB.ComplexAdd(new ClassComplex { KitID = kit.ID, ProductID = product.ID, Num = 1 });
+            DB.ComplectAdd(new ClassComplect { Product = product.ID, ComponentID = DB.ComponentAdd(new ClassComponent()), Num = 1 });
+            DB.GroupAdd(new ClassGroup());
+            DB.StoreAdd(new ClassStore());
+            DB.ProviderAdd(new ClassProvider());
+            DB.ManufacturerAdd(new ClassManufacturer());
+            DB.BodyAdd(new ClassBody { Name = "DIP-8" });
+
+            FormDelete form = Open(new FormDelete(DB));
+            foreach (string list in new[] { "ActDels", "RefDels" })
+                foreach (Func<bool> del in Field<Func<bool>[]>(form, list))
+                    Assert.True(del());
+
+            DB.LoadData();
+            Assert.Equal(0, DB.Products.Count + DB.Kits.Count + DB.Groups.Count + DB.Stores.Count + DB.Providers.Count + DB.Manufacturers.Count + DB.Bodies.Count + DB.ComponentsCount());
+            Assert.False(DB.ComplectFindByProductID(product.ID));
+        }
+    }
+}
