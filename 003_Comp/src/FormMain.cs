@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing.Printing;
+using Torlafen; // FormInit and FormAbout stand in 001_Torlafen under this namespace
 
 namespace Comp
 {
