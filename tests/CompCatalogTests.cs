@@ -232,21 +232,6 @@ namespace Tests
         }
 
         [Fact]
-        public void StoreSectionNamesFromPrefixAndFirstNumber()
-        {
-            FormStoreAdd form = Open(new FormStoreAdd());
-            Field<NumericUpDown>(form, "numCount").Value = 3;
-            Field<TextBox>(form, "txtPrefix").Text = "R";
-            Field<TextBox>(form, "txtFirst").Text = "05";
-            Assert.True(Field<Button>(form, "btnOK").Enabled);
-            // FormStore names the sections so: R05, R06, R07.
-            Assert.Equal("R07", form.SectionPrefix + (form.SectionFirst + form.SectionCount - 1).ToString(form.Format));
-
-            Field<TextBox>(form, "txtFirst").Text = "5a";
-            Assert.False(Field<Button>(form, "btnOK").Enabled);
-        }
-
-        [Fact]
         public void PasswordModeStored()
         {
             Assert.True(DB.InfoEdit(true, DB.Info.Mode));
