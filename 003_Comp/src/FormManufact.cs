@@ -50,13 +50,10 @@ public partial class FormManufact : Form
         Application.DoEvents();
 
         toolDel.Enabled = false;
-        grid.DataSource = DB.Manufacturers;
 
         grid.AllowUserToOrderColumns = true;
         grid.AutoGenerateColumns = false;
         grid.RowHeadersVisible = false;
-        // DataSource was assigned while column auto-generation was still on, so this clears the
-        // generated columns before the fixed set is added.
         grid.Columns.Clear();
 
         grid.Columns.Add("Name", ClassLoc.Str("Name"));
@@ -75,6 +72,8 @@ public partial class FormManufact : Form
         grid.Columns["FullName"].DataPropertyName = "FullName";
         grid.Columns["Site"].DataPropertyName = "Site";
         grid.Columns["Note"].DataPropertyName = "Note";
+        // Bound after the columns: Mono binds a column added to a shown, bound grid to nothing.
+        grid.DataSource = DB.Manufacturers;
 
         statusCount.Text = DB.Manufacturers.Count.ToString();
     }
