@@ -57,7 +57,7 @@ namespace Comp
             // A non-empty DocColon in the config replaces the default header line.
             if (Config.DocColon != "")
                 cr = Config.DocColon;
-            g.DrawString(cr, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
+            DrawText(g, cr, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
 
             g.DrawLine(p, 25, y, 200, y);
 
@@ -68,20 +68,20 @@ namespace Comp
             if (Page == 1)
             {
                 y += 10;
-                g.DrawString(Config.DocTop, f8b, b, new RectangleF(100, y, 100, y2), sfr);
+                DrawText(g, Config.DocTop, f8b, b, new RectangleF(100, y, 100, y2), sfr);
                 y += 10;      
-                g.DrawString(ClassLoc.St("Применяемые компоненты|Used Components").ToUpper(), f10b, b, 80, y);
+                DrawText(g, ClassLoc.St("Применяемые компоненты|Used Components").ToUpper(), f10b, b, 80, y);
             }
 
             y += 9;
             g.DrawLine(p, 25, y, 200, y);
 
             y += 3;
-            g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, y2), sfc);
-            g.DrawString(ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(45, y, 60, y2), sfl);
-            g.DrawString(ClassLoc.St("Типоразмер|Package"), f8b, b, new RectangleF(110, y, 25, y2), sfl);
-            g.DrawString(ClassLoc.Str("Products"), f8b, b, new RectangleF(140, y, 20, y2), sfc);
-            g.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(165, y, 15, y2), sfc);
+            DrawText(g, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, y2), sfc);
+            DrawText(g, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(45, y, 60, y2), sfl);
+            DrawText(g, ClassLoc.St("Типоразмер|Package"), f8b, b, new RectangleF(110, y, 25, y2), sfl);
+            DrawText(g, ClassLoc.Str("Products"), f8b, b, new RectangleF(140, y, 20, y2), sfc);
+            DrawText(g, ClassLoc.Str("Qty"), f8b, b, new RectangleF(165, y, 15, y2), sfc);
 
             y += 5;
             g.DrawLine(p, 25, y, 200, y);
@@ -89,11 +89,11 @@ namespace Comp
             y += 6;
             for (int i = Index; i < Recs.Count; i++)
             {
-                g.DrawString(Recs[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, y2), sfc);
-                g.DrawString(Recs[i].CompName, f8, b, new RectangleF(45, y, 60, y2), sfl);
-                g.DrawString(Recs[i].BodyName, f8, b, new RectangleF(110, y, 25, y2), sfl);
-                g.DrawString(Recs[i].Products.ToString(), f8, b, new RectangleF(140, y, 20, y2), sfc);
-                g.DrawString(Recs[i].Count.ToString(), f8, b, new RectangleF(165, y, 15, y2), sfc);
+                DrawText(g, Recs[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, y2), sfc);
+                DrawText(g, Recs[i].CompName, f8, b, new RectangleF(45, y, 60, y2), sfl);
+                DrawText(g, Recs[i].BodyName, f8, b, new RectangleF(110, y, 25, y2), sfl);
+                DrawText(g, Recs[i].Products.ToString(), f8, b, new RectangleF(140, y, 20, y2), sfc);
+                DrawText(g, Recs[i].Count.ToString(), f8, b, new RectangleF(165, y, 15, y2), sfc);
 
                 y += 7;
                 // Rows stop at y 260 to leave room for the footer line at 270; the resume index is
@@ -113,14 +113,14 @@ namespace Comp
                 g.DrawLine(p, 25, y, 200, y);
 
                 y += 15;                
-                g.DrawString(Config.DocBottom, f8b, b, new RectangleF(100, y, 100, y2), sfl);
+                DrawText(g, Config.DocBottom, f8b, b, new RectangleF(100, y, 100, y2), sfl);
             }
 
             y = 270;
             g.DrawLine(p, 25, y, 200, y);
 
             y+=2;
-            g.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, y2), sfr);
+            DrawText(g, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, y2), sfr);
         }
 
         public bool Preview(List<ClassRecPrim> objRecs)

@@ -77,7 +77,7 @@ namespace Comp
                 s = Config.DocColon;
             }
             //Вывести колонтитул
-            g.DrawString(s, f8, b, new RectangleF(180, dy0 - 3, 100, 3), sfr);
+            DrawText(g, s, f8, b, new RectangleF(180, dy0 - 3, 100, 3), sfr);
             g.DrawLine(p, 25, dy0, 280, dy0);
             //Размер родного шрифта (в миллиметрах)
             float dy1 = 5;           
@@ -88,22 +88,22 @@ namespace Comp
                 // rows than later pages.
                 dy0 += 10;                
                 //Печать шапки
-                g.DrawString(Config.DocTop, f8b, b, new RectangleF(180, dy0, 100, dy1), sfr);
+                DrawText(g, Config.DocTop, f8b, b, new RectangleF(180, dy0, 100, dy1), sfr);
                 //-------------------------------------------------------
                 dy0 += 10;
                 //Вывести имя журнала                                
-                g.DrawString(ClassLoc.Str("EventLog").ToUpper(), f10b, b, 130, dy0);                    
+                DrawText(g, ClassLoc.Str("EventLog").ToUpper(), f10b, b, 130, dy0);                    
                 dy0 += 10;        
                 //Вывести период и фильтр
                 string Prd = ClassLoc.St("Период с|From") + " " + Filter.DTBegin.ToShortDateString() + " " + ClassLoc.St("по|to") + " " + Filter.DTEnd.ToShortDateString();
-                g.DrawString(Prd, f8b, b, 25, dy0);                
+                DrawText(g, Prd, f8b, b, 25, dy0);                
                 string Fltr = ClassLoc.St("Компонент: <Все>|Component: <All>");
                 // A component ID of 0 means no component filter, and "All" is printed.
                 if (Filter.CompID != 0)
                 {
                     Fltr = ClassLoc.St("Компонент|Component") + ": " + Filter.CompName;
                 }
-                g.DrawString(Fltr, f8b, b, 160, dy0);                
+                DrawText(g, Fltr, f8b, b, 160, dy0);                
             }
             //Шапка
             dy0 += 10;
@@ -111,18 +111,18 @@ namespace Comp
             dy0 += 3;
             // The column header is drawn again on every page; each column's x and width must match
             // the row drawing below.
-            g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, dy0, 10, dy1), sfc);
-            g.DrawString(ClassLoc.St("Дата/время|Date/time"), f8b, b, new RectangleF(35, dy0, 25, dy1), sfl);
-            g.DrawString(ClassLoc.St("Операция|Event"), f8b, b, new RectangleF(60, dy0, 15, dy1), sfl);
-            g.DrawString(ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(75, dy0, 50, dy1), sfl);            
-            g.DrawString(ClassLoc.Str("Package_"), f8b, b, new RectangleF(125, dy0, 20, dy1), sfl);
-            g.DrawString(ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(145, dy0, 25, dy1), sfl);
-            g.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(170, dy0, 15, dy1), sfr);
-            g.DrawString(ClassLoc.Str("Price"), f8b, b, new RectangleF(185, dy0, 15, dy1), sfr);            
-            g.DrawString(ClassLoc.Str("Total"), f8b, b, new RectangleF(200, dy0, 15, dy1), sfr);
-            g.DrawString(ClassLoc.Str("Store"), f8b, b, new RectangleF(220, dy0, 25, dy1), sfl);
-            g.DrawString(ClassLoc.St("Док-т|Doc"), f8b, b, new RectangleF(245, dy0, 10, dy1), sfl);
-            g.DrawString(ClassLoc.St("Пользователь|User"), f8b, b, new RectangleF(255, dy0, 25, dy1), sfl);
+            DrawText(g, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, dy0, 10, dy1), sfc);
+            DrawText(g, ClassLoc.St("Дата/время|Date/time"), f8b, b, new RectangleF(35, dy0, 25, dy1), sfl);
+            DrawText(g, ClassLoc.St("Операция|Event"), f8b, b, new RectangleF(60, dy0, 15, dy1), sfl);
+            DrawText(g, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(75, dy0, 50, dy1), sfl);            
+            DrawText(g, ClassLoc.Str("Package_"), f8b, b, new RectangleF(125, dy0, 20, dy1), sfl);
+            DrawText(g, ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(145, dy0, 25, dy1), sfl);
+            DrawText(g, ClassLoc.Str("Qty"), f8b, b, new RectangleF(170, dy0, 15, dy1), sfr);
+            DrawText(g, ClassLoc.Str("Price"), f8b, b, new RectangleF(185, dy0, 15, dy1), sfr);            
+            DrawText(g, ClassLoc.Str("Total"), f8b, b, new RectangleF(200, dy0, 15, dy1), sfr);
+            DrawText(g, ClassLoc.Str("Store"), f8b, b, new RectangleF(220, dy0, 25, dy1), sfl);
+            DrawText(g, ClassLoc.St("Док-т|Doc"), f8b, b, new RectangleF(245, dy0, 10, dy1), sfl);
+            DrawText(g, ClassLoc.St("Пользователь|User"), f8b, b, new RectangleF(255, dy0, 25, dy1), sfl);
             dy0 += 5;
             //Рисуем разделитель
             g.DrawLine(p, 25, dy0, 280, dy0);
@@ -133,18 +133,18 @@ namespace Comp
             for (i = Index; i < Recs.Count; i++)
             {
                 // Rows are numbered from 1 across the whole log, not per page.
-                g.DrawString((i + 1).ToString(), f8, b, new RectangleF(25, dy0, 10, dy1), sfc);
-                g.DrawString(Recs[i].DT.ToShortDateString() + " " + Recs[i].DT.ToShortTimeString(), f8, b, new RectangleF(35, dy0, 25, dy1), sfl);
-                g.DrawString(Recs[i].EventName,  f8, b, new RectangleF(60, dy0, 15, dy1), sfl);
-                g.DrawString(Recs[i].CompName, f8, b, new RectangleF(75, dy0, 50, dy1), sfl);
-                g.DrawString(Recs[i].BodyName, f8, b, new RectangleF(125, dy0, 20, dy1), sfl);
-                g.DrawString(Recs[i].Manufact, f8, b, new RectangleF(145, dy0, 25, dy1), sfl);
-                g.DrawString(Recs[i].Num.ToString(), f8, b, new RectangleF(170, dy0, 15, dy1), sfr);
-                g.DrawString(Recs[i].sPrice, f8, b, new RectangleF(185, dy0, 15, dy1), sfr);                
-                g.DrawString(Recs[i].sSumma, f8, b, new RectangleF(200, dy0, 15, dy1), sfr);               
-                g.DrawString(Recs[i].StoreName, f8, b, new RectangleF(220, dy0, 25, dy1), sfl);
-                g.DrawString(Recs[i].DocNumber, f8, b, new RectangleF(245, dy0, 10, dy1), sfl);
-                g.DrawString(Recs[i].UserName, f8, b, new RectangleF(255, dy0, 25, dy1), sfl);
+                DrawText(g, (i + 1).ToString(), f8, b, new RectangleF(25, dy0, 10, dy1), sfc);
+                DrawText(g, Recs[i].DT.ToShortDateString() + " " + Recs[i].DT.ToShortTimeString(), f8, b, new RectangleF(35, dy0, 25, dy1), sfl);
+                DrawText(g, Recs[i].EventName,  f8, b, new RectangleF(60, dy0, 15, dy1), sfl);
+                DrawText(g, Recs[i].CompName, f8, b, new RectangleF(75, dy0, 50, dy1), sfl);
+                DrawText(g, Recs[i].BodyName, f8, b, new RectangleF(125, dy0, 20, dy1), sfl);
+                DrawText(g, Recs[i].Manufact, f8, b, new RectangleF(145, dy0, 25, dy1), sfl);
+                DrawText(g, Recs[i].Num.ToString(), f8, b, new RectangleF(170, dy0, 15, dy1), sfr);
+                DrawText(g, Recs[i].sPrice, f8, b, new RectangleF(185, dy0, 15, dy1), sfr);                
+                DrawText(g, Recs[i].sSumma, f8, b, new RectangleF(200, dy0, 15, dy1), sfr);               
+                DrawText(g, Recs[i].StoreName, f8, b, new RectangleF(220, dy0, 25, dy1), sfl);
+                DrawText(g, Recs[i].DocNumber, f8, b, new RectangleF(245, dy0, 10, dy1), sfl);
+                DrawText(g, Recs[i].UserName, f8, b, new RectangleF(255, dy0, 25, dy1), sfl);
                 // Each row takes 7 mm.
                 dy0 += 7;
                 // Paging stops once a row ends at or below 180 mm, leaving room for the footer
@@ -166,14 +166,14 @@ namespace Comp
                 g.DrawLine(p, 25, dy0, 280, dy0);
                 dy0 += 15;
                 //Печать подписи
-                g.DrawString(Config.DocBottom, f8b, b, new RectangleF(180, dy0, 100, dy1), sfl);
+                DrawText(g, Config.DocBottom, f8b, b, new RectangleF(180, dy0, 100, dy1), sfl);
             }
             //Печатаем подвал
             dy0 = 190;
             g.DrawLine(p, 25, dy0, 280, dy0);
             dy0 += 2;
             //Номер страницы
-            g.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(260, dy0, 20, dy1), sfr);
+            DrawText(g, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(260, dy0, 20, dy1), sfr);
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Comp
                 s = this.Config.DocColon;
             }
 
-            g.DrawString(s, f8, b, new RectangleF(100, y - 3, 100, 3), this.sfr);
+            DrawText(g, s, f8, b, new RectangleF(100, y - 3, 100, 3), this.sfr);
 
             g.DrawLine(this.p, 25, y, 200, y);
 
@@ -85,25 +85,25 @@ namespace Comp
             if (this.Page == 1)
             {
                 y += 10;
-                g.DrawString(this.Config.DocTop, f8b, b, new RectangleF(100, y, 100, h), this.sfr);
+                DrawText(g, this.Config.DocTop, f8b, b, new RectangleF(100, y, 100, h), this.sfr);
 
                 y += 10;
-                g.DrawString(ClassLoc.Str("RangeOfSupplies").ToUpper(), f10b, b, 80, y);
+                DrawText(g, ClassLoc.Str("RangeOfSupplies").ToUpper(), f10b, b, 80, y);
 
                 y += 10;
-                g.DrawString(ClassLoc.Str("Vendor") + ": " + this.CaptionProvider, f8b, b, new RectangleF(25, y, 75, h), this.sfl);
-                g.DrawString(this.CaptionPeriod, f8b, b, new RectangleF(100, y, 100, h), this.sfr);
+                DrawText(g, ClassLoc.Str("Vendor") + ": " + this.CaptionProvider, f8b, b, new RectangleF(25, y, 75, h), this.sfl);
+                DrawText(g, this.CaptionPeriod, f8b, b, new RectangleF(100, y, 100, h), this.sfr);
             }
 
             y += 9;
             g.DrawLine(this.p, 25, y, 200, y);
 
             y += 3;
-            g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, h), this.sfc);
-            g.DrawString(ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(45, y, 60, h), this.sfl);
-            g.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(110, y, 15, h), this.sfc);
-            g.DrawString(ClassLoc.Str("Price"), f8b, b, new RectangleF(130, y, 20, h), this.sfr);
-            g.DrawString(ClassLoc.Str("Total"), f8b, b, new RectangleF(155, y, 20, h), this.sfr);
+            DrawText(g, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, h), this.sfc);
+            DrawText(g, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(45, y, 60, h), this.sfl);
+            DrawText(g, ClassLoc.Str("Qty"), f8b, b, new RectangleF(110, y, 15, h), this.sfc);
+            DrawText(g, ClassLoc.Str("Price"), f8b, b, new RectangleF(130, y, 20, h), this.sfr);
+            DrawText(g, ClassLoc.Str("Total"), f8b, b, new RectangleF(155, y, 20, h), this.sfr);
 
             y += 5;
             g.DrawLine(this.p, 25, y, 200, y);
@@ -114,11 +114,11 @@ namespace Comp
             // Drawing resumes at the row saved when the previous page broke off.
             for (Int32 i = this.Index; i < this.Recs.Count; i++)
             {
-                g.DrawString(this.Recs[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, h), this.sfc);
-                g.DrawString(this.Recs[i].CompName, f8, b, new RectangleF(45, y, 60, h), this.sfl);
-                g.DrawString(this.Recs[i].Num.ToString(), f8, b, new RectangleF(110, y, 15, h), this.sfc);
-                g.DrawString(this.Recs[i].sPrice, f8, b, new RectangleF(130, y, 20, h), this.sfr);
-                g.DrawString(this.Recs[i].sSumma, f8, b, new RectangleF(155, y, 20, h), this.sfr);
+                DrawText(g, this.Recs[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, h), this.sfc);
+                DrawText(g, this.Recs[i].CompName, f8, b, new RectangleF(45, y, 60, h), this.sfl);
+                DrawText(g, this.Recs[i].Num.ToString(), f8, b, new RectangleF(110, y, 15, h), this.sfc);
+                DrawText(g, this.Recs[i].sPrice, f8, b, new RectangleF(130, y, 20, h), this.sfr);
+                DrawText(g, this.Recs[i].sSumma, f8, b, new RectangleF(155, y, 20, h), this.sfr);
 
                 // Positions grows only when this row's name differs from the one last remembered.
                 // Rows of one component therefore count once only if they are adjacent in Recs.
@@ -152,20 +152,20 @@ namespace Comp
                 g.DrawLine(this.p, 25, y, 200, y);
 
                 y += 4;
-                g.DrawString(ClassLoc.Str("Total") + ":", f8b, b, 25, y);
-                g.DrawString(this.Positions.ToString() + " " + ClassLoc.Str("Items"), f8b, b, new RectangleF(45, y, 60, h), this.sfl);
-                g.DrawString(this.Count.ToString(), f8b, b, new RectangleF(110, y, 15, h), this.sfc);
-                g.DrawString(this.Summa.ToString("0.00"), f8b, b, new RectangleF(155, y, 20, h), this.sfr);
+                DrawText(g, ClassLoc.Str("Total") + ":", f8b, b, 25, y);
+                DrawText(g, this.Positions.ToString() + " " + ClassLoc.Str("Items"), f8b, b, new RectangleF(45, y, 60, h), this.sfl);
+                DrawText(g, this.Count.ToString(), f8b, b, new RectangleF(110, y, 15, h), this.sfc);
+                DrawText(g, this.Summa.ToString("0.00"), f8b, b, new RectangleF(155, y, 20, h), this.sfr);
 
                 y += 15;
-                g.DrawString(this.Config.DocBottom, f8b, b, new RectangleF(100, y, 100, h), this.sfl);
+                DrawText(g, this.Config.DocBottom, f8b, b, new RectangleF(100, y, 100, h), this.sfl);
             }
 
             y = 270;
             g.DrawLine(this.p, 25, y, 200, y);
 
             y += 2;
-            g.DrawString(ClassLoc.Str("Page") + " " + this.Page.ToString(), f8, b, new RectangleF(180, y, 20, h), sfr);
+            DrawText(g, ClassLoc.Str("Page") + " " + this.Page.ToString(), f8, b, new RectangleF(180, y, 20, h), sfr);
         }
 
         public Boolean Preview(String newCaptionPeriod, String newCaptionProvider, List<ClassRec> objRecs)

@@ -64,7 +64,7 @@ namespace Comp
             string str = CopyRight;
             if (Config.DocColon != "")
                 str = Config.DocColon;
-            f.DrawString(str, f8, b, new RectangleF(100, Y - 3, 100, 3), sfr);
+            DrawText(f, str, f8, b, new RectangleF(100, Y - 3, 100, 3), sfr);
             f.DrawLine(p, 25, Y, 200, Y);
             int h = 5;
 
@@ -73,24 +73,24 @@ namespace Comp
             if (Page == 1)
             {
                 Y += 10;
-                f.DrawString(Config.DocTop, f8b, b, new RectangleF(100, Y, 100, h), sfr);
+                DrawText(f, Config.DocTop, f8b, b, new RectangleF(100, Y, 100, h), sfr);
 
                 Y += 10;
-                f.DrawString(ClassLoc.Str("ReceiptsComponentsSuppliers").ToUpper(),
+                DrawText(f, ClassLoc.Str("ReceiptsComponentsSuppliers").ToUpper(),
                     f10b, b, 60, Y);
                 Y += 10;
-                f.DrawString(CaptionPeriod, f8b, b, 25, Y);
+                DrawText(f, CaptionPeriod, f8b, b, 25, Y);
             }
 
             Y += 9;
             f.DrawLine(p, 25, Y, 200, Y);
 
             Y += 3;
-            f.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, Y, 15, h), sfc);
-            f.DrawString(ClassLoc.Str("Vendor"), f8b, b, new RectangleF(45, Y, 50, h), sfl);
-            f.DrawString(ClassLoc.Str("Items_"), f8b, b, new RectangleF(100, Y, 20, h), sfc);
-            f.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(135, Y, 15, h), sfc);
-            f.DrawString(ClassLoc.Str("Total"), f8b, b, new RectangleF(155, Y, 20, h), sfr);
+            DrawText(f, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, Y, 15, h), sfc);
+            DrawText(f, ClassLoc.Str("Vendor"), f8b, b, new RectangleF(45, Y, 50, h), sfl);
+            DrawText(f, ClassLoc.Str("Items_"), f8b, b, new RectangleF(100, Y, 20, h), sfc);
+            DrawText(f, ClassLoc.Str("Qty"), f8b, b, new RectangleF(135, Y, 15, h), sfc);
+            DrawText(f, ClassLoc.Str("Total"), f8b, b, new RectangleF(155, Y, 20, h), sfr);
             Y += 5;
             f.DrawLine(p, 25, Y, 200, Y);
 
@@ -99,11 +99,11 @@ namespace Comp
             // Resumes at the first record not yet drawn on an earlier page.
             for (int i = Index; i < Recs.Count; i++)
             {
-                f.DrawString(Recs[i].SN.ToString(), f8, b, new RectangleF(25, Y, 15, h), sfc);
-                f.DrawString(Recs[i].VendorName, f8, b, new RectangleF(45, Y, 50, h), sfl);
-                f.DrawString(Recs[i].Count.ToString(), f8, b, new RectangleF(100, Y, 20, h), sfc);
-                f.DrawString(Recs[i].CountIn.ToString(), f8, b, new RectangleF(135, Y, 15, h), sfc);
-                f.DrawString(Recs[i].SummaIn.ToString("0.00"), f8, b, new RectangleF(155, Y, 20, h), sfr);
+                DrawText(f, Recs[i].SN.ToString(), f8, b, new RectangleF(25, Y, 15, h), sfc);
+                DrawText(f, Recs[i].VendorName, f8, b, new RectangleF(45, Y, 50, h), sfl);
+                DrawText(f, Recs[i].Count.ToString(), f8, b, new RectangleF(100, Y, 20, h), sfc);
+                DrawText(f, Recs[i].CountIn.ToString(), f8, b, new RectangleF(135, Y, 15, h), sfc);
+                DrawText(f, Recs[i].SummaIn.ToString("0.00"), f8, b, new RectangleF(155, Y, 20, h), sfr);
                 Count += Recs[i].CountIn;
                 Summa += Recs[i].SummaIn;
 
@@ -127,19 +127,19 @@ namespace Comp
             {
                 f.DrawLine(p, 25, Y, 200, Y);
                 Y += 4;
-                f.DrawString(ClassLoc.Str("Total") + ":", f8b, b, 25, Y);
-                f.DrawString(Count.ToString(), f8b, b, new RectangleF(135, Y, 15, h), sfc);
-                f.DrawString(Summa.ToString("0.00"), f8b, b, new RectangleF(155, Y, 20, h), sfr);
+                DrawText(f, ClassLoc.Str("Total") + ":", f8b, b, 25, Y);
+                DrawText(f, Count.ToString(), f8b, b, new RectangleF(135, Y, 15, h), sfc);
+                DrawText(f, Summa.ToString("0.00"), f8b, b, new RectangleF(155, Y, 20, h), sfr);
 
                 Y += 15;
-                f.DrawString(Config.DocBottom, f8b, b, new RectangleF(100, Y, 100, h), sfl);
+                DrawText(f, Config.DocBottom, f8b, b, new RectangleF(100, Y, 100, h), sfl);
             }
 
             // The footer sits at a fixed 270 mm whatever the page holds.
             Y = 270;
             f.DrawLine(p, 25, Y, 200, Y);
             Y += 2;
-            f.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, Y, 20, h), sfr);
+            DrawText(f, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, Y, 20, h), sfr);
         }
 
         /// <summary>

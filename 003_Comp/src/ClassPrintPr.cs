@@ -61,7 +61,7 @@ namespace Comp
             string cr = CopyRight;
             if (Config.DocColon != "")
                 cr = Config.DocColon;
-            g.DrawString(cr, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
+            DrawText(g, cr, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
 
             g.DrawLine(p, 25, y, 200, y);
 
@@ -70,21 +70,21 @@ namespace Comp
             if (Page == 1)
             {
                 y += 10;
-                g.DrawString(Config.DocTop, f8b, b, new RectangleF(100, y, 100, y2), sfr);
+                DrawText(g, Config.DocTop, f8b, b, new RectangleF(100, y, 100, y2), sfr);
                 y += 10;
-                g.DrawString(ClassLoc.St("Применяемость компонента|Component Applicability").ToUpper(), f10b, b, 70, y);
+                DrawText(g, ClassLoc.St("Применяемость компонента|Component Applicability").ToUpper(), f10b, b, 70, y);
                 y += 7;
-                g.DrawString(ClassLoc.Str("Component") + ": " + Caption, f8b, b, new RectangleF(25, y, 175, y2), sfl);
+                DrawText(g, ClassLoc.Str("Component") + ": " + Caption, f8b, b, new RectangleF(25, y, 175, y2), sfl);
             }
 
             y += 9;
             g.DrawLine(p, 25, y, 200, y);
 
             y += 3;
-            g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, y2), sfc);
-            g.DrawString(ClassLoc.Str("Product"), f8b, b, new RectangleF(45, y, 60, y2), sfl);
-            g.DrawString(ClassLoc.Str("RefDes"), f8b, b, new RectangleF(110, y, 50, y2), sfl);
-            g.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(165, y, 15, y2), sfc);
+            DrawText(g, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, y2), sfc);
+            DrawText(g, ClassLoc.Str("Product"), f8b, b, new RectangleF(45, y, 60, y2), sfl);
+            DrawText(g, ClassLoc.Str("RefDes"), f8b, b, new RectangleF(110, y, 50, y2), sfl);
+            DrawText(g, ClassLoc.Str("Qty"), f8b, b, new RectangleF(165, y, 15, y2), sfc);
 
             y += 5;
             g.DrawLine(p, 25, y, 200, y);
@@ -92,10 +92,10 @@ namespace Comp
             y += 6;
             for (int i = Index; i < Recs.Count; i++)
             {
-                g.DrawString(Recs[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, y2), sfc);
-                g.DrawString(Recs[i].ProductName, f8, b, new RectangleF(45, y, 60, y2), sfl);
-                g.DrawString(Recs[i].Position, f8, b, new RectangleF(110, y, 50, y2), sfl);
-                g.DrawString(Recs[i].Count.ToString(), f8, b, new RectangleF(165, y, 15, y2), sfc);
+                DrawText(g, Recs[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, y2), sfc);
+                DrawText(g, Recs[i].ProductName, f8, b, new RectangleF(45, y, 60, y2), sfl);
+                DrawText(g, Recs[i].Position, f8, b, new RectangleF(110, y, 50, y2), sfl);
+                DrawText(g, Recs[i].Count.ToString(), f8, b, new RectangleF(165, y, 15, y2), sfc);
 
                 y += 7;
                 if (y >= 260)
@@ -111,14 +111,14 @@ namespace Comp
                 g.DrawLine(p, 25, y, 200, y);
 
                 y += 15;
-                g.DrawString(Config.DocBottom, f8b, b, new RectangleF(100, y, 100, y2), sfl);
+                DrawText(g, Config.DocBottom, f8b, b, new RectangleF(100, y, 100, y2), sfl);
             }
 
             y = 270;
             g.DrawLine(p, 25, y, 200, y);
 
             y += 2;
-            g.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, y2), sfr);
+            DrawText(g, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, y2), sfr);
         }
 
         public bool Preview(string newCaption, List<ClassRecPrim> objRecs)

@@ -58,7 +58,7 @@ namespace Comp
             string Title = CopyRight;
             if (Config.DocColon != "") Title = Config.DocColon;
 
-            gr.DrawString(Title, f8, b, new RectangleF(100, Y - 3, 100, 3), sfr);
+            DrawText(gr, Title, f8, b, new RectangleF(100, Y - 3, 100, 3), sfr);
 
             gr.DrawLine(p, 25, Y, 200, Y);
             
@@ -68,22 +68,22 @@ namespace Comp
             if (Page == 1)
             {
                 Y = Y + 10;
-                gr.DrawString(Config.DocTop, f8b, b, new RectangleF(100, Y, 100, H), sfr);
+                DrawText(gr, Config.DocTop, f8b, b, new RectangleF(100, Y, 100, H), sfr);
 
                 Y = Y + 10;
-                gr.DrawString(ClassLoc.Str("ConsumptionForProducts").ToUpper(), f10b, b, 70, Y);
+                DrawText(gr, ClassLoc.Str("ConsumptionForProducts").ToUpper(), f10b, b, 70, Y);
 
                 Y = Y + 10;
-                gr.DrawString(CaptionPeriod, f8b, b, 25, Y);
+                DrawText(gr, CaptionPeriod, f8b, b, 25, Y);
             }
 
             Y = Y + 9;
             gr.DrawLine(p, 25, Y, 200, Y);
             Y = Y + 3;
-            gr.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, Y, 15, H), sfc);
-            gr.DrawString(ClassLoc.Str("Product"), f8b, b, new RectangleF(45, Y, 50, H), sfl);
-            gr.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(115, Y, 15, H), sfc);
-            gr.DrawString(ClassLoc.Str("Total"), f8b, b, new RectangleF(135, Y, 20, H), sfr);
+            DrawText(gr, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, Y, 15, H), sfc);
+            DrawText(gr, ClassLoc.Str("Product"), f8b, b, new RectangleF(45, Y, 50, H), sfl);
+            DrawText(gr, ClassLoc.Str("Qty"), f8b, b, new RectangleF(115, Y, 15, H), sfc);
+            DrawText(gr, ClassLoc.Str("Total"), f8b, b, new RectangleF(135, Y, 20, H), sfr);
 
             Y = Y + 5;
             gr.DrawLine(p, 25, Y, 200, Y);
@@ -91,10 +91,10 @@ namespace Comp
 
             for (int i = Index; i < Recs.Count; i++)
             {
-                gr.DrawString(Recs[i].SN.ToString(), f8, b, new RectangleF(25, Y, 15, H), sfc);
-                gr.DrawString(Recs[i].ProductName, f8, b, new RectangleF(45, Y, 50, H), sfl);
-                gr.DrawString(Recs[i].CountOut.ToString(), f8, b, new RectangleF(115, Y, 15, H), sfc);
-                gr.DrawString(Recs[i].SummaOut.ToString("0.00"), f8, b, new RectangleF(135, Y, 20, H), sfr);
+                DrawText(gr, Recs[i].SN.ToString(), f8, b, new RectangleF(25, Y, 15, H), sfc);
+                DrawText(gr, Recs[i].ProductName, f8, b, new RectangleF(45, Y, 50, H), sfl);
+                DrawText(gr, Recs[i].CountOut.ToString(), f8, b, new RectangleF(115, Y, 15, H), sfc);
+                DrawText(gr, Recs[i].SummaOut.ToString("0.00"), f8, b, new RectangleF(135, Y, 20, H), sfr);
 
                 Count = Count + Recs[i].CountOut;
                 Summa = Summa + Recs[i].SummaOut;
@@ -113,18 +113,18 @@ namespace Comp
             {
                 gr.DrawLine(p, 25, Y, 200, Y);
                 Y = Y + 4;
-                gr.DrawString(ClassLoc.Str("Total") + ":", f8b, b, 25, Y);
-                gr.DrawString(Count.ToString(), f8b, b, new RectangleF(115, Y, 15, H), sfc);
-                gr.DrawString(Summa.ToString("0.00"), f8b, b, new RectangleF(135, Y, 20, H), sfr);
+                DrawText(gr, ClassLoc.Str("Total") + ":", f8b, b, 25, Y);
+                DrawText(gr, Count.ToString(), f8b, b, new RectangleF(115, Y, 15, H), sfc);
+                DrawText(gr, Summa.ToString("0.00"), f8b, b, new RectangleF(135, Y, 20, H), sfr);
 
                 Y = Y + 15;
-                gr.DrawString(Config.DocBottom, f8b, b, new RectangleF(100, Y, 100, H), sfl);
+                DrawText(gr, Config.DocBottom, f8b, b, new RectangleF(100, Y, 100, H), sfl);
             }
 
             Y = 270;
             gr.DrawLine(p, 25, Y, 200, Y);
             Y = Y + 2;
-            gr.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, Y, 20, H), sfr);
+            DrawText(gr, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, Y, 20, H), sfr);
         }
 
         public bool Preview(string newCaptionPeriod, List<ClassRecPrim> objRecs)

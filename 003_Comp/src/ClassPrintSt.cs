@@ -78,7 +78,7 @@ namespace Comp
             String sCopyRight = CopyRight;
             if (Config.DocColon != "")
                 sCopyRight = Config.DocColon;
-            g.DrawString(sCopyRight, this.f8, b, new RectangleF(100, iy - 3, 100, 3), sfr);
+            DrawText(g, sCopyRight, this.f8, b, new RectangleF(100, iy - 3, 100, 3), sfr);
             //
             g.DrawLine(p, 20, iy, 200, iy);
             //
@@ -88,15 +88,15 @@ namespace Comp
             {
                 // Верхний колонтитул
                 iy += 9;
-                g.DrawString(Config.DocTop, this.f8b, b, new RectangleF(100, iy, 100, h), sfr);
+                DrawText(g, Config.DocTop, this.f8b, b, new RectangleF(100, iy, 100, h), sfr);
                 // Заголовок
                 iy += 9;
-                g.DrawString(ClassLoc.Str("StockSheet").ToUpper(), this.f10b, b, 80, iy);
+                DrawText(g, ClassLoc.Str("StockSheet").ToUpper(), this.f10b, b, 80, iy);
                 // Критерий и дата
                 iy += 9;
-                g.DrawString(sCriteria, this.f8b, b, new RectangleF(20, iy, 80, h), sfl);
-                g.DrawString(ClassLoc.Str("Date") + ":", this.f8b, b, 165, iy);
-                g.DrawString(DateTime.Now.ToShortDateString(), this.f8b, b, new RectangleF(180, iy, 30, h), sfl);
+                DrawText(g, sCriteria, this.f8b, b, new RectangleF(20, iy, 80, h), sfl);
+                DrawText(g, ClassLoc.Str("Date") + ":", this.f8b, b, 165, iy);
+                DrawText(g, DateTime.Now.ToShortDateString(), this.f8b, b, new RectangleF(180, iy, 30, h), sfl);
             }
             //
             // Компоненты
@@ -104,14 +104,14 @@ namespace Comp
             iy += 9;
             g.DrawLine(p, 20, iy, 200, iy);
             iy += 3;
-            g.DrawString(ClassLoc.Str("NoP"), this.f8b, b, new RectangleF(20, iy, 10, h), sfc);
-            g.DrawString(ClassLoc.Str("ComponentName"), this.f8b, b, new RectangleF(33, iy, 47, h), sfl);
-            g.DrawString(ClassLoc.Str("Package_"), this.f8b, b, new RectangleF(83, iy, 15, h), sfl);
-            g.DrawString(ClassLoc.Str("Manufacturer"), this.f8b, b, new RectangleF(101, iy, 24, h), sfl);
-            g.DrawString(ClassLoc.Str("Qty"), this.f8b, b, new RectangleF(128, iy, 13, h), sfr);
-            g.DrawString(ClassLoc.Str("Price"), this.f8b, b, new RectangleF(144, iy, 15, h), sfr);
-            g.DrawString(ClassLoc.Str("Total"), this.f8b, b, new RectangleF(162, iy, 15, h), sfr);
-            g.DrawString(ClassLoc.Str("Store"), this.f8b, b, new RectangleF(180, iy, 20, h), sfl);
+            DrawText(g, ClassLoc.Str("NoP"), this.f8b, b, new RectangleF(20, iy, 10, h), sfc);
+            DrawText(g, ClassLoc.Str("ComponentName"), this.f8b, b, new RectangleF(33, iy, 47, h), sfl);
+            DrawText(g, ClassLoc.Str("Package_"), this.f8b, b, new RectangleF(83, iy, 15, h), sfl);
+            DrawText(g, ClassLoc.Str("Manufacturer"), this.f8b, b, new RectangleF(101, iy, 24, h), sfl);
+            DrawText(g, ClassLoc.Str("Qty"), this.f8b, b, new RectangleF(128, iy, 13, h), sfr);
+            DrawText(g, ClassLoc.Str("Price"), this.f8b, b, new RectangleF(144, iy, 15, h), sfr);
+            DrawText(g, ClassLoc.Str("Total"), this.f8b, b, new RectangleF(162, iy, 15, h), sfr);
+            DrawText(g, ClassLoc.Str("Store"), this.f8b, b, new RectangleF(180, iy, 20, h), sfl);
             iy += 5;
             g.DrawLine(p, 20, iy, 200, iy);
             iy += 6;
@@ -127,7 +127,7 @@ namespace Comp
                     if (Components[i].Group.ID != GroupID)
                     {
                         GroupID = Components[i].Group.ID;
-                        g.DrawString(Components[i].Group.Name,this.f8b, b, new RectangleF(33, iy, 47, h), sfl);
+                        DrawText(g, Components[i].Group.Name,this.f8b, b, new RectangleF(33, iy, 47, h), sfl);
                         iy += 7;
                     }
                 //
@@ -136,14 +136,14 @@ namespace Comp
                 Single Sum;
                 // Row total, e.g. 12 pieces at 0.35 give 4.20.
                 Sum = (Single)Components[i].Num * Components[i].Price;
-                g.DrawString((i + 1).ToString(), this.f8, b, new RectangleF(20, iy, 10, h), sfc);
-                g.DrawString(Components[i].Name, this.f8, b, new RectangleF(33, iy, 47, h), sfl);
-                g.DrawString(Components[i].BodyName, this.f8, b, new RectangleF(83, iy, 15, h), sfl);
-                g.DrawString(Components[i].ManufactName, this.f8, b, new RectangleF(101, iy, 24, h), sfl);
-                g.DrawString(Components[i].Num.ToString(), this.f8, b, new RectangleF(128, iy, 13, h), sfr);
-                g.DrawString(Components[i].Price.ToString("0.00"), this.f8, b, new RectangleF(144, iy, 15, h), sfr);
-                g.DrawString(Sum.ToString("0.00"), this.f8, b, new RectangleF(162, iy, 15, h), sfr);
-                g.DrawString(Components[i].StoreName, this.f8, b, new RectangleF(180, iy, 20, h), sfl);
+                DrawText(g, (i + 1).ToString(), this.f8, b, new RectangleF(20, iy, 10, h), sfc);
+                DrawText(g, Components[i].Name, this.f8, b, new RectangleF(33, iy, 47, h), sfl);
+                DrawText(g, Components[i].BodyName, this.f8, b, new RectangleF(83, iy, 15, h), sfl);
+                DrawText(g, Components[i].ManufactName, this.f8, b, new RectangleF(101, iy, 24, h), sfl);
+                DrawText(g, Components[i].Num.ToString(), this.f8, b, new RectangleF(128, iy, 13, h), sfr);
+                DrawText(g, Components[i].Price.ToString("0.00"), this.f8, b, new RectangleF(144, iy, 15, h), sfr);
+                DrawText(g, Sum.ToString("0.00"), this.f8, b, new RectangleF(162, iy, 15, h), sfr);
+                DrawText(g, Components[i].StoreName, this.f8, b, new RectangleF(180, iy, 20, h), sfl);
                 // Инкремент
                 this.Num = this.Num + (int)Components[i].Num;
                 this.Summa = this.Summa + Sum;
@@ -167,12 +167,12 @@ namespace Comp
                 //
                 g.DrawLine(p, 20, iy, 200, iy);
                 iy += 4;
-                g.DrawString(ClassLoc.Str("Total") + ":", this.f8b, b, 25, iy);
-                g.DrawString(this.Num.ToString(), this.f8b, b, new RectangleF(128, iy, 13, h), sfr);
-                g.DrawString(this.Summa.ToString("0.00"), this.f8b, b, new RectangleF(162, iy, 15, h), sfr);
+                DrawText(g, ClassLoc.Str("Total") + ":", this.f8b, b, 25, iy);
+                DrawText(g, this.Num.ToString(), this.f8b, b, new RectangleF(128, iy, 13, h), sfr);
+                DrawText(g, this.Summa.ToString("0.00"), this.f8b, b, new RectangleF(162, iy, 15, h), sfr);
                 // Нижний колонтитул
                 iy += 15;
-                g.DrawString(Config.DocBottom, this.f8b, b, new RectangleF(100, iy, 100, h), sfl);
+                DrawText(g, Config.DocBottom, this.f8b, b, new RectangleF(100, iy, 100, h), sfl);
             }
             //
             // Номер страницы
@@ -181,7 +181,7 @@ namespace Comp
             // The page number is always drawn at the same height, however full the page is.
             g.DrawLine(p, 20, iy, 200, iy);
             iy += 2;
-            g.DrawString(ClassLoc.Str("Page") + " " + this.Page.ToString(), this.f8, b, new RectangleF(180, iy, 20, h), sfr);
+            DrawText(g, ClassLoc.Str("Page") + " " + this.Page.ToString(), this.f8, b, new RectangleF(180, iy, 20, h), sfr);
 
         }
 

@@ -71,7 +71,7 @@ namespace Comp
 			int iY = 20;
 			string sCopy = CopyRight;
 			if (Config.DocColon != "") sCopy = Config.DocColon;
-			g.DrawString(sCopy, f8, b, new RectangleF(180, iY - 3, 100, 3), sfr);
+			DrawText(g, sCopy, f8, b, new RectangleF(180, iY - 3, 100, 3), sfr);
 			g.DrawLine(p, 25, iY, 280, iY);
 
 			int Space = 5;
@@ -81,29 +81,29 @@ namespace Comp
 			if (Page == 1)
 			{
 				iY += 10;
-				g.DrawString(Config.DocTop, f8b, b, new RectangleF(180, iY, 100, Space), sfr);
+				DrawText(g, Config.DocTop, f8b, b, new RectangleF(180, iY, 100, Space), sfr);
 
 				iY += 10;
-				g.DrawString(ClassLoc.Str("PurchaseOrder").ToUpper(), f10b, b, 120, iY);
+				DrawText(g, ClassLoc.Str("PurchaseOrder").ToUpper(), f10b, b, 120, iY);
 
 				iY += 10;
-				g.DrawString(sCriteria, f8b, b, 25, iY);
+				DrawText(g, sCriteria, f8b, b, 25, iY);
 			}
 
 			iY += 10;
 			g.DrawLine(p, 25, iY, 280, iY);
 
 			iY += 3;
-			g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, iY, 10, Space), sfc);
-			g.DrawString(ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, iY, 50, Space), sfl);
-			g.DrawString(ClassLoc.Str("Package_"), f8b, b, new RectangleF(95, iY, 20, Space), sfl);
-			g.DrawString(ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(120, iY, 25, Space), sfl);
-			g.DrawString(ClassLoc.Str("PartNumber"), f8b, b, new RectangleF(145, iY, 30, Space), sfl);
-			g.DrawString(ClassLoc.Str("Vendor"), f8b, b, new RectangleF(175, iY, 25, Space), sfl);
-			g.DrawString(ClassLoc.Str("OrderCode"), f8b, b, new RectangleF(200, iY, 25, Space), sfl);
-			g.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(225, iY, 15, Space), sfc);
-			g.DrawString(ClassLoc.Str("Price"), f8b, b, new RectangleF(240, iY, 20, Space), sfr);
-			g.DrawString(ClassLoc.Str("Total"), f8b, b, new RectangleF(260, iY, 20, Space), sfr);
+			DrawText(g, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, iY, 10, Space), sfc);
+			DrawText(g, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, iY, 50, Space), sfl);
+			DrawText(g, ClassLoc.Str("Package_"), f8b, b, new RectangleF(95, iY, 20, Space), sfl);
+			DrawText(g, ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(120, iY, 25, Space), sfl);
+			DrawText(g, ClassLoc.Str("PartNumber"), f8b, b, new RectangleF(145, iY, 30, Space), sfl);
+			DrawText(g, ClassLoc.Str("Vendor"), f8b, b, new RectangleF(175, iY, 25, Space), sfl);
+			DrawText(g, ClassLoc.Str("OrderCode"), f8b, b, new RectangleF(200, iY, 25, Space), sfl);
+			DrawText(g, ClassLoc.Str("Qty"), f8b, b, new RectangleF(225, iY, 15, Space), sfc);
+			DrawText(g, ClassLoc.Str("Price"), f8b, b, new RectangleF(240, iY, 20, Space), sfr);
+			DrawText(g, ClassLoc.Str("Total"), f8b, b, new RectangleF(260, iY, 20, Space), sfr);
 
 			iY += 5;
 			g.DrawLine(p, 25, iY, 280, iY);
@@ -113,16 +113,16 @@ namespace Comp
 			for (int I = Index; I < Components.Count; I++)
 			{
 				float fT = (float)Components[I].Num * Components[I].Price;
-				g.DrawString((I + 1).ToString(), f8, b, new RectangleF(25, iY, 10, Space), sfc);
-				g.DrawString(Components[I].Name, f8, b, new RectangleF(40, iY, 50, Space), sfl);
-				g.DrawString(Components[I].BodyName, f8, b, new RectangleF(95, iY, 20, Space), sfl);
-				g.DrawString(Components[I].ManufactName, f8, b, new RectangleF(120, iY, 25, Space), sfl);
-				g.DrawString(Components[I].PartNumber, f8, b, new RectangleF(145, iY, 30, Space), sfl);
-				g.DrawString(Components[I].ProviderName, f8, b, new RectangleF(175, iY, 25, Space), sfl);
-				g.DrawString(Components[I].OrderCode, f8, b, new RectangleF(200, iY, 25, Space), sfl);
-				g.DrawString(Components[I].PurchaseNum.ToString(), f8, b, new RectangleF(225, iY, 15, Space), sfc);
-				g.DrawString(Components[I].Price.ToString("0.00"), f8, b, new RectangleF(240, iY, 20, Space), sfr);
-				g.DrawString(fT.ToString("0.00"), f8, b, new RectangleF(260, iY, 20, Space), sfr);
+				DrawText(g, (I + 1).ToString(), f8, b, new RectangleF(25, iY, 10, Space), sfc);
+				DrawText(g, Components[I].Name, f8, b, new RectangleF(40, iY, 50, Space), sfl);
+				DrawText(g, Components[I].BodyName, f8, b, new RectangleF(95, iY, 20, Space), sfl);
+				DrawText(g, Components[I].ManufactName, f8, b, new RectangleF(120, iY, 25, Space), sfl);
+				DrawText(g, Components[I].PartNumber, f8, b, new RectangleF(145, iY, 30, Space), sfl);
+				DrawText(g, Components[I].ProviderName, f8, b, new RectangleF(175, iY, 25, Space), sfl);
+				DrawText(g, Components[I].OrderCode, f8, b, new RectangleF(200, iY, 25, Space), sfl);
+				DrawText(g, Components[I].PurchaseNum.ToString(), f8, b, new RectangleF(225, iY, 15, Space), sfc);
+				DrawText(g, Components[I].Price.ToString("0.00"), f8, b, new RectangleF(240, iY, 20, Space), sfr);
+				DrawText(g, fT.ToString("0.00"), f8, b, new RectangleF(260, iY, 20, Space), sfr);
 				// The running totals span all pages and are reset only in BeginPrint.
 				Num += Components[I].PurchaseNum;
 				Summa += fT;
@@ -144,19 +144,19 @@ namespace Comp
 				g.DrawLine(p, 25, iY, 280, iY);
 
 				iY += 4;
-				g.DrawString(ClassLoc.Str("Total_BOM") + ":", f8b, b, 25, iY);
-				g.DrawString(Num.ToString(), f8b, b, new RectangleF(225, iY, 15, Space), sfc);
-				g.DrawString(Summa.ToString("0.00"), f8b, b, new RectangleF(260, iY, 20, Space), sfr);
+				DrawText(g, ClassLoc.Str("Total_BOM") + ":", f8b, b, 25, iY);
+				DrawText(g, Num.ToString(), f8b, b, new RectangleF(225, iY, 15, Space), sfc);
+				DrawText(g, Summa.ToString("0.00"), f8b, b, new RectangleF(260, iY, 20, Space), sfr);
 
 				iY += 15;
-				g.DrawString(Config.DocBottom, f8b, b, new RectangleF(180, iY, 100, Space), sfl);
+				DrawText(g, Config.DocBottom, f8b, b, new RectangleF(180, iY, 100, Space), sfl);
 			}
 
 			// The footer is at a fixed position on every page, whatever the table height.
 			iY = 190;
 			g.DrawLine(p, 25, iY, 280, iY);
 			iY += 2;
-			g.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(260, iY, 20, Space), sfr);
+			DrawText(g, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(260, iY, 20, Space), sfr);
 		}
 
 		/// <summary>
