@@ -210,6 +210,7 @@ namespace Comp
             this.txtObject.ReadOnly = true;
             this.txtObject.Size = new System.Drawing.Size(207, 20);
             this.txtObject.TabIndex = 16;
+            this.txtObject.TextChanged += new System.EventHandler(this.txtObject_TextChanged);
             // 
             // toolStripSeparator1
             // 
