@@ -174,6 +174,12 @@ namespace Comp
 
         private void Save(ClassDoc Doc)
         {
+            // DocAddFull puts every record into the invoice's section unless StoreDefault is set,
+            // so the records are logged there too.
+            if (!Config.StoreDefault)
+            {
+                foreach (ClassRec R in Recs) R.Comp.Store = Doc.Store;
+            }
             if (!DB.DocAddFull(Doc, Recs))
             {
                 MessageBox.Show(ClassLoc.Str("FailedSave"), ClassLoc.Str("Save"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
