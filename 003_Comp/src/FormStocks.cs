@@ -364,8 +364,9 @@ namespace Comp
                 return;
             }
             // The object given to FormStock is the same object saved by StockUpdate, so a redraw
-            // shows the change without reloading.
+            // shows the change without reloading; the totals are counted again.
             grid.Invalidate();
+            RefreshStatistic();
         }
 
         private void toolMoveAll_Click(object sender, EventArgs e)
