@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Comp;
 using Xunit;
@@ -66,6 +67,46 @@ namespace Tests
             return stocks.ToList();
         }
 
+        // --- the forms, opened by a form other than FormMain, and the dialogs they open
+
+        static T Open<T>(T form) where T : Form
+        {
+            form.Owner = new Form();
+            form.Show();
+            return form;
+        }
+
+        static object Call(Form form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Runs a form's handler and answers each dialog it opens (a message box, FormBuy,
+        /// FormStock...) with answer; a dialog the answer leaves open is closed.
+        /// </summary>
+        static void Answer(Action handler, Action<Form> answer)
+        {
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    answer(dlg);
+                    if (dlg.Visible) dlg.Close();
+                }
+            };
+            Application.Idle += idle;
+            try { handler(); }
+            finally { Application.Idle -= idle; }
+        }
+
+        static Action<Form> Dismiss = dlg => { };
+
         /// <summary>
         /// Runs a print class's Preview, and while its dialog is open prints the same document to a
         /// preview controller: the pages it makes.
@@ -112,6 +153,135 @@ namespace Tests
             // The rest written off: the row goes.
             Assert.True(Save(Doc(ClassDoc.enumKind.Output, "2"), Rec(ClassRec.enumEvent.Issue, R1, 11, 2f, row.StockID)));
             Assert.Empty(Stock(R1));
+        }
+
+        [Fact]
+        public void AddComponentsSavesNewAndExistingReceiptsInTheInvoiceSection()
+        {
+            FormInputs form = Open(new FormInputs(DB, Config));
+            BindingList<ClassRec> recs = Field<BindingList<ClassRec>>(form, "Recs");
+            // FormStock put the lines into A1; without StoreDefault the invoice's section A2 takes them.
+            ClassRec r1 = Rec(ClassRec.enumEvent.Receipt, R1, 10, 1.5f);
+            r1.Comp.Store.ID = Store1;
+            recs.Add(r1);
+            Answer(() => Call(form, "Save", Doc(ClassDoc.enumKind.Input, "5", Store2)), Dismiss);
+            Assert.Empty(recs);
+
+            BindingList<ClassDoc> docs = new BindingList<ClassDoc>();
+            DB.DocsLoad(ClassDoc.enumKind.Input, docs);
+            recs.Add(Rec(ClassRec.enumEvent.Receipt, R1, 5, 2f));
+            docs[0].Store.ID = Store2;
+            Answer(() => Call(form, "Save", docs[0]), Dismiss);
+            form.Close();
+
+            // Both lines in the one invoice, logged where the stock went; the price is the last one.
+            DB.DocsLoad(ClassDoc.enumKind.Input, docs);
+            List<ClassRec> logged = new List<ClassRec>();
+            DB.RecsLoad(Assert.Single(docs).ID, logged);
+            Assert.Equal(new[] { Store2, Store2 }, logged.Select(r => r.Store.ID));
+            ClassComponentEx row = Assert.Single(Stock(R1));
+            Assert.Equal(Store2 + " 15 2", row.Store.ID + " " + row.Num + " " + row.Price);
+        }
+
+        [Fact]
+        public void AddComponentsAnswersTheFreeComponentLimitWithFormBuy()
+        {
+            ClassRec[] recs = Enumerable.Range(0, ClassLic.MaxStockComps)
+                .Select(i => Rec(ClassRec.enumEvent.Receipt, DB.ComponentAdd(new ClassComponent { Name = "C" + i }), 1, 1f)).ToArray();
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), recs));
+
+            FormInputs form = Open(new FormInputs(DB, Config));
+            List<string> asked = new List<string>();
+            Answer(() => Call(form, "toolAdd_Click", null, EventArgs.Empty),
+                   dlg => asked.Add(dlg.GetType().Name + ": " + Field<Label>(dlg, "lblMessage").Text));
+            form.Close();
+            Assert.Equal(new[] { "FormBuy: " + ClassLoc.Str("LimitComponents") }, asked);
+        }
+
+        [Fact]
+        public void WriteOffSpreadsOverStockRowsReportsShortageAndLowersStock()
+        {
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 4, 1f)));
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "2", Store2), Rec(ClassRec.enumEvent.Receipt, R1, 3, 1f)));
+            FormOutput form = Open(new FormOutput(DB, Config));
+            BindingList<ClassRec> recs = Field<BindingList<ClassRec>>(form, "Recs");
+
+            // 10 asked of 4 + 3 on hand: both rows taken whole, the shortage flagged.
+            object[] args = { false, 10, new BindingList<ClassComponentEx>(Stock(R1)) };
+            Call(form, "AddRecs", args);
+            Assert.True((bool)args[0]);
+            Assert.Equal(new[] { 4, 3 }, recs.Select(r => (int)r.Num));
+            // 5 asked: 4 and 1, no shortage.
+            recs.Clear();
+            args = new object[] { false, 5, new BindingList<ClassComponentEx>(Stock(R1)) };
+            Call(form, "AddRecs", args);
+            Assert.False((bool)args[0]);
+            Assert.Equal(new[] { 4, 1 }, recs.Select(r => (int)r.Num));
+
+            Answer(() => Call(form, "Save", Doc(ClassDoc.enumKind.Output, "1")), Dismiss);
+            form.Close();
+            Assert.Empty(recs);
+            Assert.Equal(Store2 + " 2", string.Join(";", Stock(R1).Select(r => r.Store.ID + " " + r.Num)));
+        }
+
+        [Fact]
+        public void FindComponentsFilterMovePartWriteOffAndEditWithTotals()
+        {
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 10, 1f), Rec(ClassRec.enumEvent.Receipt, R2, 6, 1f)));
+
+            // FormFilter: a name and a section; a ticked category with none picked is left out.
+            FormFilter filter = Open(new FormFilter(DB, new ClassFilter()));
+            Field<CheckBox>(filter, "cbName").Checked = true;
+            Field<TextBox>(filter, "txtName").Text = "R1 ";
+            Field<CheckBox>(filter, "cbGroup").Checked = true;
+            Field<CheckBox>(filter, "cbStore").Checked = true;
+            filter.GetType().GetField("Store", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(filter, new ClassStore { ID = Store1, Name = "A1" });
+            Call(filter, "btnOK_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.Yes, filter.DialogResult);
+            Assert.False(filter.Filter.IsGroup);
+            BindingList<ClassComponentEx> found = new BindingList<ClassComponentEx>();
+            DB.StocksLoadByFilter(filter.Filter, found);
+            ClassComponentEx row = Assert.Single(found);
+
+            // FormStocks moves 4 of 10 to A2 (FormCount), then writes 1 off there (FormStockSub).
+            Assert.True(DB.StockMove(Store2, row, 4));
+            ClassComponentEx moved = Stock(R1).Single(r => r.Store.ID == Store2);
+            Assert.True(DB.EventSub(moved, 1));
+            Assert.Equal("A1 6;A2 3", string.Join(";", Stock(R1).OrderBy(r => r.StoreName).Select(r => r.StoreName + " " + r.Num)));
+
+            // Editing a line in FormStock: the grid and its totals show the new quantity.
+            FormStocks form = Open(new FormStocks(DB, Config));
+            Field<CheckBox>(form, "cbStoreSub").Checked = true;
+            DataGridView grid = Field<DataGridView>(form, "grid");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((ClassComponentEx)r.DataBoundItem).ID == R2).Cells[1];
+            Answer(() => Call(form, "toolEdit_Click", null, EventArgs.Empty), dlg =>
+            {
+                Field<NumericUpDown>(dlg, "numNum").Value = 20;
+                Call(dlg, "btnOK_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal("29", Field<ToolStripStatusLabel>(form, "statusCount2").Text);
+            form.Close();
+            Assert.Equal(20, (int)Assert.Single(Stock(R2)).Num);
+        }
+
+        [Fact]
+        public void OutgoingInvoicePickedForSelectionAndPreviewed()
+        {
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1f)));
+            Assert.True(Save(Doc(ClassDoc.enumKind.Output, "9"), Rec(ClassRec.enumEvent.Issue, R1, 2, 3f, Stock(R1)[0].StockID)));
+
+            // Opened from FormMain's menu there is nothing to select.
+            FormNacl list = Open(new FormNacl(DB, Config, ClassDoc.enumKind.Output, false));
+            Assert.False(Field<ToolStripButton>(list, "toolSelect").Enabled);
+            list.Close();
+
+            // From FormOutput's "save to an existing invoice": the current one, with its records.
+            FormNacl pick = Open(new FormNacl(DB, Config, ClassDoc.enumKind.Output, true));
+            Assert.Equal("R1 10k", Assert.Single(Field<List<ClassRec>>(pick, "Recs")).CompName);
+            Call(pick, "toolSelect_Click", null, EventArgs.Empty);
+            Assert.Equal(DialogResult.OK, pick.DialogResult);
+            Assert.Equal("9", pick.SelectedDoc.DocN);
+            Assert.Equal(1, PreviewPages(() => new ClassPrintNaR(Config).Preview(pick.SelectedDoc, Field<List<ClassRec>>(pick, "Recs"))));
         }
 
         [Fact]
