@@ -298,33 +298,33 @@ namespace Comp
             {
                 CopyRightT = Config.DocColon;
             }
-            graph.DrawString(CopyRightT, f8, b, new RectangleF(100, (float)(Y - 3), 100, 3), sfr);
+            DrawText(graph, CopyRightT, f8, b, new RectangleF(100, (float)(Y - 3), 100, 3), sfr);
             graph.DrawLine(p, 25, Y, 200, Y);
             int al = 5;
             //шапка
             if (Page == 1)
             {
                 Y += 10;
-                graph.DrawString(Config.DocTop, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfr);
+                DrawText(graph, Config.DocTop, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfr);
 
                 Y += 10;
-                graph.DrawString(ClassLoc.Str("IncomingInvoice").ToUpper() + " " + ClassLoc.Str("N") + "  " + Nacl.DocN, f10b, b, 80, (float)Y);
+                DrawText(graph, ClassLoc.Str("IncomingInvoice").ToUpper() + " " + ClassLoc.Str("N") + "  " + Nacl.DocN, f10b, b, 80, (float)Y);
 
                 Y += 15;
-                graph.DrawString(ClassLoc.Str("Vendor") + ": " + Nacl.ProviderName, f8b, b, 25, (float)Y);
-                graph.DrawString(ClassLoc.Str("Date") + ":", f8b, b, 145, (float)Y);
-                graph.DrawString(Nacl.Data.ToShortDateString(), f8b, b, new RectangleF(165, (float)(Y), 30, (float)al), sfl);
+                DrawText(graph, ClassLoc.Str("Vendor") + ": " + Nacl.ProviderName, f8b, b, 25, (float)Y);
+                DrawText(graph, ClassLoc.Str("Date") + ":", f8b, b, 145, (float)Y);
+                DrawText(graph, Nacl.Data.ToShortDateString(), f8b, b, new RectangleF(165, (float)(Y), 30, (float)al), sfl);
             }
             Y += 10;
             graph.DrawLine(p, 25, Y, 200, Y);
             //шапка записей
             Y += 3;
-            graph.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, (float)(Y), 10, (float)al), sfc);
-            graph.DrawString(ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, (float)(Y), 60, (float)al), sfl);
-            graph.DrawString(ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(100, (float)(Y), 30, (float)al), sfc);
-            graph.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(135, (float)(Y), 15, (float)al), sfc);
-            graph.DrawString(ClassLoc.Str("Price"), f8b, b, new RectangleF(155, (float)(Y), 20, (float)al), sfr);
-            graph.DrawString(ClassLoc.Str("Total"), f8b, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, (float)(Y), 10, (float)al), sfc);
+            DrawText(graph, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, (float)(Y), 60, (float)al), sfl);
+            DrawText(graph, ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(100, (float)(Y), 30, (float)al), sfc);
+            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(135, (float)(Y), 15, (float)al), sfc);
+            DrawText(graph, ClassLoc.Str("Price"), f8b, b, new RectangleF(155, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
 
             Y += 5;
             graph.DrawLine(p, 25, Y, 200, Y);
@@ -333,15 +333,15 @@ namespace Comp
             Y += 6;
             for (int i = Index; i <= Recs.Count - 1; i++)
             {
-                graph.DrawString(Recs[i].SN.ToString(), f8, b, new RectangleF(25, (float)(Y), 10, (float)al), sfc);
-                graph.DrawString(Recs[i].Comp.Name, f8, b, new RectangleF(40, (float)(Y), 60, (float)al), sfl);
-                graph.DrawString(Recs[i].Comp.ManufactName, f8, b, new RectangleF(100, (float)(Y), 30, (float)al), sfc);
-                graph.DrawString(Recs[i].Num.ToString(), f8, b, new RectangleF(135, (float)(Y), 15, (float)al), sfc);
-                graph.DrawString(Recs[i].Price.ToString("0.00"), f8, b, new RectangleF(155, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, Recs[i].SN.ToString(), f8, b, new RectangleF(25, (float)(Y), 10, (float)al), sfc);
+                DrawText(graph, Recs[i].Comp.Name, f8, b, new RectangleF(40, (float)(Y), 60, (float)al), sfl);
+                DrawText(graph, Recs[i].Comp.ManufactName, f8, b, new RectangleF(100, (float)(Y), 30, (float)al), sfc);
+                DrawText(graph, Recs[i].Num.ToString(), f8, b, new RectangleF(135, (float)(Y), 15, (float)al), sfc);
+                DrawText(graph, Recs[i].Price.ToString("0.00"), f8, b, new RectangleF(155, (float)(Y), 20, (float)al), sfr);
                 // The line sum is computed here and not read from the record. For example, 3 pcs
                 // at 12.50 gives 37.50. The same value goes into the invoice total.
                 float O = (float)Recs[i].Num * Recs[i].Price;
-                graph.DrawString(O.ToString("0.00"), f8, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, O.ToString("0.00"), f8, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
                 Summa = Summa + O;
                 Y += 7;
                 // Same 260 mm page limit as the turnover report. Index remembers the next row for
@@ -358,15 +358,15 @@ namespace Comp
             {
                 graph.DrawLine(p, 25, Y, 200, Y);
                 Y += 4;
-                graph.DrawString(ClassLoc.Str("TotalAmount") + ":", f8b, b, 25, (float)Y);
-                graph.DrawString(Summa.ToString("0.00"), f8b, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, ClassLoc.Str("TotalAmount") + ":", f8b, b, 25, (float)Y);
+                DrawText(graph, Summa.ToString("0.00"), f8b, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
                 Y += 15;
-                graph.DrawString(Config.DocBottom, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfl);
+                DrawText(graph, Config.DocBottom, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfl);
             }
             Y = 270;
             graph.DrawLine(p, 25, Y, 200, Y);
             Y += 2;
-            graph.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, (float)(Y), 20, (float)al), sfr);
 
 
         }

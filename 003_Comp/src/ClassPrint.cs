@@ -72,7 +72,7 @@ namespace Comp
         /// Text at millimetre coordinates, through the report library, which places it so that Mono's
         /// libgdiplus shows it too
         /// </summary>
-        protected static void DrawText(Graphics g, string s, Font f, Brush b, RectangleF r, StringFormat fmt)
+        protected static void DrawText(Graphics g, string s, Font f, Brush b, RectangleF r, StringFormat fmt = null)
         {
             Torlafen.ClassDocument.DrawText(g, s, f, b, r, fmt);
         }
@@ -193,7 +193,7 @@ namespace Comp
 
             string s = CopyRight;
             if (Config.DocColon != "") s = Config.DocColon;
-            g.DrawString(s, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
+            DrawText(g, s, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
 
             // верхняя линия верхнего колонтитула 
             g.DrawLine(p, 25, y, 200, y);
@@ -204,13 +204,13 @@ namespace Comp
             if (Page == 1)
             {
                 y += 10;
-                g.DrawString(Config.DocTop, f8b, b, new RectangleF(100, y, 100, h), sfr);
+                DrawText(g, Config.DocTop, f8b, b, new RectangleF(100, y, 100, h), sfr);
                 y += 10;
-                g.DrawString(ClassLoc.Str("OutgoingInvoice").ToUpper() + " " + ClassLoc.Str("N") + "  " + Nacl.DocN, f10b, b, 80, y);
+                DrawText(g, ClassLoc.Str("OutgoingInvoice").ToUpper() + " " + ClassLoc.Str("N") + "  " + Nacl.DocN, f10b, b, 80, y);
                 y += 15;
-                g.DrawString(ClassLoc.Str("Product") + ": " + Nacl.ProductName, f8b, b, 25, y);
-                g.DrawString(ClassLoc.Str("Date") + ":", f8b, b, 145, y);
-                g.DrawString(Nacl.Data.ToShortDateString(), f8b, b, new RectangleF(165, y, 30, h), sfl);
+                DrawText(g, ClassLoc.Str("Product") + ": " + Nacl.ProductName, f8b, b, 25, y);
+                DrawText(g, ClassLoc.Str("Date") + ":", f8b, b, 145, y);
+                DrawText(g, Nacl.Data.ToShortDateString(), f8b, b, new RectangleF(165, y, 30, h), sfl);
             }
 
             y += 10;
@@ -218,13 +218,13 @@ namespace Comp
             g.DrawLine(p, 25, y, 200, y);
             y += 3;
 
-            g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 10, h), sfc);
-            g.DrawString(ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, y, 50, h), sfl);
-            g.DrawString(ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(90, y, 30, h), sfc);
-            g.DrawString(ClassLoc.Str("Store"), f8b, b, new RectangleF(120, y, 25, h), sfc);
-            g.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(145, y, 12, h), sfc);
-            g.DrawString(ClassLoc.Str("Price"), f8b, b, new RectangleF(157, y, 18, h), sfr);
-            g.DrawString(ClassLoc.Str("Total"), f8b, b, new RectangleF(175, y, 20, h), sfr);
+            DrawText(g, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 10, h), sfc);
+            DrawText(g, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, y, 50, h), sfl);
+            DrawText(g, ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(90, y, 30, h), sfc);
+            DrawText(g, ClassLoc.Str("Store"), f8b, b, new RectangleF(120, y, 25, h), sfc);
+            DrawText(g, ClassLoc.Str("Qty"), f8b, b, new RectangleF(145, y, 12, h), sfc);
+            DrawText(g, ClassLoc.Str("Price"), f8b, b, new RectangleF(157, y, 18, h), sfr);
+            DrawText(g, ClassLoc.Str("Total"), f8b, b, new RectangleF(175, y, 20, h), sfr);
 
             y += 5;
             g.DrawLine(p, 25, y, 200, y);
@@ -235,16 +235,16 @@ namespace Comp
             float s1; // стоимость одной позиции
             for (i = Index; i < Recs.Count; i++)
             {
-                g.DrawString(Recs[i].SN.ToString(), f8, b, new RectangleF(25, y, 10, h), sfc);
-                g.DrawString(Recs[i].Comp.Name, f8, b, new RectangleF(40, y, 50, h), sfl);
-                g.DrawString(Recs[i].Comp.ManufactName, f8, b, new RectangleF(90, y, 30, h), sfc);
-                g.DrawString(Recs[i].Comp.StoreName, f8, b, new RectangleF(120, y, 25, h), sfc);
-                g.DrawString(Recs[i].Num.ToString(), f8, b, new RectangleF(145, y, 12, h), sfc);
-                g.DrawString(Recs[i].Price.ToString("0.00"), f8, b, new RectangleF(157, y, 18, h), sfr);
+                DrawText(g, Recs[i].SN.ToString(), f8, b, new RectangleF(25, y, 10, h), sfc);
+                DrawText(g, Recs[i].Comp.Name, f8, b, new RectangleF(40, y, 50, h), sfl);
+                DrawText(g, Recs[i].Comp.ManufactName, f8, b, new RectangleF(90, y, 30, h), sfc);
+                DrawText(g, Recs[i].Comp.StoreName, f8, b, new RectangleF(120, y, 25, h), sfc);
+                DrawText(g, Recs[i].Num.ToString(), f8, b, new RectangleF(145, y, 12, h), sfc);
+                DrawText(g, Recs[i].Price.ToString("0.00"), f8, b, new RectangleF(157, y, 18, h), sfr);
                 // Summa adds the same rounded-free float products that are printed, so the grand
                 // total is summed across all pages before it is drawn on the last one.
                 s1 = (float)Recs[i].Num * Recs[i].Price;
-                g.DrawString(s1.ToString("0.00"), f8, b, new RectangleF(175, y, 20, h), sfr);
+                DrawText(g, s1.ToString("0.00"), f8, b, new RectangleF(175, y, 20, h), sfr);
                 Summa += s1;
                 y += 7;
                 // At 260 mm the page stops taking rows, which leaves room above the footer line at
@@ -263,17 +263,17 @@ namespace Comp
                 // линия таблицы перед ИТОГО
                 g.DrawLine(p, 25, y, 200, y);
                 y += 4;
-                g.DrawString(ClassLoc.Str("TotalAmount") + ":", f8b, b, 25, y);
-                g.DrawString(Summa.ToString("0.00"), f8b, b, new RectangleF(175, y, 20, h), sfr);
+                DrawText(g, ClassLoc.Str("TotalAmount") + ":", f8b, b, 25, y);
+                DrawText(g, Summa.ToString("0.00"), f8b, b, new RectangleF(175, y, 20, h), sfr);
                 y += 15;
-                g.DrawString(Config.DocBottom, f8b, b, new RectangleF(100, y, 100, h), sfl);
+                DrawText(g, Config.DocBottom, f8b, b, new RectangleF(100, y, 100, h), sfl);
             }
 
             // печатаем нижний разделитель
             y = 270;
             g.DrawLine(p, 25, y, 200, y);
             y += 2;
-            g.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, h), sfr);
+            DrawText(g, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, h), sfr);
 
         } // PrintPage
 

@@ -65,7 +65,7 @@ namespace Comp
              String str = CopyRight;
              if ( Config.DocColon != "")
                 str = Config .DocColon;
-             g.DrawString(str, f8, b, new RectangleF(180, y-3, 100, 3), sfr);
+             DrawText(g, str, f8, b, new RectangleF(180, y-3, 100, 3), sfr);
  
              g.DrawLine(p, 25, y , 280, y);
              int h = 5;
@@ -75,55 +75,55 @@ namespace Comp
              if( Page == 1)
              {
                  y = y + 10;
-                 g.DrawString(Config.DocTop, f8b, b, new RectangleF(180, y, 100, h), sfr);
+                 DrawText(g, Config.DocTop, f8b, b, new RectangleF(180, y, 100, h), sfr);
 
                  y = y + 10;
-                 g.DrawString(ClassLoc.St("Калькуляция изделия|Product Costing").ToUpper(), f10b, b, 120, y);
+                 DrawText(g, ClassLoc.St("Калькуляция изделия|Product Costing").ToUpper(), f10b, b, 120, y);
                 
                  y = y + 10;
-                 g.DrawString(ClassLoc.Str("Product")+":", f8b, b, 25, y);
-                 g.DrawString(Product.Name , f8b, b, new RectangleF(45 ,y , 70, h), sfl);
+                 DrawText(g, ClassLoc.Str("Product")+":", f8b, b, 25, y);
+                 DrawText(g, Product.Name , f8b, b, new RectangleF(45 ,y , 70, h), sfl);
              }
              y = y + 8;
              g.DrawLine(p, 25, y, 280, y);
              y = y + 1;
              
-             g.DrawString(ClassLoc.St("Обозначение изделия|Product designation"), f8b, b, new RectangleF(25, y, 50, h + 2), sfl);
-             g.DrawString(ClassLoc.St("Комплектация изделия|Components of the product"), f8b, b, new RectangleF(80, y, 45, h ), sfc);
-             g.DrawString(ClassLoc.St("Эл-тов|Parts"), f8b, b, new RectangleF(80, y + 4, 15, h), sfc);
-             g.DrawString(ClassLoc.St("Кол-во|Qty"), f8b, b, new RectangleF(95, y + 4, 15, h), sfc);
-             g.DrawString(ClassLoc.St("Сумма|Amount"), f8b, b, new RectangleF(110, y + 4, 15, h), sfc);
-             g.DrawString(ClassLoc.St("Площадь ПП,кв.дм|PCB Area, sq.dm"), f8b, b, new RectangleF(130, y, 20, h + 2), sfcw);
-             g.DrawString(ClassLoc.St("Стоимость ПП|PCB Cost"), f8b, b, new RectangleF(155, y , 20, h + 2), sfcw);
-             g.DrawString(ClassLoc.St("Точек пайки|Soldering points"), f8b, b, new RectangleF(180, y, 45, h), sfc);
-             g.DrawString("DIP",f8b, b,new RectangleF(180, y + 4, 15, h), sfc);
-             g.DrawString("SMD", f8b, b, new RectangleF(195, y + 4, 15, h), sfc);
-             g.DrawString(ClassLoc.St("Всего|Total"), f8b, b, new RectangleF(210, y + 4, 15, h), sfc);
-             g.DrawString(ClassLoc.St("Стоимость монтажа|Soldering cost"), f8b, b, new RectangleF(230, y, 25, h + 2), sfcw);
+             DrawText(g, ClassLoc.St("Обозначение изделия|Product designation"), f8b, b, new RectangleF(25, y, 50, h + 2), sfl);
+             DrawText(g, ClassLoc.St("Комплектация изделия|Components of the product"), f8b, b, new RectangleF(80, y, 45, h ), sfc);
+             DrawText(g, ClassLoc.St("Эл-тов|Parts"), f8b, b, new RectangleF(80, y + 4, 15, h), sfc);
+             DrawText(g, ClassLoc.St("Кол-во|Qty"), f8b, b, new RectangleF(95, y + 4, 15, h), sfc);
+             DrawText(g, ClassLoc.St("Сумма|Amount"), f8b, b, new RectangleF(110, y + 4, 15, h), sfc);
+             DrawText(g, ClassLoc.St("Площадь ПП,кв.дм|PCB Area, sq.dm"), f8b, b, new RectangleF(130, y, 20, h + 2), sfcw);
+             DrawText(g, ClassLoc.St("Стоимость ПП|PCB Cost"), f8b, b, new RectangleF(155, y , 20, h + 2), sfcw);
+             DrawText(g, ClassLoc.St("Точек пайки|Soldering points"), f8b, b, new RectangleF(180, y, 45, h), sfc);
+             DrawText(g, "DIP",f8b, b,new RectangleF(180, y + 4, 15, h), sfc);
+             DrawText(g, "SMD", f8b, b, new RectangleF(195, y + 4, 15, h), sfc);
+             DrawText(g, ClassLoc.St("Всего|Total"), f8b, b, new RectangleF(210, y + 4, 15, h), sfc);
+             DrawText(g, ClassLoc.St("Стоимость монтажа|Soldering cost"), f8b, b, new RectangleF(230, y, 25, h + 2), sfcw);
 
              y = y + 8;
              g.DrawLine(p, 25, y, 280, y);
              y = y + 5;
              
-             g.DrawString(Product.Name, f8, b, new RectangleF(25, y, 50, h), sfl);
-             g.DrawString(Product.ElementsTypes.ToString(), f8, b, new RectangleF(80, y, 15, h), sfc);
-             g.DrawString(Product.ElementsQuantity.ToString(), f8, b, new RectangleF(95, y, 15, h), sfc);
-             g.DrawString(Product.ElementsAmount.ToString("0.00"), f8, b, new RectangleF(110, y, 15, h), sfc);
+             DrawText(g, Product.Name, f8, b, new RectangleF(25, y, 50, h), sfl);
+             DrawText(g, Product.ElementsTypes.ToString(), f8, b, new RectangleF(80, y, 15, h), sfc);
+             DrawText(g, Product.ElementsQuantity.ToString(), f8, b, new RectangleF(95, y, 15, h), sfc);
+             DrawText(g, Product.ElementsAmount.ToString("0.00"), f8, b, new RectangleF(110, y, 15, h), sfc);
             
-             g.DrawString(Product.PlateSize.ToString("0.00"), f8, b, new RectangleF(130, y, 20, h), sfc);
+             DrawText(g, Product.PlateSize.ToString("0.00"), f8, b, new RectangleF(130, y, 20, h), sfc);
              // PCB cost is board area times price per square decimetre, for example 0.50 at 40.00
              // gives 20.00.
              float Plate = Product.PlateSize * Config.PricePlate;
-             g.DrawString(Plate.ToString("0.00"), f8, b, new RectangleF(155, y, 20, h), sfc);
+             DrawText(g, Plate.ToString("0.00"), f8, b, new RectangleF(155, y, 20, h), sfc);
 
-             g.DrawString(Product.PointsDIP.ToString(), f8, b, new RectangleF(180, y, 15, h), sfc);
-             g.DrawString(Product.PointsSMD.ToString(), f8, b, new RectangleF(195, y, 15, h), sfc);
-             g.DrawString(Product.PointsAll.ToString(), f8, b, new RectangleF(210, y, 15, h), sfc);
+             DrawText(g, Product.PointsDIP.ToString(), f8, b, new RectangleF(180, y, 15, h), sfc);
+             DrawText(g, Product.PointsSMD.ToString(), f8, b, new RectangleF(195, y, 15, h), sfc);
+             DrawText(g, Product.PointsAll.ToString(), f8, b, new RectangleF(210, y, 15, h), sfc);
 
              // Soldering cost prices DIP and SMD joints separately, for example 30 DIP at 0.50
              // plus 100 SMD at 0.20 gives 35.00.
              float soldering = Product.PointsDIP * Config.PriceDIP + Product.PointsSMD * Config.PriceSMD;
-             g.DrawString(soldering.ToString("0.00"), f8, b, new RectangleF(230, y, 25, h), sfc);
+             DrawText(g, soldering.ToString("0.00"), f8, b, new RectangleF(230, y, 25, h), sfc);
              
              y = y + 7;
              // HasMorePages is only set once y reaches 180; with a single data row y stays well
@@ -142,14 +142,14 @@ namespace Comp
                  // states.
                  float cost = Product.ElementsAmount + Plate + soldering;
                  String s = ClassLoc.St("Итого производственная себестоимость|Total production cost") + ": "+cost.ToString("0.00");
-                 g.DrawString(s, f8b, b, 25, y);
+                 DrawText(g, s, f8b, b, 25, y);
 
                  y = y + 5;
                  String note = ClassLoc.St("Примечание: без учета стоимости подготовки производства, сборки, настройки, маркировки, контроля и упаковки изделия|Note: excluding the value of pre-production, assembly, adjustment, labeling, inspection and packaging products");
-                 g.DrawString(note, f8b, b, 25, y);
+                 DrawText(g, note, f8b, b, 25, y);
 
                  y = y + 15;
-                 g.DrawString(Config.DocBottom, f8b, b, new RectangleF(180, y, 100, h), sfl);
+                 DrawText(g, Config.DocBottom, f8b, b, new RectangleF(180, y, 100, h), sfl);
                  
              }
 
@@ -157,7 +157,7 @@ namespace Comp
              y = 190;
              g.DrawLine(p, 25, y , 280, y);
              y = y + 2;
-             g.DrawString(ClassLoc.Str("Page") + " "+ Page.ToString(), f8, b, new RectangleF(260, y , 20, h), sfr);
+             DrawText(g, ClassLoc.Str("Page") + " "+ Page.ToString(), f8, b, new RectangleF(260, y , 20, h), sfr);
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Comp
             string s = CopyRight;
             if (Config.DocColon != "")
                 s = Config.DocColon;
-            gr.DrawString(s, f8, b, new RectangleF(180, y - 3, 100, 3), sfr);
+            DrawText(gr, s, f8, b, new RectangleF(180, y - 3, 100, 3), sfr);
 
             gr.DrawLine(p, 25, y, 280, y);
 
@@ -87,26 +87,26 @@ namespace Comp
             {
                 // Шапка документа
                 y += 9;
-                gr.DrawString(Config.DocTop, f8b, b, new RectangleF(180, y, 100, sh), sfr);
+                DrawText(gr, Config.DocTop, f8b, b, new RectangleF(180, y, 100, sh), sfr);
 
                 
                 y += 9;
-                gr.DrawString(ClassLoc.Str("ComponentsCatalog").ToUpper(), f10b, b, 120, y);
+                DrawText(gr, ClassLoc.Str("ComponentsCatalog").ToUpper(), f10b, b, 120, y);
             }
 
             y += 9;
             gr.DrawLine(p, 25, y, 280, y);
 
             y += 3;
-            gr.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 10, sh), sfc);
-            gr.DrawString(ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, y, 50, sh), sfl);
-            gr.DrawString(ClassLoc.Str("IDNumber"), f8b, b, new RectangleF(90, y, 25, sh), sfl);
-            gr.DrawString(ClassLoc.Str("Package_"), f8b, b, new RectangleF(115, y, 20, sh), sfl);
-            gr.DrawString(ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(135, y, 25, sh), sfl);
-            gr.DrawString(ClassLoc.Str("PartNumber"), f8b, b, new RectangleF(160, y, 30, sh), sfl);
-            gr.DrawString(ClassLoc.Str("OrderCode"), f8b, b, new RectangleF(190, y, 25, sh), sfl);
-            gr.DrawString(ClassLoc.Str("Store"), f8b, b, new RectangleF(215, y, 20, sh), sfl);
-            gr.DrawString(ClassLoc.Str("Description"), f8b, b, new RectangleF(235, y, 45, sh), sfl);
+            DrawText(gr, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 10, sh), sfc);
+            DrawText(gr, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, y, 50, sh), sfl);
+            DrawText(gr, ClassLoc.Str("IDNumber"), f8b, b, new RectangleF(90, y, 25, sh), sfl);
+            DrawText(gr, ClassLoc.Str("Package_"), f8b, b, new RectangleF(115, y, 20, sh), sfl);
+            DrawText(gr, ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(135, y, 25, sh), sfl);
+            DrawText(gr, ClassLoc.Str("PartNumber"), f8b, b, new RectangleF(160, y, 30, sh), sfl);
+            DrawText(gr, ClassLoc.Str("OrderCode"), f8b, b, new RectangleF(190, y, 25, sh), sfl);
+            DrawText(gr, ClassLoc.Str("Store"), f8b, b, new RectangleF(215, y, 20, sh), sfl);
+            DrawText(gr, ClassLoc.Str("Description"), f8b, b, new RectangleF(235, y, 45, sh), sfl);
 
             y += 5;
             gr.DrawLine(p, 25, y, 280, y);
@@ -125,20 +125,20 @@ namespace Comp
                 if (Comps[j].Group.ID != GroupID)
                 {
                     GroupID = Comps[j].Group.ID;
-                    gr.DrawString(Comps[j].Group.Name, f8b, b, new RectangleF(40, y, 50, sh), sfl);
+                    DrawText(gr, Comps[j].Group.Name, f8b, b, new RectangleF(40, y, 50, sh), sfl);
                     y += 7;
                 }
 
                 // Компонент
-                gr.DrawString((j + 1).ToString(), f8, b, new RectangleF(25, y, 10, sh), sfc);
-                gr.DrawString(Comps[j].Name, f8, b, new RectangleF(40, y, 50, sh), sfl);
-                gr.DrawString(Comps[j].Code, f8, b, new RectangleF(90, y, 25, sh), sfl);
-                gr.DrawString(Comps[j].BodyName, f8, b, new RectangleF(115, y, 20, sh), sfl);
-                gr.DrawString(Comps[j].ManufactName, f8, b, new RectangleF(135, y, 25, sh), sfl);
-                gr.DrawString(Comps[j].PartNumber, f8, b, new RectangleF(160, y, 30, sh), sfl);
-                gr.DrawString(Comps[j].OrderCode, f8, b, new RectangleF(190, y, 25, sh), sfl);
-                gr.DrawString(Comps[j].StoreName, f8, b, new RectangleF(215, y, 20, sh), sfl);
-                gr.DrawString(Comps[j].Description, f8, b, new RectangleF(235, y, 45, sh), sfl);
+                DrawText(gr, (j + 1).ToString(), f8, b, new RectangleF(25, y, 10, sh), sfc);
+                DrawText(gr, Comps[j].Name, f8, b, new RectangleF(40, y, 50, sh), sfl);
+                DrawText(gr, Comps[j].Code, f8, b, new RectangleF(90, y, 25, sh), sfl);
+                DrawText(gr, Comps[j].BodyName, f8, b, new RectangleF(115, y, 20, sh), sfl);
+                DrawText(gr, Comps[j].ManufactName, f8, b, new RectangleF(135, y, 25, sh), sfl);
+                DrawText(gr, Comps[j].PartNumber, f8, b, new RectangleF(160, y, 30, sh), sfl);
+                DrawText(gr, Comps[j].OrderCode, f8, b, new RectangleF(190, y, 25, sh), sfl);
+                DrawText(gr, Comps[j].StoreName, f8, b, new RectangleF(215, y, 20, sh), sfl);
+                DrawText(gr, Comps[j].Description, f8, b, new RectangleF(235, y, 45, sh), sfl);
 
                 y += 7;
                 // Each row, and each group caption, takes 7 mm. Page 1 starts rows at y = 61, so
@@ -159,7 +159,7 @@ namespace Comp
             {
                 gr.DrawLine(p, 25, y, 280, y);
                 y += 15;
-                gr.DrawString(Config.DocBottom, f8b, b, new RectangleF(180, y, 100, sh), sfl);
+                DrawText(gr, Config.DocBottom, f8b, b, new RectangleF(180, y, 100, sh), sfl);
             }
 
             // The page footer sits at a fixed y = 190, whatever the number of rows.
@@ -167,7 +167,7 @@ namespace Comp
             gr.DrawLine(p, 25, y, 280, y);
 
             y += 2;
-            gr.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(260, y, 20, sh), sfr);
+            DrawText(gr, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(260, y, 20, sh), sfr);
         }
 
         /// <summary>
