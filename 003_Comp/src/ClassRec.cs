@@ -33,9 +33,9 @@ namespace Comp
         public ClassCurrency Curr { get; set; }
         public decimal Num { get; set; }
         public float Price { get; set; }
-        public DateTime DT { get; set; }
+        public DateTime DT { get { return Doc.Data; } set { Doc.Data = value; } } // the loaders put the date on the document
         public string UserName { get; set; }
-        public string VendorName { get; set; }
+        public string VendorName { get { return Doc.ProviderName; } set { Doc.ProviderName = value; } }
         public int Status { get; set; }
         public int ProductKind { get; set; }
         public int TaxRate { get; set; }
