@@ -123,6 +123,8 @@ namespace Comp
         FlagCanSelect = true;
 
       toolFolder.Enabled = false;
+      // Mono sizes a tool-strip text box by its text, so an empty one would be one pixel wide.
+      toolName.TextBox.MinimumSize = new Size(toolName.Width, 0);
 
       grid.AllowUserToOrderColumns = true;
       //
@@ -562,7 +564,8 @@ namespace Comp
       //
       // Если удачно, удаляем строку
       //
-      grid.Rows.Remove(grid.CurrentRow);
+      // Through the bound list: Mono takes the grid row away but leaves the item in the list.
+      _Components.Remove(objComp);
       //
       // Общее число компонентов
       //
