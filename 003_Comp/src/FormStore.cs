@@ -205,6 +205,8 @@ namespace Comp {
             TreeNode Destination = Find(tree.Nodes, Parent);
             // Вставляем новую секцию
             Destination.Nodes.Add(Source);
+            // Mono selects nothing when the selected node goes; the moved section stays selected.
+            tree.SelectedNode = Source;
             // Нужно перед выходом отсортировать список
             FlagNeedSort = true;
         }
@@ -237,8 +239,9 @@ namespace Comp {
                 MessageBox.Show(ClassLoc.Str("OperationFailed"), ClassLoc.Str("Delete"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // Удаляем из списка
-            tree.SelectedNode.Remove();
+            // Удаляем из списка (the parent is selected first: Mono selects nothing when the selected node goes)
+            tree.SelectedNode = Node.Parent;
+            Node.Remove();
             // Удаляем в памяти
             _DB.Stores.Count--;
             statusCount.Text = _DB.Stores.Count.ToString();
