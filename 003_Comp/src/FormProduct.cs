@@ -217,6 +217,8 @@ namespace Comp
                 MessageBox.Show(ClassLoc.Str("OperationFailed"), ClassLoc.Str("Delete"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            // The parent is selected first: Mono selects nothing when the selected node goes.
+            tree.SelectedNode = Node.Parent;
             Node.Remove();
             DB.Products.Count--;
             statusCount.Text = DB.Products.Count.ToString();
