@@ -31,6 +31,8 @@ namespace Comp
             // Loaded before any ClassLoc lookup below; the language handlers change
             // ClassUI.UI.Lang and save it, so a new language only appears after a restart.
             ClassUI.Load();
+            // The report library's language, which its property grids (GlobalizedPropertyDescriptor) read.
+            ClassLib.Init(ClassLoc.Lang);
             
             this.Text = ClassLoc.Str("SoftName");
             
