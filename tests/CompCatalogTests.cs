@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Comp;
@@ -51,6 +52,27 @@ namespace Tests
         static T Field<T>(Form form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// Answers the next modal dialog (a question box, FormBuy, ...) with the given result once
+        /// it shows; returns a check that it was answered.
+        /// </summary>
+        static Func<bool> Answer(DialogResult result)
+        {
+            bool answered = false;
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !before.Contains(f));
+                if (dlg == null) return;
+                Application.Idle -= idle;
+                answered = true;
+                dlg.DialogResult = result;
+            };
+            Application.Idle += idle;
+            return () => answered;
         }
 
         static byte[] Png()
@@ -111,6 +133,96 @@ namespace Tests
         }
 
         [Fact]
+        public void ManufacturersShownEditedLinkedDeleted()
+        {
+            FormManufact form = Open(new FormManufact(DB));
+            Click(form, "toolAdd_Click");
+            DataGridView grid = Field<DataGridView>(form, "grid");
+            ClassManufacturer man = (ClassManufacturer)grid.CurrentRow.DataBoundItem;
+            man.Name = "Texas Instruments";
+            Call(form, "prop_PropertyValueChanged", null, null);
+            Assert.Equal("Texas Instruments", grid.CurrentRow.Cells["Name"].Value);
+
+            // A line of supply to the distributor chosen as the filter, on and off again by deleting.
+            int pro = DB.ProviderAdd(new ClassProvider());
+            form.GetType().GetField("ProviderID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, pro);
+            Click(form, "toolLinkOn_Click");
+            Assert.True(DB.ManProLinks.IsSupply(man.ID, pro));
+            Func<bool> answered = Answer(DialogResult.Yes);
+            Click(form, "toolDel_Click");
+            Assert.True(answered());
+            Assert.False(DB.ManProLinks.IsSupply(man.ID, pro));
+            form.Close();
+
+            DB.ManufacturersLoad();
+            Assert.Empty(DB.Manufacturers);
+        }
+
+        [Fact]
+        public void ManufacturersImportNeedsTheNameColumn()
+        {
+            string csv = Path.Combine(Dir, "man.csv");
+            ClassImport import = new ClassImport();
+            int entity = import.GetEntityIndexByName("Manufacturers");
+            File.WriteAllText(csv, "Title;FullName\nNXP;NXP Semiconductors\n");
+            Assert.True(import.CheckFile(csv, ";"));
+            Assert.False(import.CheckReady(entity));
+
+            File.WriteAllText(csv, "Name;FullName;Site\nNXP;NXP Semiconductors;www.nxp.com\n");
+            Assert.True(import.CheckFile(csv, ";") && import.CheckReady(entity));
+            Assert.True(import.ImportManufacturers(csv, ";", DB));
+            DB.ManufacturersLoad();
+            Assert.Equal("NXP Semiconductors www.nxp.com", DB.Manufacturers[0].FullName + " " + DB.Manufacturers[0].Site);
+        }
+
+        [Fact]
+        public void PropertyGridNamesComeFromCompTablesOfTheLanguage()
+        {
+            PropertyDescriptor name = TypeDescriptor.GetProperties(new ClassManufacturer())["Name"];
+            try
+            {
+                Torlafen.ClassLoc.Lang = "ru";
+                Assert.Equal("Наименование Производитель", name.DisplayName + " " + name.Category);
+            }
+            finally { Torlafen.ClassLoc.Lang = "en"; }
+            Assert.Equal("Name Basic", name.DisplayName + " " + name.Category);
+        }
+
+        [Fact]
+        public void ComponentsAddedUniqueFoundDeleted()
+        {
+            ClassConfig config = new ClassConfig();
+            ClassGroup group = new ClassGroup();
+            group.ID = DB.GroupAdd(group);
+            FormComponent card = Open(new FormComponent(DB, config, new ClassComponent { Group = group }));
+            Field<TextBox>(card, "txtName").Text = "100nF";
+            card.GetType().GetField("Img", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(card, Png());
+            Click(card, "btnSave_Click");
+            Assert.Equal(DialogResult.OK, card.DialogResult);
+
+            // The same name, maker and package again is refused.
+            card = Open(new FormComponent(DB, config, new ClassComponent { Group = group }));
+            Field<TextBox>(card, "txtName").Text = "100nF";
+            Func<bool> answered = Answer(DialogResult.OK);
+            Click(card, "btnSave_Click");
+            Assert.True(answered());
+            Assert.Equal(1, DB.ComponentsCount());
+
+            FormComponents form = Open(new FormComponents(DB, config));
+            Field<ToolStripTextBox>(form, "toolName").Text = "nF";
+            Click(form, "toolFind_Click");
+            ClassComponent found = Assert.Single(Field<ClassList<ClassComponent>>(form, "_Components"));
+            byte[] photo = null;
+            Assert.True(DB.ComponentPhotoLoad(found.ID, ref photo) && photo.Length > 0);
+
+            answered = Answer(DialogResult.Yes);
+            Click(form, "toolDel_Click");
+            Assert.True(answered());
+            Assert.Empty(Field<ClassList<ClassComponent>>(form, "_Components"));
+            Assert.Equal(0, DB.ComponentsCount());
+        }
+
+        [Fact]
         public void CategoryTreeAddAndMoveRule()
         {
             FormGroup form = Open(new FormGroup(DB));
@@ -132,6 +244,30 @@ namespace Tests
             DB.GroupsLoad();
             Assert.Equal(2, DB.Groups.Count);
             Assert.Equal(((ClassGroup)parent.Tag).ID, ((ClassGroup)DB.Groups.Node.Nodes[0].Nodes[0].Tag).Parent);
+        }
+
+        [Fact]
+        public void CategoryDeletedOnlyWhenEmpty()
+        {
+            FormGroup form = Open(new FormGroup(DB));
+            TreeView tree = Field<TreeView>(form, "tree");
+            Click(form, "toolAdd_Click");
+            TreeNode parent = tree.SelectedNode;
+            Click(form, "toolAdd_Click");
+
+            tree.SelectedNode = parent;                  // it has a subcategory: refused
+            Func<bool> answered = Answer(DialogResult.OK);
+            Click(form, "toolDel_Click");
+            Assert.True(answered());
+            tree.SelectedNode = parent.Nodes[0];
+            answered = Answer(DialogResult.Yes);
+            Click(form, "toolDel_Click");
+            Assert.True(answered());
+            Assert.Same(parent, tree.SelectedNode);
+            form.Close();
+
+            DB.GroupsLoad();
+            Assert.Equal(1, DB.Groups.Count);
         }
 
         [Fact]
@@ -170,6 +306,54 @@ namespace Tests
 
             DB.ProductsLoad();
             Assert.Equal(ClassLic.MaxProducts, DB.Products.Count);
+        }
+
+        [Fact]
+        public void ProductsEditedDeletedSelected()
+        {
+            FormProduct form = Open(new FormProduct(DB, new ClassConfig()));
+            TreeView tree = Field<TreeView>(form, "tree");
+            Click(form, "toolAdd_Click");
+            TreeNode board = tree.SelectedNode;
+            ((ClassProduct)board.Tag).Name = "Board";
+            Call(form, "prop_PropertyValueChanged", null, null);
+            Click(form, "toolAdd_Click");               // a part of the board
+
+            Func<bool> answered = Answer(DialogResult.Yes);
+            Click(form, "toolDel_Click");
+            Assert.True(answered());
+            Assert.Same(board, tree.SelectedNode);
+            Click(form, "toolSelect_Click");
+            Assert.Equal("Board", form.SelectedProduct.Name);
+
+            DB.ProductsLoad();
+            Assert.Equal(1, DB.Products.Count);
+        }
+
+        [Fact]
+        public void StoreSectionsUpToTheFreeLimit()
+        {
+            FormStore form = Open(new FormStore(DB));
+            TreeView tree = Field<TreeView>(form, "tree");
+            for (int i = 0; i < ClassLic.MaxStores; i++) Click(form, "toolAddSection_Click");
+            Assert.Equal(7, ClassLic.MaxStores);
+            Func<bool> buy = Answer(DialogResult.OK);
+            Click(form, "toolAddSection_Click");         // FormBuy: the limit needs the Pro licence
+            Assert.True(buy());
+
+            // Each section went under the one before; deleting the last selects its parent.
+            TreeNode parent = tree.SelectedNode.Parent;
+            Func<bool> answered = Answer(DialogResult.Yes);
+            Click(form, "toolDel_Click");
+            Assert.True(answered());
+            Assert.Same(parent, tree.SelectedNode);
+            ClassStore store = (ClassStore)parent.Tag;
+            store.Name = "Shelf";
+            Call(form, "proGrid_PropertyValueChanged", null, null);
+            form.Close();
+
+            Assert.Equal(ClassLic.MaxStores - 1, DB.Stores.Count);
+            Assert.Equal("Shelf", DB.Stores.Find(store.ID).Name);
         }
 
         [Fact]
