@@ -32,7 +32,7 @@ namespace Comp
             // ClassUI.UI.Lang and save it, so a new language only appears after a restart.
             ClassUI.Load();
             // The report library's language, which its property grids (GlobalizedPropertyDescriptor) read.
-            ClassLib.Init(ClassLoc.Lang);
+            Torlafen.ClassLoc.Lang = ClassLoc.Lang;
             
             this.Text = ClassLoc.Str("SoftName");
             
