@@ -174,8 +174,10 @@ namespace Comp
                 db.Users.SetDefault();
             }
             // Also catches a Close requested during the init phases; without this return, the code
-            // below would read users from a database that failed to open or load.
-            if (FlagClose) return;
+            // below would read users from a database that failed to open or load. Mono ignores a
+            // Close made while FormInit is modal, so it is made again here, and it fails on a form
+            // closed in Load while still maximized, hence Normal.
+            if (FlagClose) { Close(); WindowState = FormWindowState.Normal; return; }
 
             // добавление в строку состояния имени пользователя
             statusUser.Text = db.Users.ActiveUser.Name;
@@ -233,6 +235,9 @@ namespace Comp
         //------------
         private void OnEventInitPhase(object sender, int Phase)
         {
+            // A phase that requested the close ends the start: the splash closes instead of
+            // running the next phase on a database that is not open.
+            if (FlagClose) { ((FormInit)sender).Close(); return; }
             switch (Phase)
             {
                 case 1:
@@ -266,8 +271,6 @@ namespace Comp
                             MessageBoxButtons.OK, MessageBoxIcon.Information);
                         // закрытие программы
                         FlagClose = true;
-                        // FormInit still receives StartDelay below, so the phase sequence is not
-                        // cut short here.
                         Close();
                     }
                     ((FormInit)sender).StartDelay(800);
