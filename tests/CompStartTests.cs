@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Comp;
 using Xunit;
@@ -43,11 +44,30 @@ namespace Tests
         }
 
         [Fact]
-        public void WrongDatabasePathDoesNotOpen()
+        public void WrongDatabasePathChosenAgainInFormPathDBOpensAtNextStart()
         {
+            ClassConfig config = new ClassConfig { PathDB = Path.Combine(Dir, "absent.mdb") };
             ClassDB db = new ClassDB();
-            Assert.False(db.Open(Path.Combine(Dir, "absent.mdb")));
+            Assert.False(db.Open(config.PathDB));
             Assert.False(db.IsDBOpen());
+
+            // Comp.xml of this test, not the one beside the test host.
+            string xml = Path.Combine(Dir, "Comp.xml");
+            typeof(ClassConfig).GetField("_FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(config, xml);
+            string mdb = CompDbTests.Create(Path.Combine(Dir, "Other.mdb"), File.ReadAllText(CompDbTests.CompSql()));
+            using (FormPathDB form = new FormPathDB(config))
+            {
+                form.Show();
+                form.Controls.Find("txtPath", true)[0].Text = mdb + " ";
+                ((Button)form.Controls.Find("btnSave", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+
+            ClassConfig next = new ClassConfig();
+            Assert.True(next.Load(xml));
+            Assert.Equal(mdb, next.PathDB);
+            Assert.True(db.Open(next.PathDB));
+            db.Close();
         }
 
         [Fact]
@@ -69,6 +89,10 @@ namespace Tests
             ClassDB db = Empty();
             db.LoadData();
             Assert.Equal(2, db.UserAdd(new ClassUser { Name = "Bob", Password = "pw", Grants = 1 }));
+            // Users → login options (FormAuth) switches the password entry on for the next start.
+            Assert.True(db.InfoEdit(true, db.Info.Mode));
+            db.LoadData();
+            Assert.True(db.Info.Login);
 
             Assert.Equal(DialogResult.Cancel, Login(db, "Bob", "123456"));
             Assert.NotEqual("Bob", db.Users.ActiveUser.Name);
