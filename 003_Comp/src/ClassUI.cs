@@ -146,6 +146,8 @@ namespace Comp
         pFormLoaded = null;
         return;
       }
+      // Mono centres a CenterParent form after Load, over the stored place; Manual keeps it.
+      obj.StartPosition = FormStartPosition.Manual;
       obj.Left = cf.Left;
       obj.Top = cf.Top;
       obj.Width = cf.Width;
