@@ -147,8 +147,10 @@ namespace Comp
             // (path from config, then open, then version, then data).
             froms.EventInitPhase += new FormInit.DelegateEventInitPhase(OnEventInitPhase);
             // Returns after phase 6 closes the dialog; a failed phase may already have called
-            // Close by then.
+            // Close by then. Disposed so the message boxes it owned are let go (Mono's finalizer
+            // fails at exit on a message box whose owner stayed).
             froms.ShowDialog();
+            froms.Dispose();
             statusInfo.Text = config.PathDB;
 
             // запрос пароля
