@@ -74,8 +74,19 @@ namespace Comp
             this.toolDel.Enabled = false;
             this.toolSelect.Enabled = false;
 
+            grid.AllowUserToOrderColumns = true;
+            grid.AutoGenerateColumns = false;
+            grid.RowHeadersVisible = false;
+            // Two named columns tied to the Name and Description properties.
+            grid.Columns.Clear();
+            grid.Columns.Add("Name", ClassLoc.Str("Name"));
+            grid.Columns.Add("Description", ClassLoc.Str("Description"));
+            grid.Columns["Name"].DataPropertyName = "Name";
+            grid.Columns["Description"].DataPropertyName = "Description";
+            grid.Columns["Name"].Width = 140;
+            grid.Columns["Description"].Width = 220;
             //
-            // Заполняем грид
+            // Заполняем грид (after the columns: Mono binds a column added to a bound grid to nothing)
             //
             if (DB.Kits.Count > 0)
                 grid.DataSource = DB.Kits;
@@ -88,18 +99,6 @@ namespace Comp
                 grid.DataSource = DB.Kits;
                 DB.Kits.Clear();
             }
-            grid.AllowUserToOrderColumns = true;
-            grid.AutoGenerateColumns = false;
-            grid.RowHeadersVisible = false;
-            // Columns made by the binding are replaced by two named columns tied to the Name and
-            // Description properties.
-            grid.Columns.Clear();
-            grid.Columns.Add("Name", ClassLoc.Str("Name"));
-            grid.Columns.Add("Description", ClassLoc.Str("Description"));
-            grid.Columns["Name"].DataPropertyName = "Name";
-            grid.Columns["Description"].DataPropertyName = "Description";
-            grid.Columns["Name"].Width = 140;
-            grid.Columns["Description"].Width = 220;
             this.statusCount.Text = DB.Kits.Count.ToString();
         }
 
