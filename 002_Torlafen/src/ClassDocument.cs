@@ -389,7 +389,7 @@ namespace Torlafen
         // Text given in millimetres is drawn so there; on .NET (TextScale 1) as given.
         internal static readonly float TextScale = Type.GetType("Mono.Runtime") == null ? 1 : 96 / 25.4f;
 
-        internal static void DrawText(Graphics g, string s, Font f, Brush b, RectangleF r, StringFormat fmt = null)
+        public static void DrawText(Graphics g, string s, Font f, Brush b, RectangleF r, StringFormat fmt = null)
         {
             float m = TextScale, k = g.IsVisibleClipEmpty ? 72 : g.DpiX;
             System.Drawing.Drawing2D.GraphicsState st = g.Save();

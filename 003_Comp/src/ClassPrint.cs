@@ -68,6 +68,20 @@ namespace Comp
             if (Field == "Amount") Value = R.Summa.ToString("0.00");
         }
 
+        /// <summary>
+        /// Text at millimetre coordinates, through the report library, which places it so that Mono's
+        /// libgdiplus shows it too
+        /// </summary>
+        protected static void DrawText(Graphics g, string s, Font f, Brush b, RectangleF r, StringFormat fmt)
+        {
+            Torlafen.ClassDocument.DrawText(g, s, f, b, r, fmt);
+        }
+
+        protected static void DrawText(Graphics g, string s, Font f, Brush b, float x, float y)
+        {
+            Torlafen.ClassDocument.DrawText(g, s, f, b, new RectangleF(x, y, 0, 0));
+        }
+
         private const string CopyRight_ru = "ПО 'Компонент 2014' (C) ООО 'MelvoTec'";
         private const string CopyRight_en = "'Component 2014' (C) BrineVia Ltd.";
         protected SolidBrush b;
