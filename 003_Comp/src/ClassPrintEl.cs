@@ -69,7 +69,7 @@ namespace Comp
             string strCopyStr = CopyRight;
             if (Config.DocColon != "") strCopyStr = Config.DocColon;
 
-            g.DrawString(strCopyStr, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
+            DrawText(g, strCopyStr, f8, b, new RectangleF(100, y - 3, 100, 3), sfr);
 
             g.DrawLine(p, 25, y, 200, y);
 
@@ -80,26 +80,26 @@ namespace Comp
             if (Page == 1)
             {
                 y += 10;
-                g.DrawString(Config.DocTop, f8b, b, new RectangleF(100, y, 100, h), sfr);
+                DrawText(g, Config.DocTop, f8b, b, new RectangleF(100, y, 100, h), sfr);
 
                 y += 10;
-                g.DrawString(ClassLoc.Str("BOM").ToUpper(), f10b, b, 80, y);
+                DrawText(g, ClassLoc.Str("BOM").ToUpper(), f10b, b, 80, y);
 
                 y += 10;
-                g.DrawString(ClassLoc.Str("Product") + ":", f8b, b, 25, y);
-                g.DrawString(Product.Name, f8b, b, new RectangleF(50, y, 70, h), sfl);
+                DrawText(g, ClassLoc.Str("Product") + ":", f8b, b, 25, y);
+                DrawText(g, Product.Name, f8b, b, new RectangleF(50, y, 70, h), sfl);
             }
 
             y += 9;
             g.DrawLine(p, 25, y, 200, y);
 
             y += 3;
-            g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, h), sfc);
+            DrawText(g, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, y, 15, h), sfc);
 
-            g.DrawString(ClassLoc.Str("RefDes"), f8b, b, new RectangleF(45, y, 30, h), sfl);
-            g.DrawString(ClassLoc.Str("Name_BOM"), f8b, b, new RectangleF(80, y, 60, h), sfc);
-            g.DrawString(ClassLoc.Str("Qty"), f8b, b, new RectangleF(145, y, 15, h), sfc);
-            g.DrawString(ClassLoc.Str("Note"), f8b, b, new RectangleF(165, y, 30, h), sfc);
+            DrawText(g, ClassLoc.Str("RefDes"), f8b, b, new RectangleF(45, y, 30, h), sfl);
+            DrawText(g, ClassLoc.Str("Name_BOM"), f8b, b, new RectangleF(80, y, 60, h), sfc);
+            DrawText(g, ClassLoc.Str("Qty"), f8b, b, new RectangleF(145, y, 15, h), sfc);
+            DrawText(g, ClassLoc.Str("Note"), f8b, b, new RectangleF(165, y, 30, h), sfc);
 
             y += 5;
             g.DrawLine(p, 25, y, 200, y);
@@ -109,12 +109,12 @@ namespace Comp
             int i;
             for (i = Index; i < Complects.Count; i++)
             {
-                g.DrawString(Complects[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, h), sfc);
+                DrawText(g, Complects[i].SN.ToString(), f8, b, new RectangleF(25, y, 15, h), sfc);
 
-                g.DrawString(Complects[i].Position, f8, b, new RectangleF(45, y, 30, h), sfl);
-                g.DrawString(Complects[i].PartName, f8, b, new RectangleF(80, y, 60, h), sfl);
-                g.DrawString(Complects[i].Num.ToString(), f8, b, new RectangleF(145, y, 15, h), sfc);
-                g.DrawString(Complects[i].Note, f8, b, new RectangleF(165, y, 30, h), sfl);
+                DrawText(g, Complects[i].Position, f8, b, new RectangleF(45, y, 30, h), sfl);
+                DrawText(g, Complects[i].PartName, f8, b, new RectangleF(80, y, 60, h), sfl);
+                DrawText(g, Complects[i].Num.ToString(), f8, b, new RectangleF(145, y, 15, h), sfc);
+                DrawText(g, Complects[i].Note, f8, b, new RectangleF(165, y, 30, h), sfl);
 
                 // The total sums Num over rows, not the number of rows. It depends on each row
                 // being drawn once per job.
@@ -142,16 +142,16 @@ namespace Comp
                 y += 4;
 
                 string strTotal = ClassLoc.Str("Total_BOM")+ ": " + Count.ToString() + " " + ClassLoc.Str("Items_BOM");
-                g.DrawString(strTotal, f8b, b, 25, y);
+                DrawText(g, strTotal, f8b, b, 25, y);
                 y += 15;
-                g.DrawString(Config.DocBottom, f8b, b, new RectangleF(100, y, 100, h), sfl);
+                DrawText(g, Config.DocBottom, f8b, b, new RectangleF(100, y, 100, h), sfl);
             }
 
             y = 270;
             g.DrawLine(p, 25, y, 200, y);
 
             y += 2;
-            g.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, h), sfr);
+            DrawText(g, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, y, 20, h), sfr);
         }
 
         /// <summary>

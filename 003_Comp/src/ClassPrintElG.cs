@@ -127,40 +127,40 @@ namespace Comp
                 //Тексты
                 y = 263;
                 x = 20;
-                g.DrawString("Изм.", f8b, b, new RectangleF(x, y, 7, y2), sfc);
+                DrawText(g, "Изм.", f8b, b, new RectangleF(x, y, 7, y2), sfc);
                 x += 7;
-                g.DrawString("Лист", f8b, b, new RectangleF(x, y, 10, y2), sfc);
+                DrawText(g, "Лист", f8b, b, new RectangleF(x, y, 10, y2), sfc);
                 x += 10;
-                g.DrawString("№ докум.", f8b, b, new RectangleF(x, y, 23, y2), sfc);
+                DrawText(g, "№ докум.", f8b, b, new RectangleF(x, y, 23, y2), sfc);
                 x += 23;
-                g.DrawString("Подп.", f8b, b, new RectangleF(x, y, 15, y2), sfc);
+                DrawText(g, "Подп.", f8b, b, new RectangleF(x, y, 15, y2), sfc);
                 x += 15;
-                g.DrawString("Дата", f8b, b, new RectangleF(x, y, 10, y2), sfc);
+                DrawText(g, "Дата", f8b, b, new RectangleF(x, y, 10, y2), sfc);
 
                 y += 5;
                 x = x2;
-                g.DrawString("Лит.", f8b, b, new RectangleF(x, y, 15, y2), sfc);
+                DrawText(g, "Лит.", f8b, b, new RectangleF(x, y, 15, y2), sfc);
                 x += 15;
-                g.DrawString("Лист", f8b, b, new RectangleF(x, y, 15, y2), sfc);
+                DrawText(g, "Лист", f8b, b, new RectangleF(x, y, 15, y2), sfc);
                 x += 15;
-                g.DrawString("Листов", f8b, b, new RectangleF(x, y, 20, y2), sfc);
+                DrawText(g, "Листов", f8b, b, new RectangleF(x, y, 20, y2), sfc);
 
                 x = 20;
-                g.DrawString("Разраб.", f8b, b, new RectangleF(x, y, 17, y2), sfc);
+                DrawText(g, "Разраб.", f8b, b, new RectangleF(x, y, 17, y2), sfc);
                 y += 5;
-                g.DrawString("Пров.", f8b, b, new RectangleF(x, y, 17, y2), sfc);
+                DrawText(g, "Пров.", f8b, b, new RectangleF(x, y, 17, y2), sfc);
                 y += 10;
-                g.DrawString("Н. контр.", f8b, b, new RectangleF(x, y, 17, y2), sfc);
+                DrawText(g, "Н. контр.", f8b, b, new RectangleF(x, y, 17, y2), sfc);
                 y += 5;
-                g.DrawString("Утв.", f8b, b, new RectangleF(x, y, 17, y2), sfc);
+                DrawText(g, "Утв.", f8b, b, new RectangleF(x, y, 17, y2), sfc);
 
                 // The product name and document title fill the space between the change-record
                 // columns (x3) and the letter/sheet block (x2), 70 mm wide.
-                g.DrawString(Product.Name, f8b, b, new RectangleF(x3, 276, x2 - x3, y2), sfc);
-                g.DrawString("Перечень элементов", f8b, b, new RectangleF(x3, 282, x2 - x3, y2), sfc);
+                DrawText(g, Product.Name, f8b, b, new RectangleF(x3, 276, x2 - x3, y2), sfc);
+                DrawText(g, "Перечень элементов", f8b, b, new RectangleF(x3, 282, x2 - x3, y2), sfc);
 
                 // Only the current page number is written; the total-sheets cell is left empty.
-                g.DrawString(Page.ToString(), f8b, b, new RectangleF(x2 + 15, 273, 15, y2), sfc);
+                DrawText(g, Page.ToString(), f8b, b, new RectangleF(x2 + 15, 273, 15, y2), sfc);
             }
             else
             {
@@ -195,19 +195,19 @@ namespace Comp
                 //Тексты
                 y = 288;
                 x = 20;
-                g.DrawString("Изм.", f8b, b, new RectangleF(x, y, 7, y2), sfc);
+                DrawText(g, "Изм.", f8b, b, new RectangleF(x, y, 7, y2), sfc);
                 x += 7;
-                g.DrawString("Лист", f8b, b, new RectangleF(x, y, 10, y2), sfc);
+                DrawText(g, "Лист", f8b, b, new RectangleF(x, y, 10, y2), sfc);
                 x += 10;
-                g.DrawString("№ докум.", f8b, b, new RectangleF(x, y, 23, y2), sfc);
+                DrawText(g, "№ докум.", f8b, b, new RectangleF(x, y, 23, y2), sfc);
                 x += 23;
-                g.DrawString("Подп.", f8b, b, new RectangleF(x, y, 15, y2), sfc);
+                DrawText(g, "Подп.", f8b, b, new RectangleF(x, y, 15, y2), sfc);
                 x += 15;
-                g.DrawString("Дата", f8b, b, new RectangleF(x, y, 10, y2), sfc);
+                DrawText(g, "Дата", f8b, b, new RectangleF(x, y, 10, y2), sfc);
 
                 x += 15;
-                g.DrawString("Лист", f8b, b, new RectangleF(x4, y - 9, 10, y2), sfc);
-                g.DrawString(Page.ToString(), f8b, b, new RectangleF(195, 287, 10, y2), sfc);
+                DrawText(g, "Лист", f8b, b, new RectangleF(x4, y - 9, 10, y2), sfc);
+                DrawText(g, Page.ToString(), f8b, b, new RectangleF(195, 287, 10, y2), sfc);
             }
 
             //Шапка таблицы
@@ -220,13 +220,13 @@ namespace Comp
             g.DrawLine(pb, x, y, x, yBottom);
 
             y += 4;
-            g.DrawString("Поз.", f8b, b, new RectangleF(20, y, 20, y2), sfc);
+            DrawText(g, "Поз.", f8b, b, new RectangleF(20, y, 20, y2), sfc);
             y += 2;
-            g.DrawString("Наименование", f8b, b, new RectangleF(40, y, 110, y2), sfc);
-            g.DrawString("Кол.", f8b, b, new RectangleF(150, y, 10, y2), sfc);
-            g.DrawString("Примечание", f8b, b, new RectangleF(160, y, 45, y2), sfc);
+            DrawText(g, "Наименование", f8b, b, new RectangleF(40, y, 110, y2), sfc);
+            DrawText(g, "Кол.", f8b, b, new RectangleF(150, y, 10, y2), sfc);
+            DrawText(g, "Примечание", f8b, b, new RectangleF(160, y, 45, y2), sfc);
             y += 3;
-            g.DrawString("обозначение", f8b, b, new RectangleF(20, y, 20, y2), sfc);
+            DrawText(g, "обозначение", f8b, b, new RectangleF(20, y, 20, y2), sfc);
 
             //Таблица
             y = 20;
@@ -243,10 +243,10 @@ namespace Comp
             y = 23;
             for (int i = Index; i < Complects.Count; i++)
             {
-                g.DrawString(Complects[i].Position, f8bi, b, new RectangleF(20, y, 20, y2), sfc);
-                g.DrawString(Complects[i].PartName, f8bi, b, new RectangleF(42, y, 108, y2), sfl);
-                g.DrawString(Complects[i].Num.ToString(), f8bi, b, new RectangleF(150, y, 10, y2), sfc);
-                g.DrawString(Complects[i].Note, f8bi, b, new RectangleF(162, y, 43, y2), sfl);
+                DrawText(g, Complects[i].Position, f8bi, b, new RectangleF(20, y, 20, y2), sfc);
+                DrawText(g, Complects[i].PartName, f8bi, b, new RectangleF(42, y, 108, y2), sfl);
+                DrawText(g, Complects[i].Num.ToString(), f8bi, b, new RectangleF(150, y, 10, y2), sfc);
+                DrawText(g, Complects[i].Note, f8bi, b, new RectangleF(162, y, 43, y2), sfl);
 
                 // Count only accumulates the quantities of the rows printed in this pass; it is
                 // not drawn here.
