@@ -79,7 +79,7 @@ namespace Comp
       string CP = CopyRight;
       if (Config.DocColon != "")
       { CP = Config.DocColon; }
-      g.DrawString(CP, f8, b, new RectangleF(180, m - 3, 100, 3), sfr);
+      DrawText(g, CP, f8, b, new RectangleF(180, m - 3, 100, 3), sfr);
       g.DrawLine(p, 25, m, 280, m);
 
       // Заголовок
@@ -87,14 +87,14 @@ namespace Comp
       if (Page == 1)
       {
         m += 10;
-        g.DrawString(Config.DocTop, f8b, b, new RectangleF(180, m, 100, n), sfr);
+        DrawText(g, Config.DocTop, f8b, b, new RectangleF(180, m, 100, n), sfr);
 
         m += 10;
-        g.DrawString(ClassLoc.St("Калькуляция комплекта|Kit Costing").ToUpper(), f10b, b, 120, m);
+        DrawText(g, ClassLoc.St("Калькуляция комплекта|Kit Costing").ToUpper(), f10b, b, 120, m);
         m += 10;
 
-        g.DrawString(ClassLoc.St("Комплект|Kit") + ":", f8b, b, 25, m);
-        g.DrawString(Kit.Name, f8b, b, new RectangleF(45, m, 70, n), sfl);
+        DrawText(g, ClassLoc.St("Комплект|Kit") + ":", f8b, b, 25, m);
+        DrawText(g, Kit.Name, f8b, b, new RectangleF(45, m, 70, n), sfl);
 
       }
 
@@ -105,27 +105,27 @@ namespace Comp
       m++;
 
       // Each header's x position and width match the row cells drawn in the loop.
-      g.DrawString(ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, m, 12, n + 2), sfcw);
-      g.DrawString(ClassLoc.St("Обозначение изделия|Product designation"), f8b, b, new RectangleF(40, m, 35, n + 2), sfcw);
+      DrawText(g, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, m, 12, n + 2), sfcw);
+      DrawText(g, ClassLoc.St("Обозначение изделия|Product designation"), f8b, b, new RectangleF(40, m, 35, n + 2), sfcw);
 
-      g.DrawString(ClassLoc.St("Комплектация изделия|Components of the product"), f8b, b, new RectangleF(80, m, 45, n), sfc);
-      g.DrawString(ClassLoc.St("Эл-тов|Parts"), f8b, b, new RectangleF(80, m + 4, 15, n), sfc);
-      g.DrawString(ClassLoc.St("Кол-во|Qty"), f8b, b, new RectangleF(95, m + 4, 15, n), sfc);
-      g.DrawString(ClassLoc.St("Сумма|Amount"), f8b, b, new RectangleF(110, m + 4, 15, n), sfc);
+      DrawText(g, ClassLoc.St("Комплектация изделия|Components of the product"), f8b, b, new RectangleF(80, m, 45, n), sfc);
+      DrawText(g, ClassLoc.St("Эл-тов|Parts"), f8b, b, new RectangleF(80, m + 4, 15, n), sfc);
+      DrawText(g, ClassLoc.St("Кол-во|Qty"), f8b, b, new RectangleF(95, m + 4, 15, n), sfc);
+      DrawText(g, ClassLoc.St("Сумма|Amount"), f8b, b, new RectangleF(110, m + 4, 15, n), sfc);
 
-      g.DrawString(ClassLoc.St("Площадь ПП,кв.дм|PCB Area, sq.dm"), f8b, b, new RectangleF(130, m, 20, n + 2), sfcw);
+      DrawText(g, ClassLoc.St("Площадь ПП,кв.дм|PCB Area, sq.dm"), f8b, b, new RectangleF(130, m, 20, n + 2), sfcw);
 
-      g.DrawString(ClassLoc.St("Стоимость ПП|PCB Cost"), f8b, b, new RectangleF(155, m, 20, n + 2), sfcw);
+      DrawText(g, ClassLoc.St("Стоимость ПП|PCB Cost"), f8b, b, new RectangleF(155, m, 20, n + 2), sfcw);
 
-      g.DrawString(ClassLoc.St("Точек пайки|Soldering points"), f8b, b, new RectangleF(180, m, 20, n + 2), sfcw);
+      DrawText(g, ClassLoc.St("Точек пайки|Soldering points"), f8b, b, new RectangleF(180, m, 20, n + 2), sfcw);
 
-      g.DrawString(ClassLoc.St("Стоимость монтажа|Soldering cost"), f8b, b, new RectangleF(200, m, 20, n + 2), sfcw);
+      DrawText(g, ClassLoc.St("Стоимость монтажа|Soldering cost"), f8b, b, new RectangleF(200, m, 20, n + 2), sfcw);
 
-      g.DrawString(ClassLoc.St("Стоимость изделия|Total cost"), f8b, b, new RectangleF(220, m, 20, n + 2), sfcw);
+      DrawText(g, ClassLoc.St("Стоимость изделия|Total cost"), f8b, b, new RectangleF(220, m, 20, n + 2), sfcw);
 
-      g.DrawString(ClassLoc.St("Кол-во изделий|Party Size"), f8b, b, new RectangleF(240, m, 20, n + 2), sfcw);
+      DrawText(g, ClassLoc.St("Кол-во изделий|Party Size"), f8b, b, new RectangleF(240, m, 20, n + 2), sfcw);
 
-      g.DrawString(ClassLoc.St("Стоимость партии|Party cost"), f8b, b, new RectangleF(260, m, 20, n + 2), sfcw);
+      DrawText(g, ClassLoc.St("Стоимость партии|Party cost"), f8b, b, new RectangleF(260, m, 20, n + 2), sfcw);
 
       m += 8;
       g.DrawLine(p, 25, m, 280, m);
@@ -138,34 +138,34 @@ namespace Comp
 
         ClassProduct Product = Kit.Parties[i].Product;
 
-        g.DrawString((i + 1).ToString(), f8, b, new RectangleF(25, m, 12, n), sfc);
-        g.DrawString(Product.Name, f8, b, new RectangleF(40, m, 35, n), sfl);
+        DrawText(g, (i + 1).ToString(), f8, b, new RectangleF(25, m, 12, n), sfc);
+        DrawText(g, Product.Name, f8, b, new RectangleF(40, m, 35, n), sfl);
 
-        g.DrawString(Product.ElementsTypes.ToString(), f8, b, new RectangleF(80, m, 15, n), sfc);
-        g.DrawString(Product.ElementsQuantity.ToString(), f8, b, new RectangleF(95, m, 15, n), sfc);
-        g.DrawString(Product.ElementsAmount.ToString("0.00"), f8, b, new RectangleF(110, m, 15, n), sfc);
+        DrawText(g, Product.ElementsTypes.ToString(), f8, b, new RectangleF(80, m, 15, n), sfc);
+        DrawText(g, Product.ElementsQuantity.ToString(), f8, b, new RectangleF(95, m, 15, n), sfc);
+        DrawText(g, Product.ElementsAmount.ToString("0.00"), f8, b, new RectangleF(110, m, 15, n), sfc);
 
-        g.DrawString(Product.PlateSize.ToString("0.00"), f8, b, new RectangleF(130, m, 20, n), sfc);
+        DrawText(g, Product.PlateSize.ToString("0.00"), f8, b, new RectangleF(130, m, 20, n), sfc);
         // Board cost is area times the plate price, e.g. 0.50 sq.dm x 20.00 = 10.00.
         r = Product.PlateSize * Config.PricePlate;
-        g.DrawString(r.ToString("0.00"), f8, b, new RectangleF(155, m, 20, n), sfc);
+        DrawText(g, r.ToString("0.00"), f8, b, new RectangleF(155, m, 20, n), sfc);
 
-        g.DrawString(Product.PointsAll.ToString(), f8, b, new RectangleF(180, m, 20, n), sfc);
+        DrawText(g, Product.PointsAll.ToString(), f8, b, new RectangleF(180, m, 20, n), sfc);
 
         // Soldering cost is priced separately for DIP and SMD points. The column before it shows
         // PointsAll.
         a = (Product.PointsDIP * Config.PriceDIP) + (Product.PointsSMD * Config.PriceSMD);
-        g.DrawString(a.ToString("0.00"), f8, b, new RectangleF(200, m, 20, n), sfc);
+        DrawText(g, a.ToString("0.00"), f8, b, new RectangleF(200, m, 20, n), sfc);
 
         // Unit cost is parts plus board plus soldering, e.g. 12.00 + 10.00 + 3.50 = 25.50. A batch
         // of 4 then costs 102.00.
         s = Product.ElementsAmount + r + a;
-        g.DrawString(s.ToString("0.00"), f8, b, new RectangleF(220, m, 20, n), sfc);
+        DrawText(g, s.ToString("0.00"), f8, b, new RectangleF(220, m, 20, n), sfc);
 
-        g.DrawString(Kit.Parties[i].Size.ToString(), f8, b, new RectangleF(240, m, 20, n), sfc);
+        DrawText(g, Kit.Parties[i].Size.ToString(), f8, b, new RectangleF(240, m, 20, n), sfc);
 
         c = s * Kit.Parties[i].Size;
-        g.DrawString(c.ToString("0.00"), f8, b, new RectangleF(260, m, 20, n), sfc);
+        DrawText(g, c.ToString("0.00"), f8, b, new RectangleF(260, m, 20, n), sfc);
         Cost += c;
 
         m += 7;
@@ -192,16 +192,16 @@ namespace Comp
         m += 4;
         string G;
         G = ClassLoc.St("Итого производственная себестоимость|Total production cost") + ": " + Cost.ToString("0.00");
-        g.DrawString(G, f8b, b, 25, m);
+        DrawText(g, G, f8b, b, 25, m);
 
         m += 5;
         G = ClassLoc.St("Примечание: без учета стоимости подготовки производства, сборки, настройки, маркировки, контроля и упаковки изделия|Note: excluding the value of pre-production, assembly, adjustment, labeling, inspection and packaging products");
-        g.DrawString(G, f8b, b, 25, m);
+        DrawText(g, G, f8b, b, 25, m);
 
         // Оформление
 
         m += 15;
-        g.DrawString(Config.DocBottom, f8b, b, new RectangleF(180, m, 100, n), sfl);
+        DrawText(g, Config.DocBottom, f8b, b, new RectangleF(180, m, 100, n), sfl);
       }
 
       // Подвал
@@ -210,7 +210,7 @@ namespace Comp
       g.DrawLine(p, 25, m, 280, m);
 
       m += 2;
-      g.DrawString(ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(260, m, 20, n), sfr);
+      DrawText(g, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(260, m, 20, n), sfr);
     }
 
     /// <summary>
