@@ -149,6 +149,7 @@ namespace Comp
             DB.ComplexLoad(KitID, Products);
             // Собираем партии изделий
             ClassKit Kit = new ClassKit();
+            Kit.Name = ((ClassKit)grid.CurrentRow.DataBoundItem).Name;
             for (Int32 i = 0; i < Products.Count; i++)
             {
                 // ID изделия
