@@ -62,10 +62,10 @@ namespace Tests
             EventHandler idle = null;
             idle = (s, e) =>
             {
-                shown = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (shown == null) return;
-                Application.Idle -= idle;
-                shown.Close();
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Modal);
+                if (f == null) return;
+                shown = f;
+                f.DialogResult = DialogResult.Cancel;   // again on each idle until the dialog has ended
             };
             Application.Idle += idle;
             open();

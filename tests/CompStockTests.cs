@@ -115,11 +115,13 @@ namespace Tests
         {
             int pages = -1;
             EventHandler idle = null;
+            bool printed = false;
             idle = (s, e) =>
             {
                 PrintPreviewDialog dlg = Application.OpenForms.OfType<PrintPreviewDialog>().FirstOrDefault();
                 if (dlg == null) return;
-                Application.Idle -= idle;
+                if (printed) { dlg.Close(); return; }   // closed again on each idle until the dialog has ended
+                printed = true;
                 PreviewPrintController ctl = new PreviewPrintController();
                 dlg.Document.PrintController = ctl;
                 dlg.Document.Print();
@@ -128,6 +130,7 @@ namespace Tests
             };
             Application.Idle += idle;
             Assert.True(preview());
+            Application.Idle -= idle;
             return pages;
         }
 
