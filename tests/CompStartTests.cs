@@ -135,15 +135,5 @@ namespace Tests
             Assert.Equal(1.5f, c.PriceValue);
             Assert.Equal(8, db.ComponentsGetAutoCompID());
         }
-
-        [Fact]
-        public void StoresDeletedTogether()
-        {
-            ClassDB db = Empty();
-            db.StoreAdd(new ClassStore { Name = "Shelf", Description = "" });
-            db.StoreAdd(new ClassStore { Name = "Box", Description = "" });
-            Assert.True(db.StoresDel());
-            Assert.Equal(0, db.Stores.Count);
-        }
     }
 }

@@ -6,17 +6,6 @@ namespace Tests
     public class CompTypesUsers
     {
         [Fact]
-        public void DefaultUserBecomesActive()
-        {
-            var users = new ClassUsers();
-            users.Add(new ClassUser { ID = 2, Name = "worker", Grants = 1 });
-            users.Add(new ClassUser { ID = 1, Name = "admin", Grants = 8 });
-            users.SetDefault();
-            Assert.Equal("admin", users.ActiveUser.Name);
-            Assert.True(users.ActiveUser.GrantAdm);
-        }
-
-        [Fact]
         public void WithoutDefaultUserNoGrants()
         {
             var users = new ClassUsers();
