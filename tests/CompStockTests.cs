@@ -333,7 +333,7 @@ namespace Tests
         }
 
         [Fact]
-        public void LogFiltersByEventPrintsAndDeletesByComponent()
+        public void LogFiltersByEventPrintsAndDeletesWhatItShows()
         {
             Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1f), Rec(ClassRec.enumEvent.Receipt, R2, 2, 1f)));
             int stock = Stock(R1)[0].StockID;
@@ -350,13 +350,20 @@ namespace Tests
             Assert.Equal(new[] { "R1 10k", "R2 1k" }, log.Select(r => r.CompName).OrderBy(n => n));
             Assert.Equal(1, PreviewPages(() => new ClassPrintLo(Config).Preview(filter, log.ToList())));
 
-            // Deleting by the filter's component takes that component's records only.
-            filter.Event = 0;
+            // FormLog over R1's issues: its Delete takes the shown record, not R1's receipt.
+            FormLog form = Open(new FormLog(DB, Config));
+            filter.Event = ClassRec.enumEvent.Issue;
             filter.CompID = R1;
-            Assert.True(DB.RecsDel(filter));
+            form.GetType().GetField("Filter", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, filter);
+            Call(form, "RefreshTable");
+            Assert.Equal("Issue", Assert.Single(Field<BindingList<ClassRec>>(form, "Recs")).EventName);
+            Answer(() => Call(form, "toolDel_Click", null, EventArgs.Empty), dlg => dlg.DialogResult = DialogResult.Yes);
+            Assert.Empty(Field<BindingList<ClassRec>>(form, "Recs"));
+            form.Close();
+            filter.Event = 0;
             filter.CompID = 0;
             DB.RecsLoad(filter, log);
-            Assert.Equal("R2 1k", Assert.Single(log).CompName);
+            Assert.Equal(new[] { "Receipt R1 10k", "Receipt R2 1k" }, log.Select(r => r.EventName + " " + r.CompName).OrderBy(n => n));
         }
 
         [Fact]

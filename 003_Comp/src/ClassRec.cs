@@ -111,13 +111,13 @@ namespace Comp
             {
                 switch (EventCode)
                 {
-                    case enumEvent.Receipt: return ClassLoc.S("Поступление");
-                    case enumEvent.Issue: return ClassLoc.S("Отпуск");
-                    case enumEvent.Moving: return ClassLoc.S("Перемещение");
-                    case enumEvent.Correct: return ClassLoc.S("Корректировка");
-                    case enumEvent.Posting: return ClassLoc.S("Оприходование");
-                    case enumEvent.Request: return ClassLoc.S("Требование");
-                    case enumEvent.Restock: return ClassLoc.S("Переоценка");
+                    case enumEvent.Receipt: return ClassLoc.St("Поступление|Receipt");
+                    case enumEvent.Issue: return ClassLoc.St("Отпуск|Issue");
+                    case enumEvent.Moving: return ClassLoc.St("Перемещение|Moving");
+                    case enumEvent.Correct: return ClassLoc.St("Корректировка|Correction");
+                    case enumEvent.Posting: return ClassLoc.St("Оприходование|Posting");
+                    case enumEvent.Request: return ClassLoc.St("Требование|Request");
+                    case enumEvent.Restock: return ClassLoc.St("Переоценка|Revaluation");
                     default: return "";
                 }
             }

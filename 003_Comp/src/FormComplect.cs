@@ -63,6 +63,7 @@ namespace Comp
             toolPrint.Enabled = Product != null;
             if (Product != null) DB.ComplectLoadByProduct(Product.ID, false, true, false, Complects);
             statusCount.Text = Complects.Count.ToString();
+            toolDel.Enabled = grid.CurrentRow != null;
         }
 
         private void grid_CurrentCellChanged(object sender, EventArgs e)

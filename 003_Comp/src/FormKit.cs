@@ -85,6 +85,7 @@ namespace Comp
             toolAdd.Enabled = Kit != null;
             if (Kit != null) DB.ComplexLoad(Kit.ID, Complex);
             statusCount.Text = Complex.Count.ToString();
+            toolDel.Enabled = grid.CurrentRow != null;
         }
 
         private void grid_CurrentCellChanged(object sender, EventArgs e)

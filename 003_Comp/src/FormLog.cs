@@ -89,18 +89,16 @@ namespace Comp
             RefreshTable();
         }
 
-        /// <summary>
-        /// RecsDel keeps only the component of the filter: with a component its records of every
-        /// date go, without one the whole log.
-        /// </summary>
         private void toolDel_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show(ClassLoc.Str("DeletedPermanently") + Environment.NewLine + ClassLoc.Str("ConfirmationRequired"),
                                 ClassLoc.Str("Delete"), MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                 MessageBoxDefaultButton.Button2) == DialogResult.No) return;
-            if (!DB.RecsDel(Filter))
+            foreach (ClassRec R in Recs)
             {
+                if (DB.RecDel(R.ID)) continue;
                 MessageBox.Show(ClassLoc.Str("OperationFailed"), ClassLoc.Str("Delete"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                break;
             }
             RefreshTable();
         }

@@ -155,10 +155,8 @@ namespace Comp {
             FormStoreAdd FormStoreAdd = new FormStoreAdd();
             DialogResult FormResult = FormStoreAdd.ShowDialog(this);
             if (FormResult != DialogResult.OK) return;
-            // The batch is refused when the new total would reach MaxStores. With MaxStores 10 and
-            // 7 sections, a batch of 3 is refused, while a single add allows the count to reach
-            // 10.
-            if (_DB.Stores.Count + FormStoreAdd.SectionCount >= ClassLic.MaxStores) {
+            // The batch is refused when the new total would pass MaxStores, as a single add is.
+            if (_DB.Stores.Count + FormStoreAdd.SectionCount > ClassLic.MaxStores) {
                 FormBuy FormBuy = new FormBuy(ClassLoc.Str("LimitStorages"));
                 FormBuy.ShowDialog(this);
                 return;
