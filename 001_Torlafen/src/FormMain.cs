@@ -127,25 +127,25 @@ namespace Torlafen
         }
 
         /// <summary>
-        /// With PageUnit set to millimetres, each step i draws a centimetre tick at i*10 mm, a
-        /// shorter half-centimetre tick 5 mm later, and the label i shifted 1 mm left.
+        /// Millimetres are drawn as Zoom pixels each, so each step i draws a centimetre tick at
+        /// i*10 mm, a shorter half-centimetre tick 5 mm later, and the label i shifted 1 mm left.
         /// </summary>
         private void panelRuler_Paint(object sender, PaintEventArgs e)
         {
             // Рисование линейки
-            e.Graphics.PageUnit = GraphicsUnit.Millimeter;
-            // The page is drawn at Zoom pixels per millimetre, not at the screen's.
-            e.Graphics.PageScale = _Config.Zoom * 25.4f / e.Graphics.DpiX;
+            e.Graphics.PageUnit = GraphicsUnit.Pixel;
+            // The page is drawn at Zoom pixels per millimetre; libgdiplus ignores other page units for text.
+            float z = _Config.Zoom;
 
             Pen p = new Pen(Color.Black);
-            p.Width = 0.2f;
+            p.Width = 0.2f * z;
             Font f = new Font(FontFamily.GenericSerif, 7, FontStyle.Regular);
             SolidBrush b = new SolidBrush(Color.Black);
             for (int i = 0; i < panelRuler.Width; i++)
             {
-                e.Graphics.DrawLine(p, i * 10, 2.7f, i * 10, 4.3f);
-                e.Graphics.DrawLine(p, (i * 10) + 5, 3.2f, (i * 10) + 5, 4.3f);
-                e.Graphics.DrawString(i.ToString(), f, b, (i * 10) - 1, -0.2f);
+                e.Graphics.DrawLine(p, i * 10 * z, 2.7f * z, i * 10 * z, 4.3f * z);
+                e.Graphics.DrawLine(p, ((i * 10) + 5) * z, 3.2f * z, ((i * 10) + 5) * z, 4.3f * z);
+                e.Graphics.DrawString(i.ToString(), f, b, ((i * 10) - 1) * z, -0.2f * z);
             }
 
         }
