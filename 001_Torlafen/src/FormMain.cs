@@ -467,11 +467,11 @@ namespace Torlafen
             {
                 MessageBox.Show(this, ClassLoc.St("Сохранение завершено|File saved"), ClassLoc.St("Сохранить|Save"), 
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
+                FlagChanged = false;
             }
             else
                 MessageBox.Show(this, ClassLoc.St("Сбой при сохранении файла|Failed to save file"), ClassLoc.St("Сохранить|Save"),
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            FlagChanged = false;
         }
 
         private void menuSaveAs_Click(object sender, EventArgs e)
@@ -495,8 +495,11 @@ namespace Torlafen
                 MessageBox.Show(this, ClassLoc.St("Сохранение завершено|File saved"), ClassLoc.St("Сохранить|Save"), 
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
+            {
                 MessageBox.Show(this, ClassLoc.St("Сбой при сохранении файла|Failed to save file"), ClassLoc.St("Сохранить|Save"),
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
 
             // Запомнить имя файла
             statusInfo.Text = saveFileDialog1.FileName;
