@@ -122,6 +122,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AFailedSaveAsLeavesTheTemplateChanged()
+        {
+            var fm = Ui.Main();
+            Ui.Add(fm, "d2", "rbText");
+            Ui.Answer(f =>
+            {
+                if (f.Text != "Save the report template to a file") return false;
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = "/nonexistent/Report.xml";
+                f.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                return true;
+            });
+            Ui.Answer(f => { if (f.Text != "Save") return false; f.DialogResult = DialogResult.OK; return true; });
+            Ui.Item(fm, "menuSaveAs").PerformClick();
+            Assert.False(Ui.Item(fm, "menuSave").Enabled);
+            bool asked = false;
+            Ui.Answer(f => { if (f.Text != "Warning") return false; asked = true; f.DialogResult = DialogResult.No; return true; });
+            Ui.Item(fm, "menuFileNew").PerformClick();
+            Assert.True(asked);
+            Ui.Close(fm);
+        }
+
+        [Fact]
         public void PageMarginMenusHideAndShowTheirWidgets()
         {
             var fm = Ui.Main();
