@@ -431,8 +431,9 @@ namespace Torlafen
 			doc.Document.PrintController = new StandardPrintController();
 			ppd.Document = doc.Document;
 
-			// Landscape pages get a wider window and 80% zoom so the whole page fits.
-			if (ppd.Document.DefaultPageSettings.Landscape)
+			// Landscape pages (under Mono a turned paper, ClassDocument.SetPage) get a wider window and
+			// 80% zoom so the whole page fits.
+			if (ppd.Document.DefaultPageSettings.Landscape || ppd.Document.DefaultPageSettings.PaperSize.Width > ppd.Document.DefaultPageSettings.PaperSize.Height)
 			{
 				ppd.Width=950;
 				ppd.Height=670;

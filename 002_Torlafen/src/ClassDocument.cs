@@ -13,6 +13,7 @@ namespace Torlafen
         private Font fM;
 
         private Report rep;
+        private PaperSize Paper;
 
         //-----------------------------------------------------------
         // численные переменные
@@ -63,7 +64,7 @@ namespace Torlafen
                 rep = value;
                 int w = (int)((double)rep.Page.Width * 100.0 / 25.4);
                 int h = (int)((double)rep.Page.Height * 100.0 / 25.4);
-                doc.DefaultPageSettings.PaperSize = new PaperSize("Custom", w, h);
+                doc.DefaultPageSettings.PaperSize = Paper = new PaperSize("Custom", w, h);
                 doc.PrinterSettings.DefaultPageSettings.PaperSize = doc.DefaultPageSettings.PaperSize;
             }
         }
@@ -87,9 +88,9 @@ namespace Torlafen
         private void doc_BeginPrint(object sender, PrintEventArgs e)
         {
             if (rep.Page.Orientation == ClassPage.ePage.Portrait)
-            { doc.DefaultPageSettings.Landscape = false; MaxPageY = rep.Page.Height - rep.Page.Margins.Bottom; }
+            { SetPage(doc.DefaultPageSettings, Paper, false); MaxPageY = rep.Page.Height - rep.Page.Margins.Bottom; }
             else if (rep.Page.Orientation == ClassPage.ePage.Landscape)
-            { doc.DefaultPageSettings.Landscape = true; MaxPageY = rep.Page.Width - rep.Page.Margins.Bottom; }
+            { SetPage(doc.DefaultPageSettings, Paper, true); MaxPageY = rep.Page.Width - rep.Page.Margins.Bottom; }
 
             Page = 0;
             RowIndex = 0; 
@@ -397,6 +398,14 @@ namespace Torlafen
             g.DrawString(s, f, b, new RectangleF(r.X * m, r.Y * m, r.Width * m, r.Height * m), fmt);
             g.Restore(st);
         }
+
+        // Mono's print preview makes each page from the paper size alone and leaves Landscape out: there a landscape
+        // page gets its paper turned instead (printed, it is the same landscape page); on .NET Landscape as given.
+        public static void SetPage(PageSettings ps, PaperSize size, bool landscape)
+        {
+            if (TextScale != 1) ps.PaperSize = landscape ? new PaperSize(size.PaperName, size.Height, size.Width) : size;
+            ps.Landscape = landscape && TextScale == 1;
+        }
         //-----------------------------------------------------------
         // печатает рекламную информацию внизу страницы ----
         private void PrintMark(PrintPageEventArgs e)
@@ -404,7 +413,7 @@ namespace Torlafen
             Graphics g = e.Graphics;
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             int left = 90, top = 20, angle = 45;
-            if (e.PageSettings.Landscape)
+            if (rep.Page.Orientation == ClassPage.ePage.Landscape)
             { left = 80; top = 0; angle = 32; }
                 
             string str = "";
