@@ -205,5 +205,13 @@ namespace Tests
             Assert.Equal(new[] { 1f, 1.2f }, recs.Select(r => r.Price));
             Assert.Single(Pages(() => new ClassPrintDy(Config).Preview("period", "R 10k", recs)));
         }
+
+        [Fact]
+        public void KitCostingPreviewsItsWholeLandscapePage()
+        {
+            // The last column, the party cost, ends 280 mm across, past the side of a portrait page.
+            Bitmap page = (Bitmap)Pages(() => new ClassPrintCaK(Config).Preview(new ClassKit { Name = "Kit" })).Single().Image;
+            Assert.True(page.Width > 280 * Graphics.FromImage(page).DpiX / 25.4f, "page: " + page.Size);
+        }
     }
 }
