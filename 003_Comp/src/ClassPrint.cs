@@ -82,15 +82,6 @@ namespace Comp
             Torlafen.ClassDocument.DrawText(g, s, f, b, new RectangleF(x, y, 0, 0));
         }
 
-        /// <summary>
-        /// The page's orientation through the report library, which turns a landscape paper under Mono so
-        /// that its preview shows the whole page
-        /// </summary>
-        protected static void SetPage(PageSettings ps, PaperSize size, bool landscape)
-        {
-            Torlafen.ClassDocument.SetPage(ps, size, landscape);
-        }
-
         private const string CopyRight_ru = "ПО 'Компонент 2014' (C) ООО 'MelvoTec'";
         private const string CopyRight_en = "'Component 2014' (C) BrineVia Ltd.";
         protected SolidBrush b;

@@ -32,7 +32,7 @@ namespace Comp
             // A4 in hundredths of an inch, turned to landscape; drawing coordinates below are in
             // millimetres.
             doc.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169);
-            SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
+            Torlafen.ClassDocument.SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
            
             doc.DocumentName = ClassLoc.St("Калькуляция изделия|Product Costing");
 

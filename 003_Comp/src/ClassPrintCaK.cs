@@ -33,7 +33,7 @@ namespace Comp
       // PaperSize takes hundredths of an inch, so 826 x 1169 is about 210 x 297 mm. Landscape then
       // swaps the sides.
       doc.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169); // A4 just
-      SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
+      Torlafen.ClassDocument.SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
 
       // A4 - 260 x 190
 

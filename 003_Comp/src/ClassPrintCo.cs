@@ -39,7 +39,7 @@ namespace Comp
             doc.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169); // это обязательно
             // Landscape makes the page 297 mm wide and 210 mm high, which the millimetre
             // coordinates in doc_PrintPage rely on.
-            SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
+            Torlafen.ClassDocument.SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
             doc.DocumentName = ClassLoc.Str("ComponentsCatalog");
 
             dlg = new PrintPreviewDialog();

@@ -26,7 +26,7 @@ namespace Comp
             // printable width is about 297 mm, which is what the 25 to 280 mm layout below relies
             // on.
             doc.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169);
-            SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
+            Torlafen.ClassDocument.SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
             doc.DocumentName = ClassLoc.Str("EventLog");
             //Окно предв. просмотра
             dlg = new PrintPreviewDialog();

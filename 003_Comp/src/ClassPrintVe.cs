@@ -35,7 +35,7 @@ namespace Comp
 			doc.PrintPage += new PrintPageEventHandler(doc_PrintPage);
 			// PaperSize is in hundredths of an inch, so 826 x 1169 is about 210 x 297 mm, A4.
 			doc.DefaultPageSettings.PaperSize = new PaperSize("PaperA4", 826, 1169);
-			SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
+			Torlafen.ClassDocument.SetPage(doc.DefaultPageSettings, doc.DefaultPageSettings.PaperSize, true);
 
 			doc.DocumentName = ClassLoc.Str("PurchaseOrder");
 
