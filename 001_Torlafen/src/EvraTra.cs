@@ -275,6 +275,7 @@ namespace Torlafen
 				}
 			}
 			g.DrawImageUnscaled(bm, 0, 0);
+			bm.Dispose();
 		}
 	}
 	
@@ -586,7 +587,7 @@ namespace Torlafen
 				{
 					try
 					{
-						e.Graphics.DrawImage(Image.FromFile(_obj.FileName),0,0,Width,Height);
+						using (Image img = Image.FromFile(_obj.FileName)) e.Graphics.DrawImage(img,0,0,Width,Height);
 					}
 					catch
 					{
