@@ -11,7 +11,7 @@ namespace Torlafen
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // This must run before any form is created. With CatchException, UI-thread exceptions
-            // go to the handler below, whose empty body lets the message loop carry on.
+            // go to the handler below, which shows the error and lets the message loop carry on.
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
             Application.Run(new FormMain());
@@ -19,6 +19,7 @@ namespace Torlafen
 
         private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
         {
+            MessageBox.Show(e.Exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }
