@@ -228,7 +228,7 @@ namespace Torlafen
                 case "ClassObjectImage":
                     if (!System.IO.File.Exists(((ClassObjectImage)obj).FileName))
                         break;
-                    try { g.DrawImage(Image.FromFile(((ClassObjectImage)obj).FileName), Left, Top, obj.Width, obj.Height); }
+                    try { using (Image img = Image.FromFile(((ClassObjectImage)obj).FileName)) g.DrawImage(img, Left, Top, obj.Width, obj.Height); }
                     
                     catch { } // просто ничего не выводим на экран
                     break;
