@@ -154,7 +154,7 @@ namespace Torlafen
             x = newX + 2.31f;
 
             // Формируем 8-значный код
-            int temp = IntFromString(Value);
+            long temp = IntFromString(Value);
             Value = temp.ToString("000000");
             // Keeps only the last six digits, so larger numbers are truncated; e.g. 12345678
             // becomes "345678".
@@ -215,7 +215,7 @@ namespace Torlafen
             x = newX + 3.63f;
 
             // Формируем 13-значный код
-            int temp = IntFromString(Value);
+            long temp = IntFromString(Value);
             Value = temp.ToString("00000000000");
             Value = Value.Substring(Value.Length - 11, 11);
             Value = "2" + Value;
@@ -806,23 +806,21 @@ namespace Torlafen
             return SymHeight;
         }
         /// <summary>
-        /// Returns the whole string as an int if it parses, otherwise the trailing digit run; an
-        /// empty, null or unparseable value gives 0. Values above Int32.MaxValue fail the parse and
-        /// also fall back.
+        /// Returns the whole string as a long if it parses, otherwise the trailing digit run; an
+        /// empty, null or unparseable value gives 0.
         /// </summary>
-        private int IntFromString(string s)
+        private long IntFromString(string s)
         {
-            int res = 0;
+            long res = 0;
             if (string.IsNullOrEmpty(s)) return res;
 
-            if (Int32.TryParse(s, out res)) return res;
+            if (Int64.TryParse(s, out res)) return res;
 
             for (int i = (s.Length - 1); i >= 0; i--)
             {
                 if (!char.IsDigit(s, i) && i < s.Length)
                 {
-                    // A trailing run too long for an int fails to parse and leaves res at 0.
-                    Int32.TryParse(s.Substring(i + 1, s.Length - i - 1), out res);
+                    Int64.TryParse(s.Substring(i + 1, s.Length - i - 1), out res);
                     break;
                 }
             }
