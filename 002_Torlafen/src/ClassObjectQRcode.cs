@@ -55,18 +55,21 @@ namespace Torlafen
             int y = newY;
             g.PageUnit = GraphicsUnit.Millimeter;
 
-            QRCodeGenerator qrGenerator = new QRCodeGenerator();
-            QRCodeData qrCodeData = qrGenerator.CreateQrCode(Value, QRCodeGenerator.ECCLevel.L);
+            using (QRCodeGenerator qrGenerator = new QRCodeGenerator())
+            using (QRCodeData qrCodeData = qrGenerator.CreateQrCode(Value, QRCodeGenerator.ECCLevel.L))
+            using (QRCode qrCode = new QRCode(qrCodeData))
             // Ten pixels per module; the bitmap is then stretched to the element size in
             // millimetres.
-            System.Drawing.Image qrCodeGraf = new QRCode(qrCodeData).GetGraphic(10);
-            try
+            using (System.Drawing.Image qrCodeGraf = qrCode.GetGraphic(10))
             {
-                // Inset by 1 mm at the top-left so the image sits inside the widget frame; drawing
-                // errors are swallowed and leave the area blank.
-                g.DrawImage(qrCodeGraf, x + 1, y + 1, Width - 1, Height - 1);
+                try
+                {
+                    // Inset by 1 mm at the top-left so the image sits inside the widget frame; drawing
+                    // errors are swallowed and leave the area blank.
+                    g.DrawImage(qrCodeGraf, x + 1, y + 1, Width - 1, Height - 1);
+                }
+                catch { }
             }
-            catch { }
         }
     }
 }
