@@ -68,6 +68,8 @@ namespace Comp
             catch (Exception e)
             {
                 _Error = e.Message;
+                searcher.Dispose();
+                ldapConn.Dispose();
                 return false;
             }
               
@@ -94,6 +96,9 @@ namespace Comp
                         r.memberOf.Add((string)c);
                 _Records.Add(r);
             }
+            results.Dispose();
+            searcher.Dispose();
+            ldapConn.Dispose();
             return true;
         }
 
