@@ -58,8 +58,9 @@ namespace Comp
                 fs.Close();
 
                 using (FileStream f = new FileStream(FileName, FileMode.Open))
+                using (Image img = Image.FromStream(f))
                 {
-                    picBox.Image = Image.FromStream(f);
+                    picBox.Image = new Bitmap(img);
                 }
             }
             catch
