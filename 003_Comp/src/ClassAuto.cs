@@ -243,6 +243,7 @@ namespace Comp
 
             _QtyStocks = 0;
             _QtyAvailable = 0;
+            _QtyResOrder = 0;
             for (int i = 0; i < _Stocks.Count; i++)
             {
                 _QtyStocks += _Stocks[i].Num;                
@@ -424,6 +425,7 @@ namespace Comp
         {
             BaseComp = Comp;
             _QtyBOM = QtyBOM;
+            _AllStocks = new BindingList<ClassComponentEx>();
             // найти остатки по имеющейся позиции
             FindStocks(Comp.ID);
 
@@ -528,6 +530,7 @@ namespace Comp
         {
             BaseComp = Comp;
             _QtyBOM = QtyBOM;
+            _AllStocks = new BindingList<ClassComponentEx>();
             // найти остатки по имеющейся позиции
             FindStocksEx(Comp.ID);
 
