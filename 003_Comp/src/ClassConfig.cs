@@ -374,14 +374,13 @@ namespace Comp
         }
 
         /// <summary>
-        /// Refreshes the statics even when writing fails, because the SaveAs result is ignored and
-        /// true is always returned.
+        /// Refreshes the statics even when writing fails, and returns whether SaveAs succeeded.
         /// </summary>
         public bool Save()
         {
-            SaveAs(_FileName);
+            bool saved = SaveAs(_FileName);
             SetStatic();
-            return true;
+            return saved;
         }
 
         /// <summary>
