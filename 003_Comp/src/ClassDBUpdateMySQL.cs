@@ -62,8 +62,8 @@ namespace Comp
                     if ((bool)GetType().GetMethod(S, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                         .Invoke(this, null) == false)
                         return false;
-                    else
-                        VersionEdit(I);
+                    else if (!VersionEdit(I))
+                        return false;
                 }
             }
             return true;
