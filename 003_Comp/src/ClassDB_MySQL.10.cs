@@ -105,10 +105,16 @@ namespace Comp
                 SN.Data = (DateTime)Row["Data"];
                 SN.SerialNumber = (string)Row["Num"];
 
-                SN.Product.ID = (int)Row["ProductID"];
+                if (!Row.IsNull("ProductID"))
+                {
+                    SN.Product.ID = (int)Row["ProductID"];
+                }
                 // Product columns come from a LEFT JOIN. An SN row whose product is missing yields
-                // a null product_name, and this direct cast then throws instead of being skipped.
-                SN.Product.Name = (string)Row["product_name"];
+                // a null product_name, which is skipped and leaves the name at its default.
+                if (!Row.IsNull("product_name"))
+                {
+                    SN.Product.Name = (string)Row["product_name"];
+                }
                 if (!Row.IsNull("Description"))
                 {
                     SN.Product.Description = (string)Row["Description"];
