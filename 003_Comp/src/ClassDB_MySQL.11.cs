@@ -457,7 +457,7 @@ namespace Comp
                                 Qty *= Recs[i].Unit.Koef;
                             }
                             Res = StockSub(Recs[i].Comp.StockID, Qty);
-                            Res = StockAdd(Doc.Store.ID, Recs[i].Comp.ID, Qty, Recs[i].Price);
+                            Res = Res && StockAdd(Doc.Store.ID, Recs[i].Comp.ID, Qty, Recs[i].Price);
                         }
                         else
                         {
@@ -470,7 +470,7 @@ namespace Comp
                             {
                                 Res = GoodDelete(Good.GoodID);
                             }
-                            Res = GoodAdd(Doc.Store.ID, Recs[i].Item.ID, (int)Recs[i].Num);
+                            Res = Res && GoodAdd(Doc.Store.ID, Recs[i].Item.ID, (int)Recs[i].Num);
                         }
                         break;
                 }
@@ -828,7 +828,7 @@ namespace Comp
         public override int DocFind(ClassDoc.enumKind Kind, DateTime Data, String DocN)
         {
             MySqlCommand Command = new MySqlCommand("SELECT * FROM Doc" +
-                " WHERE Kind = @Kind AND Data = @Data AND DocN = @DocN", Connection);
+                " WHERE Kind = @Kind AND DATE(Data) = @Data AND DocN = @DocN", Connection);
             Command.Parameters.AddWithValue("@Kind", (int)Kind);
             Command.Parameters.AddWithValue("@Data", Data.Date);
             Command.Parameters.AddWithValue("@DocN", DocN);
