@@ -829,7 +829,7 @@ namespace Comp
             bool Bool;
 
             //добавляем к складу, получателю MoveQty
-            int CurrentGoodID = GoodFind(obj, 0, newStore);
+            int CurrentGoodID = newStore != 0 ? GoodFind(obj, 0, newStore) : 0;
             if (CurrentGoodID == 0)
                 Bool = GoodAdd(newStore, obj.ID, MoveQty);
             else
@@ -1049,16 +1049,22 @@ namespace Comp
                 ClassProductEx GoodNew = new ClassProductEx();
                 GoodNew.GoodID = tmpGoodID;
                 GoodLoad(GoodNew);
-                // The results of GoodLoad, GoodEdit and GoodDelete are not checked, so only a
-                // LogProductDel failure rolls back.
+                // The result of GoodLoad is not checked; a GoodEdit or GoodDelete failure rolls
+                // back, as a LogProductDel failure does.
+                bool Bool;
                 if (GoodNew.QtyStock > obj.Qty)
                 {
                     GoodNew.QtyStock -= obj.Qty;
-                    GoodEdit(GoodNew);
+                    Bool = GoodEdit(GoodNew);
                 }
                 else
                 {
-                    GoodDelete(tmpGoodID);
+                    Bool = GoodDelete(tmpGoodID);
+                }
+                if (!Bool)
+                {
+                    Transaction.Rollback();
+                    return false;
                 }
             }
 
