@@ -828,7 +828,7 @@ namespace Comp
             MySqlCommand Command = new MySqlCommand(SQL, Connection);
             Command.Parameters.AddWithValue("ToolID", obj.Tool.ID);
             Command.Parameters.AddWithValue("Inv", obj.Inv);
-            // A zero PersonID or WorkplaceID is stored as NULL, as it is in ToolsPlaceAdd.
+            // A zero PersonID, WorkplaceID or DeptID is stored as NULL, as it is in ToolsPlaceAdd.
             if (obj.Person.ID != 0)
             {
                 Command.Parameters.AddWithValue("PersonID", obj.Person.ID);
@@ -845,7 +845,14 @@ namespace Comp
             {
                 Command.Parameters.AddWithValue("WorkplaceID", DBNull.Value);
             }
-            Command.Parameters.AddWithValue("DeptID", obj.Dept.ID);
+            if (obj.Dept.ID != 0)
+            {
+                Command.Parameters.AddWithValue("DeptID", obj.Dept.ID);
+            }
+            else
+            {
+                Command.Parameters.AddWithValue("DeptID", DBNull.Value);
+            }
             Command.Parameters.AddWithValue("ID", obj.ID);
             // Выполнение команды
             try
