@@ -588,7 +588,7 @@ namespace Comp
 
         /// <summary>
         /// One row per component: X is the number of component list rows using it, and Y is the
-        /// summed Num. Convert.ToInt32 rounds a fractional Y to a whole number.
+        /// summed Num, kept as a decimal.
         /// </summary>
         public override bool ComplectLoadAll(ClassList<ClassRecPrim> Recs)
         {
@@ -604,12 +604,12 @@ namespace Comp
                 SN++;
                 ClassRecPrim Rec = new ClassRecPrim();
                 Rec.SN = SN;
-                Rec.Comp.ID = (int)DR["c_id"];
-                Rec.Comp.Name = (string)DR["c_name"];                
+                if (!DR.IsNull("c_id")) Rec.Comp.ID = (int)DR["c_id"];
+                if (!DR.IsNull("c_name")) Rec.Comp.Name = (string)DR["c_name"];                
                 if (!DR.IsNull("b_id")) Rec.Comp.Body.ID = (int)DR["b_id"];
                 if (!DR.IsNull("b_name")) Rec.Comp.Body.Name = (string)DR["b_name"];
                 Rec.Products = System.Convert.ToInt32(DR["X"]);
-                Rec.Count = System.Convert.ToInt32(DR["Y"]);
+                Rec.Count = System.Convert.ToDecimal(DR["Y"]);
                 if (!DR.IsNull("u_sym")) Rec.sUnit = (string)DR["u_sym"];
                 Recs.Add(Rec);
             }
