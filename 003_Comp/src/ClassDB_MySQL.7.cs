@@ -20,7 +20,7 @@ namespace Comp
             // The correlated subqueries count invoices, sum payments, sum ordered quantity and sum
             // received quantity (Rec rows reached through Doc) for each order. Each is NULL when
             // nothing matches, so the reader leaves that field unset.
-            string sql = "SELECT o.ID, o.Data AS o_data, o.Num, o.Provider, o.State, o.Note, o.DataD, o.InvoiceNum, o.InvoicePath, o.CurrID, o.Tax, o.BatchID, o.ContractID, p.Name AS p_name, c.Symbol AS c_sym, b.Num AS b_num, SUM(OrderPos.Qty * OrderPos.Price) AS Total, (SELECT COUNT(ID) FROM Doc WHERE Doc.OrderID = o.ID) AS InvoicesQty, (SELECT SUM(Amount) FROM PayOrder WHERE PayOrder.OrderID = o.ID) AS AmountPay, (SELECT SUM(Qty) FROM OrderPos WHERE OrderPos.OrderID = o.ID) AS OrderedQty, (SELECT SUM(Num) FROM Rec, Doc WHERE Doc.OrderID = o.ID AND Rec.Doc = Doc.ID) AS ReceivedQty FROM Orders AS o LEFT JOIN Providers AS p ON (o.Provider = p.ID) LEFT JOIN OrderPos ON (o.ID = OrderPos.OrderID) LEFT JOIN Curr AS c ON (o.CurrID = c.ID) LEFT JOIN Batch AS b ON (o.BatchID = b.ID) LEFT JOIN LinkOrder ON (o.ID = LinkOrder.SuppOrderID)";
+            string sql = "SELECT o.ID, o.Data AS o_data, o.Num, o.Provider, o.State, o.Note, o.DataD, o.InvoiceNum, o.InvoicePath, o.CurrID, o.Tax, o.BatchID, o.ContractID, p.Name AS p_name, c.Symbol AS c_sym, b.Num AS b_num, (SELECT SUM(Qty * Price) FROM OrderPos WHERE OrderPos.OrderID = o.ID) AS Total, (SELECT COUNT(ID) FROM Doc WHERE Doc.OrderID = o.ID) AS InvoicesQty, (SELECT SUM(Amount) FROM PayOrder WHERE PayOrder.OrderID = o.ID) AS AmountPay, (SELECT SUM(Qty) FROM OrderPos WHERE OrderPos.OrderID = o.ID) AS OrderedQty, (SELECT SUM(Num) FROM Rec, Doc WHERE Doc.OrderID = o.ID AND Rec.Doc = Doc.ID) AS ReceivedQty FROM Orders AS o LEFT JOIN Providers AS p ON (o.Provider = p.ID) LEFT JOIN OrderPos ON (o.ID = OrderPos.OrderID) LEFT JOIN Curr AS c ON (o.CurrID = c.ID) LEFT JOIN Batch AS b ON (o.BatchID = b.ID) LEFT JOIN LinkOrder ON (o.ID = LinkOrder.SuppOrderID)";
             // "o.ID > 0" keeps a WHERE in place so that every optional filter below can start with
             // AND.
             sql += " WHERE o.ID > 0";
@@ -29,8 +29,8 @@ namespace Comp
             // a supplier order.
             if (Filter.CustomerOrder.ID > 0) sql += " AND LinkOrder.CustOrderID = @CustOrderID";
             if (Filter.State > 0) sql += " AND o.State = @State";
-            // Every non-aggregated column in the SELECT is listed here, so the join to OrderPos
-            // collapses into one row per order with Total as the sum of Qty * Price.
+            // Every non-aggregated column in the SELECT is listed here, so the joins to OrderPos
+            // and LinkOrder collapse into one row per order. Total is the sum of Qty * Price.
             sql += " GROUP BY o.ID, o.Data, o.Num, o.Provider, o.State, o.Note, o.DataD, o.InvoiceNum, o.InvoicePath, o.CurrID, o.Tax, o.BatchID, o.ContractID, p.Name, c.Symbol, b.Num ORDER BY o.Data DESC";
 
             MySqlCommand cmd = new MySqlCommand(sql, Connection);
@@ -66,8 +66,8 @@ namespace Comp
                 if (!row.IsNull("InvoicePath")) Order.InvoiceFile = (string)row["InvoicePath"];
                 if (!row.IsNull("CurrID")) Order.Curr.ID = (int)row["CurrID"];
                 if (!row.IsNull("c_sym")) Order.Curr.Symbol = (string)row["c_sym"];
-                // Total is NULL for an order with no positions, because SUM over the LEFT JOIN
-                // sees only NULLs.
+                // Total is NULL for an order with no positions, because its SUM subquery
+                // matches no rows.
                 if (!row.IsNull("Total")) Order.Total = Convert.ToDecimal(row["Total"]);
                 if (!row.IsNull("InvoicesQty")) Order.InvoicesQty = Convert.ToInt32(row["InvoicesQty"]);
                 if (!row.IsNull("AmountPay")) Order.AmountPay = Convert.ToDecimal(row["AmountPay"]);
