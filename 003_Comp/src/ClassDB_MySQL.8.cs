@@ -94,10 +94,9 @@ namespace Comp
                 if (Row.IsNull("Num") == false)
                 {
                     string SNum = (string)Row["Num"];
-                    // An empty string passes All(char.IsDigit) and Convert.ToInt32 then throws, so
-                    // an empty Num is not handled like a null one. A digit string longer than int
-                    // range also throws here.
-                    if (SNum.All(char.IsDigit))
+                    // An empty Num is skipped like a null one and falls back to the row ID. A digit
+                    // string longer than int range throws here.
+                    if (SNum.Length > 0 && SNum.All(char.IsDigit))
                     {
                         Num = System.Convert.ToInt32(SNum);
                     }
