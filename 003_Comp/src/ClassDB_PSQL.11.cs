@@ -544,7 +544,7 @@ public override bool DocsLoad (ClassFilterRec Filter, BindingList<ClassDoc> Docs
    var Cmd = new NpgsqlCommand(Sql, Connection);
    // Doc.Kind is compared with the event value cast to an integer, so enumEvent and enumKind must
    // share numeric values for each document kind.
-   Cmd.Parameters.AddWithValue("@Kind", NpgsqlDbType.Integer, Filter.Event);
+   Cmd.Parameters.AddWithValue("@Kind", NpgsqlDbType.Integer, (int)Filter.Event);
    if (Filter.IsPeriod)
    {
       Cmd.Parameters.AddWithValue("@Begin", Filter.DTBegin.Date);
@@ -816,7 +816,7 @@ public override bool DocAddFull (ClassDoc Doc, BindingList<ClassRec> Recs)
                // quantity at the document's store.
                IsOK = StockSub (Recs[Indx].Comp.StockID, BaseNum);
          // Приходование комплектующих, товарных позиций
-               IsOK = StockAdd(Doc.Store.ID, Recs[Indx].Comp.ID, BaseNum, Recs[Indx].Price);
+               IsOK = IsOK && StockAdd(Doc.Store.ID, Recs[Indx].Comp.ID, BaseNum, Recs[Indx].Price);
             }
             else
             {
@@ -826,7 +826,7 @@ public override bool DocAddFull (ClassDoc Doc, BindingList<ClassRec> Recs)
                else
                   IsOK = GoodDelete(Good.GoodID);
          // Приходование (Restock) (product)
-               IsOK = GoodAdd(Doc.Store.ID, Recs[Indx].Item.ID, (int) Recs[Indx].Num);
+               IsOK = IsOK && GoodAdd(Doc.Store.ID, Recs[Indx].Item.ID, (int) Recs[Indx].Num);
             }
             break;
       }
