@@ -27,7 +27,7 @@ namespace Comp
 				("INSERT INTO Doc (Kind, Data, DocN, Provider, Product, Note, Batch, OrderID, ReleasedID, ReceivedID, ProdOrderID, Invoice, ComInv, DocDate, WhomID, RequestedID, AllowedID) " +
 					"VALUES (@Kind, @Data, @DocN, @Provider, @Product, @Note, @Batch, @OrderID, @ReleasedID, @ReceivedID, @ProdOrderID, @Invoice, @ComInv, @DocDate, @WhomID, @RequestedID, @AllowedID)", Connection);
 			Cmd.Transaction = Transaction;
-			Cmd.Parameters.AddWithValue("@Kind", NpgsqlDbType.Integer, Doc.Kind);
+			Cmd.Parameters.AddWithValue("@Kind", NpgsqlDbType.Integer, (int)Doc.Kind);
 			Cmd.Parameters.AddWithValue("@Data", Doc.Data);
 			Cmd.Parameters.AddWithValue("@DocN", Doc.DocN);
 			if (Doc.Provider.ID != 0) Cmd.Parameters.AddWithValue("@Provider", Doc.Provider.ID);
@@ -215,7 +215,7 @@ namespace Comp
 		public override Int32 DocFind(ClassDoc.enumKind Kind, DateTime Data, String DocN)
 		{
 			NpgsqlCommand Cmd = new NpgsqlCommand
-				("SELECT * FROM Doc WHERE Kind = @Kind AND Data = @Data AND DocN = @DocN", Connection);
+				("SELECT * FROM Doc WHERE Kind = @Kind AND CAST(Data AS DATE) = @Data AND DocN = @DocN", Connection);
 			Cmd.Parameters.AddWithValue("@Kind", (int)Kind);
 			// Only the date part is compared, so a time of day in Data does not affect the match.
 			Cmd.Parameters.AddWithValue("@Data", Data.Date);
@@ -321,11 +321,11 @@ namespace Comp
             Cmd.Transaction = Transaction;
             if (Filter.IsPeriod)
             {
-                Cmd.Parameters.AddWithValue("@Begin", Filter.DTBegin);
+                Cmd.Parameters.AddWithValue("@Begin", Filter.DTBegin.Date);
                 // One day is added to the end bound so that the whole final day is included. An
-                // end of day D at 00:00 becomes "< D+1 at 00:00". Any time of day in DTEnd shifts
-                // this bound by the same amount.
-                Cmd.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1.0d));
+                // end of day D becomes "< D+1 at 00:00"; a time of day in DTBegin or DTEnd is
+                // ignored.
+                Cmd.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1.0d).Date);
             }
             if (Filter.CompID != 0)
             {
@@ -424,9 +424,9 @@ namespace Comp
                 ClassRec Rec = new ClassRec();
                 Rec.SN = N;
                 Rec.ID = (Int32)DR["ID"];
-                // The check uses Rec.Comp but the value is read from Component.ID. If the
-                // component row is missing, the cast of a NULL cid throws.
-                if (!DR.IsNull("Comp")) Rec.Comp.ID = (Int32)DR["cid"];
+                // The check and the value both use Component.ID. If the component row is missing,
+                // cid is NULL and the ID is left unset.
+                if (!DR.IsNull("cid")) Rec.Comp.ID = (Int32)DR["cid"];
                 if (!DR.IsNull("c_name")) Rec.Comp.Name = (String)DR["c_name"];
                 if (!DR.IsNull("c_code")) Rec.Comp.Code = (String)DR["c_code"];
                 if (!DR.IsNull("c_pn")) Rec.Comp.PartNumber = (String)DR["c_pn"];
@@ -627,7 +627,7 @@ namespace Comp
 			NpgsqlCommand Cmd = new NpgsqlCommand(Req, Connection);
 			if (Filter.Event != ClassRec.enumEvent.Empty)
 			{
-				Cmd.Parameters.AddWithValue("@Event", Filter.Event);
+				Cmd.Parameters.AddWithValue("@Event", (Int32)Filter.Event);
 			}	
 			if (Filter.CompID != 0)
 			{
