@@ -17,7 +17,7 @@ namespace Comp
             // is unchanged.
             Transaction = Connection.BeginTransaction();
             // Ищем подходящую запись
-            int TargetGood = GoodFind(obj, 0, newStore);
+            int TargetGood = newStore != 0 ? GoodFind(obj, 0, newStore) : 0;
             bool Ok;
             // Нет подходящей укладки
             if (TargetGood == 0)
@@ -235,13 +235,21 @@ namespace Comp
                     // Уменьшаем на кол-во
                     stock.QtyStock -= obj.Qty;
                     // Корректируем укладку
-                    GoodEdit(stock);
+                    if (!GoodEdit(stock))
+                    {
+                        Transaction.Rollback();
+                        return false;
+                    }
                 }
                 // Если укладка идентична отменяемой
                 else
                 {
                     // Удаляем запись
-                    GoodDelete(GoodID);
+                    if (!GoodDelete(GoodID))
+                    {
+                        Transaction.Rollback();
+                        return false;
+                    }
                 }
             }
             // Удаляем событие
