@@ -218,7 +218,7 @@ namespace Comp {
             if( TProcID != 0 )
                 _Query += " WHERE TProcID = @TProcID";
             if( MapID != 0 )
-                _Query += " WHERE MapID = @MapID";
+                _Query += ( TProcID != 0 ? " AND" : " WHERE" ) + " MapID = @MapID";
             _Query += " ORDER BY OpTP.Num";
             NpgsqlCommand _Command = new NpgsqlCommand( _Query, Connection );
             if( TProcID != 0 )
