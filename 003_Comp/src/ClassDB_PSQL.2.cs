@@ -158,17 +158,21 @@ namespace Comp
             ClassProvider classProvider = obj;
             classProvider.ID = (int)row["ID"];
             classProvider.Name = (string)row["Name"];
-            // Unlike ProvidersLoad, these columns are cast with no NULL check. A NULL in FullName,
-            // City, Address, Site or Summa makes the cast throw.
-            classProvider.FullName = (string)row["FullName"];
-            classProvider.City = (string)row["City"];
-            classProvider.Address = (string)row["Address"];
-            classProvider.Site = (string)row["Site"];
+            // As in ProvidersLoad, these columns are checked for NULL before the cast.
+            if (!row.IsNull("FullName"))
+                classProvider.FullName = (string)row["FullName"];
+            if (!row.IsNull("City"))
+                classProvider.City = (string)row["City"];
+            if (!row.IsNull("Address"))
+                classProvider.Address = (string)row["Address"];
+            if (!row.IsNull("Site"))
+                classProvider.Site = (string)row["Site"];
             if (!row.IsNull("Login"))
                 classProvider.Login = (string)row["Login"];
             if (!row.IsNull("Password"))
                 classProvider.Password = (string)row["Password"];
-            classProvider.Summa = (int)row["Summa"];
+            if (!row.IsNull("Summa"))
+                classProvider.Summa = (int)row["Summa"];
             if (!row.IsNull("INN"))
                 classProvider.INN = (string)row["INN"];
             if (!row.IsNull("Bank"))
@@ -489,7 +493,10 @@ namespace Comp
                 c.Parameters.AddWithValue("@SuppID", (object)DBNull.Value);
             c.Parameters.AddWithValue("@OrderCode", (object)obj.Code);
             c.Parameters.AddWithValue("@Price", (object)obj.Price);
-            c.Parameters.AddWithValue("@CurrID", (object)obj.Curr.ID);
+            if (obj.Curr.ID != 0)
+                c.Parameters.AddWithValue("@CurrID", (object)obj.Curr.ID);
+            else
+                c.Parameters.AddWithValue("@CurrID", (object)DBNull.Value);
             c.Parameters.AddWithValue("@DeliveryTime", (object)obj.DeliveryTime);
             c.Parameters.AddWithValue("@Note", (object)obj.Note);
             c.Parameters.AddWithValue("@ID", (object)obj.ID);
