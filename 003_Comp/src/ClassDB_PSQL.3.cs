@@ -807,10 +807,10 @@ namespace Comp
     // Добавляет статус значений в базу и коллекцию. Возвращает присвоенный ключ либо ноль.
     public override int StatusAdd(ClassStatus obj)
     {
-      NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO Status (Name, Color) VALUES (@Name, @Color)", Connection);
+      NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO Status (Name, Color, Kind) VALUES (@Name, @Color, @Kind)", Connection);
       cmd.Parameters.AddWithValue("@Name", obj.Name);
-      // A null Color is written as NULL. Kind is not part of the insert, so the new row gets the
-      // column's default.
+      cmd.Parameters.AddWithValue("@Kind", obj.Kind);
+      // A null Color is written as NULL. Kind is passed as it is, as in StatusEdit.
       if (obj.Color != null)
       {
         cmd.Parameters.AddWithValue("@Color", obj.Color);
