@@ -383,8 +383,9 @@ namespace Comp
 			if (Connection.State != ConnectionState.Open) return false;
 			//Команда для загрузки
 			string CommandText = "SELECT c.*, Groups.Name AS g_name, Unit.Symbol AS u_sym, Manufact.Name AS m_name, Body.Name AS b_name, Store.Name AS sname, Status.Name AS stat_name, Status.Color, Symbol.Name AS sym_name, Users.Name AS u_name, (SELECT SUM(Num) FROM Stock WHERE Stock.Comp = c.ID) AS QtyStockSum FROM Component AS c LEFT JOIN Groups ON (c.\"Group\" = Groups.ID) LEFT JOIN Unit ON (c.UnitID = Unit.ID) LEFT JOIN Manufact ON (c.Manufact = Manufact.ID) LEFT JOIN Body ON (c.Body = Body.ID) LEFT JOIN Store ON (c.Store = Store.ID) LEFT JOIN Status ON (c.StatusID = Status.ID) LEFT JOIN Symbol ON (c.SymbolID = Symbol.ID) LEFT JOIN Users ON (c.UserID = Users.ID)";
+			string Where = " WHERE ";
 			if (Filter.IsName)
-				CommandText = CommandText + " WHERE c.Name ILIKE @CompName";
+			{ CommandText = CommandText + Where + "c.Name ILIKE @CompName"; Where = " AND "; }
 			if (Filter.IsGroup)
 			{
 				if (Filter.GroupSubset)   //Если просмотр по подмножеству групп
@@ -398,14 +399,14 @@ namespace Comp
 						// clause IN (5,7,9).
 						string Subset = Filter.GroupID.ToString();   //Subset group id
 						GroupSubset(Filter.GroupID, ref Subset);
-						CommandText = CommandText + " WHERE c.\"Group\" IN (" + Subset + ")"; 
+						CommandText = CommandText + Where + "c.\"Group\" IN (" + Subset + ")"; Where = " AND ";
 					}
 				}
 				else    //грузим без подмножеств по ID
-				{ CommandText = CommandText + " WHERE c.\"Group\" = " + Filter.GroupID.ToString(); }
+				{ CommandText = CommandText + Where + "c.\"Group\" = " + Filter.GroupID.ToString(); Where = " AND "; }
 			}
 			if (Filter.IsFullText)
-			{ CommandText = CommandText + " WHERE c.Name ILIKE @FullText OR c.Code ILIKE @FullText OR c.PartNumber ILIKE @FullText OR c.Marking ILIKE @FullText OR c.Description ILIKE @FullText"; }
+			{ CommandText = CommandText + Where + "(c.Name ILIKE @FullText OR c.Code ILIKE @FullText OR c.PartNumber ILIKE @FullText OR c.Marking ILIKE @FullText OR c.Description ILIKE @FullText)"; }
       CommandText = CommandText + " ORDER BY c.Name";
       //Добавляем лимит записей
       if (FormMain.Conf.RecLimit != 0 & WithLimit)
