@@ -501,7 +501,7 @@ namespace Comp
 			// Сделать выборку
 			String cmd = "SELECT o.ID, o.Data AS o_data, o.Num, o.Provider, o.State, o.Note, o.DataD, o.InvoiceNum, o.InvoicePath, o.CurrID, o.Tax, o.BatchID, o.ContractID, " +
 				"p.Name AS p_name, c.Symbol AS c_sym, b.Num AS b_num, " +
-				"SUM(OrderPos.Qty * OrderPos.Price) AS Total, " +
+				"(SELECT SUM(Qty * Price) FROM OrderPos WHERE OrderPos.OrderID = o.ID) AS Total, " +
 				"(SELECT COUNT(ID) FROM Doc WHERE Doc.OrderID = o.ID) AS InvoicesQty, " +
 				"(SELECT SUM(Amount) FROM PayOrder WHERE PayOrder.OrderID = o.ID) AS AmountPay, " +
 				"(SELECT SUM(Qty) FROM OrderPos WHERE OrderPos.OrderID = o.ID) AS OrderedQty, " +
@@ -522,8 +522,8 @@ namespace Comp
 				cmd += " AND LinkOrder.CustOrderID = @CustOrderID";
 			if (Filter.State > 0)
 				cmd += " AND o.State = @State";
-			// Every selected non-aggregate column must be listed here because Total sums over the
-			// joined OrderPos rows. Each order comes back as one row, newest date first.
+			// Every selected column must be listed here because the joins can return several
+			// rows per order. Each order comes back as one row, newest date first.
 			cmd += " GROUP BY o.ID, o.Data, o.Num, o.Provider, o.State, o.Note, o.DataD, o.InvoiceNum, o.InvoicePath, o.CurrID, o.Tax, o.BatchID, o.ContractID, p.Name, c.Symbol, b.Num ORDER BY o.Data DESC";
 			NpgsqlCommand Command = new NpgsqlCommand(cmd, Connection);
 			if (Filter.Provider.ID > 0)
