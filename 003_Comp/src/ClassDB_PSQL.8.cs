@@ -667,7 +667,7 @@ namespace Comp
                     string Num = (string)Row["Num"];
 
                     // A number made only of digits is continued: "0125" gives 126.
-                    if (Num.All(char.IsDigit))
+                    if (Num.Length > 0 && Num.All(char.IsDigit))
                         No = Convert.ToInt32(Num);
                 }
                 //
