@@ -625,13 +625,13 @@ namespace Comp
         // Изменение
         public override bool TaskEdit(ClassTask obj)
         {
-            // Kind is not in the SET list, so editing never changes a task's kind; the @Kind
-            // parameter is bound but not used.
+            // Kind is in the SET list, so editing also writes a task's kind from the @Kind
+            // parameter.
             NpgsqlCommand Command = new NpgsqlCommand("UPDATE Task SET " +
                 "Name = @Name, Data = @Data, DataEnd = @DataEnd, " +
                 "Topic = @Topic, Duration = @Duration, Priority = @Priority, " +
                 "Note = @Note, State = @State, PersonID = @PersonID, " +
-                "Author = @Author WHERE ID = @ID", Connection);
+                "Author = @Author, Kind = @Kind WHERE ID = @ID", Connection);
 
             Command.Parameters.AddWithValue("@Name", obj.Name);
             Command.Parameters.AddWithValue("@Data", obj.Data);
@@ -766,10 +766,9 @@ namespace Comp
             }
             if (Filter.IsPeriod)
             {
-                // Both bounds are cut to midnight. A payment stamped during the last day with a
-                // time after 00:00 falls outside the range; PayOrdersLoad uses an exclusive
-                // next-day bound instead.
-                str += " AND p.Data >= @Begin AND p.Data <= @End";
+                // The end bound is the day after DTEnd and is exclusive, as in PayOrdersLoad, so
+                // every payment on the whole of the last day is included.
+                str += " AND p.Data >= @Begin AND p.Data < @End";
             }
 
             str += " ORDER BY p.Name";
@@ -795,7 +794,7 @@ namespace Comp
             if (Filter.IsPeriod)
             {
                 Command.Parameters.AddWithValue("@Begin", Filter.DTBegin.Date);
-                Command.Parameters.AddWithValue("@End", Filter.DTEnd.Date);
+                Command.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1).Date);
             }
 
             Adapter.SelectCommand = Command;
