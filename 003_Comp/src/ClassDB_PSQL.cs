@@ -182,7 +182,7 @@ namespace Comp
             {
                 _Info.Mode = Convert.ToBoolean(Row["Mode"]);
             }
-            if (DS.Tables[0].Columns.Contains("CurrID"))
+            if (DS.Tables[0].Columns.Contains("CurrID") && !Row.IsNull("CurrID"))
             {
                 _Info.CurrID = (Int32)Row["CurrID"];
             }
