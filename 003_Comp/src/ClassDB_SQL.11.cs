@@ -358,8 +358,8 @@ namespace Comp
 			Transaction = Connection.BeginTransaction();
 
 			ClassFilterRec Filter = new ClassFilterRec();
-			// An empty filter is passed, so RecsDel covers all lines. If it fails, this returns
-			// without a rollback or commit, and the transaction stays open on the connection.
+			// An empty filter is passed, so RecsDel covers all lines. If it fails, RecsDel has
+			// already rolled back the transaction.
 			if (!RecsDel(Filter))
 				return false;
 
@@ -485,10 +485,11 @@ namespace Comp
                             if (Recs[i].Unit.ID != Recs[i].Comp.Unit.ID)
                                 QtyStockin *= Recs[i].Unit.Koef;
 
-                            // Result is overwritten by the StockAdd call on the next line, so only
-                            // the add decides whether the transaction rolls back.
+                            // The add runs only if the subtraction succeeded; either failure rolls
+                            // the transaction back.
                             Result = StockSub(Recs[i].Comp.StockID, QtyStockin);
-                            Result = StockAdd(Doc.Store.ID, Recs[i].Comp.ID, QtyStockin, Recs[i].Price);
+                            if (Result)
+                                Result = StockAdd(Doc.Store.ID, Recs[i].Comp.ID, QtyStockin, Recs[i].Price);
                         }
                         else
                         {
@@ -499,9 +500,9 @@ namespace Comp
                             else
                                 Result = GoodDelete(ProductEx.GoodID);
 
-                            // As with components, only this GoodAdd result reaches the rollback
-                            // check below.
-                            Result = GoodAdd(Doc.Store.ID, Recs[i].Item.ID, (int)Recs[i].Num);
+                            // As with components, GoodAdd runs only if the removal succeeded.
+                            if (Result)
+                                Result = GoodAdd(Doc.Store.ID, Recs[i].Item.ID, (int)Recs[i].Num);
                         }
                         break;
                 }
@@ -733,8 +734,7 @@ namespace Comp
 
 			ClassFilterRec Filter = new ClassFilterRec();
 			Filter.DocID = DocID;
-			// If deleting the lines fails, this returns with the transaction still open, neither
-			// rolled back nor committed.
+			// If deleting the lines fails, RecsDel has already rolled back the transaction.
 			if (!RecsDel(Filter))
 				return false;
 
