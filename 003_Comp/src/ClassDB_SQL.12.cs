@@ -83,12 +83,11 @@ namespace Comp
             Command.Transaction = Transaction;
             if (Filter.IsPeriod)
             {
-                Command.Parameters.AddWithValue("@Begin", Filter.DTBegin);
+                Command.Parameters.AddWithValue("@Begin", Filter.DTBegin.Date);
                 // The end date is moved forward by one day and compared with "<", so the whole
-                // last day of the period is included. Unlike the other loaders, DTBegin and DTEnd
-                // are not truncated with .Date here, so any time part they carry shifts both
-                // bounds.
-                Command.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1));
+                // last day of the period is included. As in the other loaders, DTBegin and DTEnd
+                // are truncated with .Date, so any time part they carry is ignored.
+                Command.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1).Date);
             }
             if (Filter.CompID != 0)
             {
@@ -282,10 +281,9 @@ namespace Comp
 
                 Rec.ID = (int)Row["ID"];
 
-                // The NULL check is done on Comp but the value is read from cid, the joined
-                // Component.ID. If Comp points to a missing component, cid is NULL and the cast
-                // throws.
-                if (!Row.IsNull("Comp"))
+                // The NULL check and the value both use cid, the joined Component.ID. If Comp
+                // points to a missing component, cid is NULL and the ID is left unset.
+                if (!Row.IsNull("cid"))
                 {
                     Rec.Comp.ID = (int)Row["cid"];
                 }
