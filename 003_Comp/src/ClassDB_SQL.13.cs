@@ -142,13 +142,13 @@ namespace Comp
         {
             string sql = "DELETE FROM Rec";
 
-            // If both DocID and CompID are set, the SQL gets two WHERE clauses and fails, which
-            // rolls back the transaction. If neither is set, every Rec row is deleted.
+            // If both DocID and CompID are set, both conditions must match. If neither is set,
+            // every Rec row is deleted.
             if (Filter.DocID != 0)
                 sql += " WHERE [Doc] = @Doc";
 
             if (Filter.CompID != 0)
-                sql += " WHERE [Comp] = @Comp";
+                sql += (Filter.DocID != 0 ? " AND" : " WHERE") + " [Comp] = @Comp";
                     
 
             SqlCommand command = new SqlCommand(sql, Connection);
