@@ -193,9 +193,11 @@ namespace Comp
             else
                 Cmd.Parameters.AddWithValue("@WorkplaceID", DBNull.Value);
 
-            // The department ID is passed as is, with no 0-to-NULL mapping, unlike PersonID and
-            // WorkplaceID above.
-            Cmd.Parameters.AddWithValue("@DeptID", obj.Dept.ID);
+            // The department ID uses the same 0-to-NULL mapping as PersonID and WorkplaceID above.
+            if (obj.Dept.ID != 0)
+                Cmd.Parameters.AddWithValue("@DeptID", obj.Dept.ID);
+            else
+                Cmd.Parameters.AddWithValue("@DeptID", DBNull.Value);
             Cmd.Parameters.AddWithValue("@ID", obj.ID);
             try
             {
