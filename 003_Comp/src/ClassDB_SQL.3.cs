@@ -543,13 +543,13 @@ namespace Comp
 		{
 			// Подготовить команду к выполнению
 			SqlCommand cmd = new SqlCommand("INSERT INTO [Status] " +
-				"([Name], Color) VALUES " +
-				"(@Name, @Color)", Connection);
+				"([Name], Color, Kind) VALUES " +
+				"(@Name, @Color, @Kind)", Connection);
 			cmd.Parameters.AddWithValue("@Name", obj.Name);
-			// A null Color is stored as NULL; Kind is not written on insert, so the column takes
-			// its database default.
+			// A null Color is stored as NULL; Kind is written as set on the object.
 			if (obj.Color != null) cmd.Parameters.AddWithValue("@Color", obj.Color.Value);
 			else cmd.Parameters.AddWithValue("@Color", DBNull.Value);
+			cmd.Parameters.AddWithValue("@Kind", obj.Kind);
 
 			// Выполнить команду
 			try { cmd.ExecuteNonQuery(); }
@@ -582,7 +582,7 @@ namespace Comp
 			cmd.Parameters.AddWithValue("@Name", obj.Name);
 			if (obj.Color != null) cmd.Parameters.AddWithValue("@Color", obj.Color.Value);
 			else cmd.Parameters.AddWithValue("@Color", DBNull.Value);
-			// Kind is written on edit but not on add.
+			// Kind is written on edit as on add.
 			cmd.Parameters.AddWithValue("@Kind", obj.Kind);
 			cmd.Parameters.AddWithValue("@ID", obj.ID);
 
