@@ -224,16 +224,15 @@ namespace Comp
         ClassRecPrim Rec = new ClassRecPrim();
         Rec.SN = sn;
 
-        Rec.Comp.ID = (int)dr["c_id"];
-        Rec.Comp.Name = (string)dr["c_name"];
+        if (!dr.IsNull("c_id")) Rec.Comp.ID = (int)dr["c_id"];
+        if (!dr.IsNull("c_name")) Rec.Comp.Name = (string)dr["c_name"];
 
         if (!dr.IsNull("b_id")) Rec.Comp.Body.ID = (int)dr["b_id"];
         if (!dr.IsNull("b_name")) Rec.Comp.Body.Name = (string)dr["b_name"];
 
         Rec.Products = Convert.ToInt32(dr["X"]);
-        // Convert.ToInt32 rounds the decimal sum to the nearest integer, with halves going to
-        // even: a total of 2.5 becomes 2 and 3.5 becomes 4.
-        Rec.Count = (decimal)Convert.ToInt32(dr["Y"]);
+        // The decimal sum is kept as it is, so a total of 2.5 stays 2.5.
+        Rec.Count = Convert.ToDecimal(dr["Y"]);
         if (!dr.IsNull("u_sym")) Rec.sUnit = (string)dr["u_sym"];
         Recs.Add(Rec);
         }
