@@ -216,7 +216,7 @@ namespace Comp
 
             //Готовим текст запроса
             String SQLQueryText = "SELECT o.ID, o.Data AS o_data, o.Num, o.Provider, o.State, o.Note, o.DataD, o.InvoiceNum, o.InvoicePath, o.CurrID, o.Tax, o.BatchID, o.ContractID, p.Name AS p_name, c.Symbol AS c_sym, b.Num AS b_num, " +
-                "SUM(OrderPos.Qty * OrderPos.Price) AS Total, " +
+                "(SELECT SUM(Qty * Price) FROM OrderPos WHERE OrderPos.OrderID = o.ID) AS Total, " +
                 "(SELECT COUNT(ID) FROM Doc WHERE Doc.OrderID = o.ID) AS InvoicesQty, " +
                 "(SELECT SUM(Amount) FROM PayOrder WHERE PayOrder.OrderID = o.ID) AS AmountPay, " +
                 "(SELECT SUM(Qty) FROM OrderPos WHERE OrderPos.OrderID = o.ID) AS OrderedQty, " +
@@ -269,7 +269,7 @@ namespace Comp
                 if (!row.IsNull("InvoicePath")) order.InvoiceFile = (string)row["InvoicePath"];
                 if (!row.IsNull("CurrID")) order.Curr.ID = (int)row["CurrID"];
                 if (!row.IsNull("c_sym")) order.Curr.Symbol = (string)row["c_sym"];
-                // SUM over an empty LEFT JOIN gives NULL, so an order without positions keeps its
+                // SUM over no position rows gives NULL, so an order without positions keeps its
                 // default Total; Convert.ToDecimal accepts whatever numeric type the SUM returns.
                 if (!row.IsNull("Total")) order.Total = Convert.ToDecimal(row["Total"]);
                 if (!row.IsNull("InvoicesQty")) order.InvoicesQty = (int)row["InvoicesQty"];
