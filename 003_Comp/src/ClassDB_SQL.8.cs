@@ -246,7 +246,7 @@ namespace Comp
                 {
                     string Num = (string)MyRow["Num"];
                     // A purely numeric Num continues the sequence. For example, "0042" gives 43.
-                    if (Num.All(char.IsDigit)) Result = Convert.ToInt32(Num);
+                    if (Num.Length > 0 && Num.All(char.IsDigit)) Result = Convert.ToInt32(Num);
                 }
                 // If the last Num is not numeric, or parses to 0, the row ID is used instead. For
                 // example, ID 17 gives 18.
