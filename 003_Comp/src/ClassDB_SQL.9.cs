@@ -193,7 +193,7 @@ namespace Comp
             if (Filter.IsComp) PSQL += " AND p.Period = @Period";
             if (Filter.IsAmount) PSQL += " AND p.Amount >= @AmountMin" +
                     " AND p.Amount <= @AmountMax";
-            if (Filter.IsPeriod) PSQL += " AND p.Data >= @Begin AND p.Data <= @End";
+            if (Filter.IsPeriod) PSQL += " AND p.Data >= @Begin AND p.Data < @End";
             PSQL += " ORDER BY p.Name";
 
             SqlCommand PCommand = new SqlCommand(PSQL, this.Connection);
@@ -208,11 +208,10 @@ namespace Comp
             }
             if (Filter.IsPeriod)
             {
-                // Both bounds are cut to midnight and compared with ">=" and "<=". So on the DTEnd
-                // day only rows stamped exactly 00:00 pass, unlike the PayOrder and CustomerOrder
-                // filters, which add a day.
+                // The end bound is midnight after DTEnd's day, used with "<", as in the PayOrder
+                // and CustomerOrder filters, so the whole last day is included.
                 PCommand.Parameters.AddWithValue("@Begin", Filter.DTBegin.Date);
-                PCommand.Parameters.AddWithValue("@End", Filter.DTEnd.Date);
+                PCommand.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1).Date);
             }
             this.Adapter.SelectCommand = PCommand;
             DataSet PDS = new DataSet();
