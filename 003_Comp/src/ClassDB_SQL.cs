@@ -212,7 +212,10 @@ namespace Comp
 					_Info.Mode = (bool)Row["Mode"];
 			}
 			if (DS.Tables[0].Columns.Contains("CurrID"))
-				_Info.CurrID = (int)Row["CurrID"];
+			{
+				if (!Row.IsNull("CurrID"))
+					_Info.CurrID = (int)Row["CurrID"];
+			}
 
 			return true;
 		}
