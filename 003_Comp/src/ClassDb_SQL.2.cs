@@ -102,13 +102,13 @@ namespace Comp
             System.Data.DataRow row = ds.Tables[0].Rows[0];
             obj.ID = (Int32)row["ID"];
             obj.Name = (String)row["Name"];
-            obj.FullName = (String)row["FullName"];
-            obj.City = (String)row["City"];
-            obj.Address = (String)row["Address"];
-            obj.Site = (String)row["Site"];
+            if (row.IsNull("FullName") == false) obj.FullName = (String)row["FullName"];
+            if (row.IsNull("City") == false) obj.City = (String)row["City"];
+            if (row.IsNull("Address") == false) obj.Address = (String)row["Address"];
+            if (row.IsNull("Site") == false) obj.Site = (String)row["Site"];
             if (row.IsNull("Login") == false) obj.Login = (String)row["Login"];
             if (row.IsNull("Password") == false) obj.Password = (String)row["Password"];
-            obj.Summa = (Int32)row["Summa"];
+            if (row.IsNull("Summa") == false) obj.Summa = (Int32)row["Summa"];
             if (row.IsNull("INN") == false) obj.INN = (String)row["INN"];
             if (row.IsNull("Bank") == false) obj.Bank = (String)row["Bank"];
             if (row.IsNull("Account") == false) obj.Account = (String)row["Account"];
@@ -398,7 +398,7 @@ namespace Comp
             if (obj.Provider.ID != 0) command.Parameters.AddWithValue("@SuppID", obj.Provider.ID); else command.Parameters.AddWithValue("@SuppID", System.DBNull.Value);
             command.Parameters.AddWithValue("@OrderCode", obj.Code);
             command.Parameters.AddWithValue("@Price", obj.Price);
-            command.Parameters.AddWithValue("@CurrID", obj.Curr.ID);
+            if (obj.Curr.ID != 0) command.Parameters.AddWithValue("@CurrID", obj.Curr.ID); else command.Parameters.AddWithValue("@CurrID", System.DBNull.Value);
             command.Parameters.AddWithValue("@DeliveryTime", obj.DeliveryTime);
             command.Parameters.AddWithValue("@Note", obj.Note);
             command.Parameters.AddWithValue("@ID", obj.ID);
