@@ -196,8 +196,11 @@ namespace Comp
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_Processor");
             foreach (ManagementObject queryObj in searcher.Get())
             {
-                // When there are several processors, the last one wins, the same as for the name.
-                s = queryObj["ProcessorID"].ToString();
+                // When there are several processors, the last one that reports an ID wins.
+                if (queryObj["ProcessorID"] != null)
+                {
+                    s = queryObj["ProcessorID"].ToString();
+                }
             }
             return s;
         }
