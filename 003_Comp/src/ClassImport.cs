@@ -291,10 +291,12 @@ namespace Comp
                                 Body.Name = Value;
                                 break;
                             case "Pins":
-                                Body.Pins = Convert.ToInt32(Value);
+                                int PinsValue;
+                                if (int.TryParse(Value, out PinsValue)) Body.Pins = PinsValue;
                                 break;
                             case "SMD":
-                                Body.SMD = Convert.ToBoolean(Value);
+                                bool SmdValue;
+                                if (bool.TryParse(Value, out SmdValue)) Body.SMD = SmdValue;
                                 break;
                             case "Description":
                                 Body.Description = Value;
@@ -509,7 +511,8 @@ namespace Comp
                             case "Summa":
                                 // The amount is parsed as an integer, so a fractional amount does
                                 // not convert.
-                                Dist.Summa = Convert.ToInt32(Value);
+                                int SummaValue;
+                                if (int.TryParse(Value, out SummaValue)) Dist.Summa = SummaValue;
                                 break;
                         }
 
@@ -720,10 +723,12 @@ namespace Comp
                                 Comp.OrderCode = Value;
                                 break;
                             case "Multiple":
-                                Comp.Multiple = Convert.ToInt32(Value);
+                                int MultipleValue;
+                                if (int.TryParse(Value, out MultipleValue)) Comp.Multiple = MultipleValue;
                                 break;
                             case "MinQty":
-                                Comp.MinQty = Convert.ToInt32(Value);
+                                int MinQtyValue;
+                                if (int.TryParse(Value, out MinQtyValue)) Comp.MinQty = MinQtyValue;
                                 break;
                             case "Description":
                                 Comp.Description = Value;
@@ -863,7 +868,8 @@ namespace Comp
                         switch (_FieldNames[j])
                         {
                             case "SN":
-                                Complect.SN = Convert.ToInt32(Value);
+                                int SnValue;
+                                if (int.TryParse(Value, out SnValue)) Complect.SN = SnValue;
                                 break;
                             case "Position":
                                 Complect.Position = Value;
@@ -872,7 +878,8 @@ namespace Comp
                                 Complect.ComponentName = Value;
                                 break;
                             case "Num":
-                                Complect.Num = Convert.ToInt32(Value);
+                                int NumValue;
+                                if (int.TryParse(Value, out NumValue)) Complect.Num = NumValue;
                                 break;
                             case "Note":
                                 Complect.Note = Value;
