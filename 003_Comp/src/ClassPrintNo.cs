@@ -109,7 +109,7 @@ namespace Comp
             g.DrawLine(this.p, 25, y, 200, y);
 
             y += 6;
-            String comp = "";
+            String comp = this.Index > 0 ? this.Recs[this.Index - 1].CompName : "";
 
             // Drawing resumes at the row saved when the previous page broke off.
             for (Int32 i = this.Index; i < this.Recs.Count; i++)
