@@ -424,9 +424,9 @@ namespace Comp
 
         private void refProduct_EventDelClick()
         {
-            // Clearing sets the ID on the same Product object instead of replacing it, so
+            // Clearing replaces the product with an empty one (ID 0), so
             // RefreshTable then loads the lists for ID 0.
-            Product.ID = 0;
+            Product = new ClassProduct();
             toolAddNew.Enabled = false;
             RefreshTable();
         }
