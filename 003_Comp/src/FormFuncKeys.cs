@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -12,6 +13,7 @@ namespace Comp
         private Button btnSave;
         ClassConfig config;
         ClassFKeys newFKeys;
+        List<KeyValuePair<enumFunction, Keys>> pendingKeys = new List<KeyValuePair<enumFunction, Keys>>();
         private ImageList imageList1;
         private Button btnDefault;
 
@@ -233,7 +235,7 @@ namespace Comp
             item.SubItems["key"].ForeColor = Color.Blue;
 
             view.Invalidate();
-            ClassFuncKeys.SetKey(newFKeys, (enumFunction)item.Tag, e.KeyCode);
+            pendingKeys.Add(new KeyValuePair<enumFunction, Keys>((enumFunction)item.Tag, e.KeyCode));
         }
 
         /// <summary>
@@ -242,6 +244,7 @@ namespace Comp
         private void btnDefault_Click(object sender, EventArgs e)
         {
             newFKeys = new ClassFKeys();
+            pendingKeys.Clear();
             for (int i = 0; i < view.Items.Count; i++)
             {
                 ListViewItem item = view.Items[i];
@@ -263,6 +266,9 @@ namespace Comp
                 item.SubItems["key"].ForeColor = Color.Black;
             }
 
+            foreach (KeyValuePair<enumFunction, Keys> p in pendingKeys)
+                ClassFuncKeys.SetKey(newFKeys, p.Key, p.Value);
+            pendingKeys.Clear();
             config.FKeys = newFKeys;
             config.Save();
         }
