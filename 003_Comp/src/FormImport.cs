@@ -383,6 +383,7 @@ namespace Comp {
 			lblRecCount.Text = "0";
 			bool blCheck = Import.CheckFile(opFile.FileName, Config.SymbolCSV);
 			if (!blCheck) {
+				toolSave.Enabled = false;
 				MessageBox.Show( ClassLoc.St("Файл поврежден или имеет недопустимый формат|The file is corrupt or has invalid format"),
 				               ClassLoc.St("Импорт|Import"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
