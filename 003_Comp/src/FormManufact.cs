@@ -109,7 +109,7 @@ public partial class FormManufact : Form
     private void grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
     {
         // Если колонка - сcылка, то при клике открыть в браузере:
-        if (grid.Columns[e.ColumnIndex].Name == "Site")
+        if (e.RowIndex >= 0 && grid.Columns[e.ColumnIndex].Name == "Site")
         {
             string url = (string)grid.Rows[e.RowIndex].Cells["Site"].Value;
             if (!url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https://", StringComparison.OrdinalIgnoreCase)) url = "http://" + url; // чтобы был полный адрес
@@ -233,6 +233,13 @@ public partial class FormManufact : Form
         }
 
         toolFilterClear.Enabled = true;
+
+        if (grid.CurrentRow == null)
+        {
+            toolLinkOn.Enabled = false;
+            toolLinkOff.Enabled = false;
+            return;
+        }
 
         // Активно одно из двух:
         ClassManufacturer manuf = (ClassManufacturer)grid.CurrentRow.DataBoundItem; // текущий производитель
