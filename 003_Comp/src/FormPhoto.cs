@@ -67,7 +67,16 @@ namespace Comp
 			// Cancelling the file dialog leaves FileName empty, so nothing changes.
 			if (fn == "") return;
 			// Image.FromFile keeps the file open for as long as the image is alive.
-			_Image = Image.FromFile(fn);
+			try
+			{
+				_Image = Image.FromFile(fn);
+			}
+			catch
+			{
+				MessageBox.Show(ClassLoc.St("Файл поврежден или имеет недопустимый формат|The file is corrupt or has invalid format"),
+				                ClassLoc.St("Фото|Photo"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
 
 			picPhoto.Image = _Image;
 			statusCount.Text = picPhoto.Image.Width.ToString() + "x" + picPhoto.Image.Height.ToString();
