@@ -407,7 +407,7 @@ namespace Comp
             }
             int tmpID = FT.SelectedStore.ID;
             // Проверка на выбор того же самого склада
-            if (tmpID == StoreID)
+            if (tmpID == moveObj.Store.ID)
             {
                 MessageBox.Show(ClassLoc.Str("SameStorageSelected"), ClassLoc.Str("Move"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -693,6 +693,7 @@ namespace Comp
             DialogResult resultForm = FS.ShowDialog(this);
             if (resultForm != DialogResult.OK)
             {
+                RefreshTable();
                 return;
             }
             // Запись события
@@ -700,6 +701,7 @@ namespace Comp
             if (resultFlag == false)
             {
                 MessageBox.Show(ClassLoc.Str("FailedSaveData"), ClassLoc.Str("Save"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                RefreshTable();
                 return;
             }
             RefreshTable();
