@@ -348,8 +348,8 @@ namespace Comp
         {
             ClassEsiInfo ESI = new ClassEsiInfo();
 
-            ESI.Product = this.Product;
-            ESI.Modification = DB.EsiInfoGetMaxVersion(this.Product.ID) + 1;
+            ESI.Product = ((ClassEsiInfo)grid.CurrentRow.DataBoundItem).Product;
+            ESI.Modification = DB.EsiInfoGetMaxVersion(ESI.Product.ID) + 1;
             ESI.User = DB.Users.ActiveUser;
 
             FormEsiInfo dlg = new FormEsiInfo(ESI);
@@ -417,9 +417,9 @@ namespace Comp
 
         private void refProduct_EventDelClick()
         {
-            // Clearing the product resets only its ID, so RefreshTable drops the product filter,
-            // since Product.ID is 0, and loads with ID 0.
-            this.Product.ID = 0;
+            // Clearing the product replaces it with an empty one, so RefreshTable drops the product
+            // filter, since Product.ID is 0, and loads with ID 0.
+            this.Product = new ClassProduct();
             this.RefreshTable();
         }
 
