@@ -141,6 +141,21 @@ namespace Tests
         }
 
         [Fact]
+        public void Ean13OfALongCodeKeepsItsLastElevenDigits()
+        {
+            // A 13-digit article code is past Int32; it prints as its last eleven digits, 01234567890.
+            Func<string, string> bars = v =>
+            {
+                var bm = Canvas(3800, 1100, 2540);
+                using (var g = Graphics.FromImage(bm)) new ClassObjectBarcode { Standard = ClassObjectBarcode.eStandard.EAN_13 }.Draw(v, g);
+                return string.Concat(Enumerable.Range(0, 3800).Select(x => bm.GetPixel(x, 1000).R < 128 ? '1' : '0'));
+            };
+            string expected = bars("1234567890");
+            Assert.Equal(expected, bars("4601234567890"));
+            Assert.Equal(expected, bars("SN4601234567890"));
+        }
+
+        [Fact]
         public void Code39SizesItselfToTheValue()
         {
             var code = new ClassObjectBarcode { Standard = ClassObjectBarcode.eStandard.Code_39 };
