@@ -900,6 +900,7 @@ namespace Torlafen
 
             // Отобразить сетку
             g.DrawImageUnscaled(b, 0, 0);
+            b.Dispose();
         }
 
         /// <summary>
