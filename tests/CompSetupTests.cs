@@ -179,6 +179,27 @@ namespace Tests
         }
 
         [Fact]
+        public void EmptyNumberCellsLeaveTheDefaultAndTheRowsAfterAreImported()
+        {
+            Config.SymbolCSV = ",";
+            ClassImport import = new ClassImport();
+            Assert.True(Import(import, "Packages", Csv("p.csv", "Name,Pins,SMD\nSOT-23,,\nDIP-8,8,False\n")));
+            Assert.True(Import(import, "Distributors", Csv("d.csv", "Name,Summa\nMouser,\nDigikey,5\n")));
+            Assert.True(Import(import, "Components", Csv("c.csv", "Name,GroupName,Multiple,MinQty\nBC847,Transistors,,\nBC857,Transistors,10,5\n")));
+            Assert.Equal(2, import.RecSaved);
+
+            ClassProduct product = Product("Amplifier");
+            string bom = Csv("b.csv", "SN,Position,PartName,Num\n,Q1,BC847,2\n2,C1,BC847,\n3,Q2,BC857,1\n");
+            Assert.True(import.CheckFile(bom, Config.SymbolCSV) && import.CheckReady(import.GetEntityIndexByName("BOM")));
+            Assert.True(import.ImportBOM(bom, Config.SymbolCSV, DB, product));
+            Assert.Equal(2, import.RecSaved);       // the row without a quantity is skipped
+
+            DB.LoadData();
+            Assert.Equal("DIP-8 8 False, SOT-23 0 False", string.Join(", ", DB.Bodies.Select(b => b.Name + " " + b.Pins + " " + b.SMD)));
+            Assert.Equal("Digikey 5, Mouser 0", string.Join(", ", DB.Providers.Select(p => p.Name + " " + p.Summa)));
+        }
+
+        [Fact]
         public void ImportRefusesAFileWithoutARequiredColumnOrWithoutRows()
         {
             ClassImport import = new ClassImport();
