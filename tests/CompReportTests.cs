@@ -195,6 +195,18 @@ namespace Tests
         }
 
         [Fact]
+        public void RangeOfSuppliesCountsAComponentOnceAcrossThePageBreak()
+        {
+            // 27 rows fill page one, so the 28th receipt of the same part is on page two.
+            List<ClassRec> recs = new List<ClassRec>();
+            for (int i = 1; i <= 28; i++)
+                recs.Add(new ClassRec { SN = i, Num = 1, Comp = { Name = "R 10k" } });
+            ClassPrintNo print = new ClassPrintNo(Config);
+            Assert.Equal(2, Pages(() => print.Preview("period", "Mega Parts", recs)).Length);
+            Assert.Equal(1, Get<int>(print, "Positions"));
+        }
+
+        [Fact]
         public void PriceDynamicsShowsTheDateAndVendorOfEachReceipt()
         {
             ClassFilterRec filter = new ClassFilterRec { CompID = R1, IsPeriod = true, DTBegin = March3, DTEnd = March10 };
