@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Comp;
 using Xunit;
@@ -77,6 +78,15 @@ namespace Tests
             Assert.Equal(enumFunction.eFuncOpenComp, ClassFuncKeys.CheckKey(back.FKeys, Keys.F2));
             new ClassConfig();
             Assert.False(ClassConfig.glLog);
+        }
+
+        [Fact]
+        public void SaveReportsASettingsFileThatCannotBeWritten()
+        {
+            var conf = new ClassConfig();
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "Comp.xml");   // its folder is missing
+            typeof(ClassConfig).GetField("_FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(conf, path);
+            Assert.False(conf.Save());
         }
     }
 }
