@@ -211,15 +211,13 @@ namespace Comp
       _Info.Version = (int)_row["Version"];
       _Info.Login = Convert.ToBoolean(_row["Login"]);
       // Mode and CurrID are read only if the column exists, so an older Info table without these
-      // columns still loads. A NULL Mode leaves the current value unchanged.
+      // columns still loads. A NULL Mode or CurrID leaves the current value unchanged.
       if (Data.Tables[0].Columns.Contains("Mode") && !_row.IsNull("Mode"))
       {
         _Info.Mode = Convert.ToBoolean(_row["Mode"]);
       }
-      if (Data.Tables[0].Columns.Contains("CurrID"))
+      if (Data.Tables[0].Columns.Contains("CurrID") && !_row.IsNull("CurrID"))
       {
-        // Unlike Mode, CurrID has no null check, so a NULL value in an existing column throws on
-        // the cast.
         _Info.CurrID = (int)_row["CurrID"];
       }
 
