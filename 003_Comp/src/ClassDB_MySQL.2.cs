@@ -459,9 +459,9 @@ namespace Comp
 			else Command.Parameters.AddWithValue("@SuppID", DBNull.Value);
 			Command.Parameters.AddWithValue("@OrderCode", obj.Code);
 			Command.Parameters.AddWithValue("@Price", obj.Price);
-			// Here the currency ID is passed as is, so an ID of 0 is written as 0 rather than NULL
-			// as in ComSupAdd.
-			Command.Parameters.AddWithValue("@CurrID", obj.Curr.ID);
+			// A currency ID of 0 is stored as NULL, as in ComSupAdd.
+			if (obj.Curr.ID != 0) Command.Parameters.AddWithValue("@CurrID", obj.Curr.ID);
+			else Command.Parameters.AddWithValue("@CurrID", DBNull.Value);
 			Command.Parameters.AddWithValue("@DeliveryTime", obj.DeliveryTime);
 			Command.Parameters.AddWithValue("@Note", obj.Note);
 			Command.Parameters.AddWithValue("@ID", obj.ID);
