@@ -833,17 +833,18 @@ namespace Comp
 
 
     /// <summary>
-    /// Writes only Name and Color; Kind is left to the table default. A null Color is stored as
-    /// NULL. The status joins the cache only with a nonzero ID.
+    /// Writes Name, Color and Kind. A null Color is stored as NULL. The status joins the cache
+    /// only with a nonzero ID.
     /// </summary>
     public override int   StatusAdd(ClassStatus obj) 
     {
-      MySqlCommand  cmd = new MySqlCommand("INSERT INTO Status (Name, Color) VALUES (@Name, @Color)", Connection);
+      MySqlCommand  cmd = new MySqlCommand("INSERT INTO Status (Name, Color, Kind) VALUES (@Name, @Color, @Kind)", Connection);
       cmd.Parameters.AddWithValue("@Name", obj.Name);
       if (obj.Color != null)
         cmd.Parameters.AddWithValue("@Color", obj.Color.Value);
       else
         cmd.Parameters.AddWithValue("@Color", DBNull.Value);
+      cmd.Parameters.AddWithValue("@Kind", obj.Kind);
       try
       {
         cmd.ExecuteNonQuery();
@@ -869,7 +870,7 @@ namespace Comp
     
 
     /// <summary>
-    /// Unlike StatusAdd, this also writes Kind. A null Color becomes NULL.
+    /// Like StatusAdd, this also writes Kind. A null Color becomes NULL.
     /// </summary>
     public override bool  StatusEdit(ClassStatus obj)
     {
