@@ -394,11 +394,11 @@ namespace Comp
 				return false;
 			// Сформируем запрос
 			String query = "SELECT c.*, `Groups`.Name AS g_name, Unit.Symbol AS u_sym, Manufact.Name AS m_name, Body.Name AS b_name, Store.Name AS sname, Status.Name AS stat_name, Status.Color, Symbol.Name AS sym_name, Users.Name AS u_name, (SELECT SUM(Num) FROM Stock WHERE Stock.Comp = c.ID) AS QtyStockSum FROM Component AS c LEFT JOIN `Groups` ON (c.Group = `Groups`.ID) LEFT JOIN Unit ON (c.UnitID = Unit.ID) LEFT JOIN Manufact ON (c.Manufact = Manufact.ID) LEFT JOIN Body ON (c.Body = Body.ID) LEFT JOIN Store ON (c.Store = Store.ID) LEFT JOIN Status ON (c.StatusID = Status.ID) LEFT JOIN Symbol ON (c.SymbolID = Symbol.ID) LEFT JOIN Users ON (c.UserID = Users.ID)";
-			// Only one of IsName, IsGroup and IsFullText may be set: each appends its own WHERE,
-			// so two flags together would produce a second WHERE clause and the query would fail
-			// in Adapter.Fill.
+			// IsName, IsGroup and IsFullText may be set together: the first condition starts the
+			// WHERE clause and each further one is joined with AND.
+			String Where = " WHERE ";
 			if (Filter.IsName)
-				query = query + " WHERE c.Name LIKE @CompName";
+			{ query = query + Where + "c.Name LIKE @CompName"; Where = " AND "; }
 			if (Filter.IsGroup)
 			{
 				if (Filter.GroupSubset)
@@ -413,17 +413,17 @@ namespace Comp
 						// database as integers, so building the IN list by concatenation keeps the
 						// query free of user text.
 						GroupSubset(Filter.GroupID, ref sGroupID);
-						query = query + " WHERE `Group` IN (" + sGroupID + ")";
+						query = query + Where + "`Group` IN (" + sGroupID + ")"; Where = " AND ";
 					}
 				}
 				else
 				{
-					query = query + " WHERE `Group` = " + Filter.GroupID.ToString();
+					query = query + Where + "`Group` = " + Filter.GroupID.ToString(); Where = " AND ";
 				}
 			}
 			if (Filter.IsFullText)
 			{
-				query = query + " WHERE c.Name LIKE @FullText OR c.Code LIKE @FullText OR c.PartNumber LIKE @FullText OR c.Marking LIKE @FullText OR c.Description LIKE @FullText";
+				query = query + Where + "(c.Name LIKE @FullText OR c.Code LIKE @FullText OR c.PartNumber LIKE @FullText OR c.Marking LIKE @FullText OR c.Description LIKE @FullText)";
 			}
 			query = query + " ORDER BY c.Name";
 			// A RecLimit of zero means no limit; ComponentsLoadByParent passes WithLimit as true,
