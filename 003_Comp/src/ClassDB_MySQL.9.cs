@@ -52,10 +52,9 @@ namespace Comp
             // the value.
             if (Filter.IsComp) { query += " AND p.Period = @CompID"; }
             if (Filter.IsAmount) { query += " AND p.Amount >= @AmountMin AND p.Amount <= @AmountMax"; }
-            // Unlike PayOrdersLoad and CustomerOrdersLoad, the end bound here is DTEnd.Date
-            // compared with "<=". A payment whose Data carries a time later than midnight on the
-            // end day falls outside the range.
-            if (Filter.IsPeriod) { query += " AND p.Data >= @Begin AND p.Data <= @End"; }
+            // As in PayOrdersLoad and CustomerOrdersLoad, the end bound is midnight after DTEnd's
+            // day, compared with "<", so the whole last day is included.
+            if (Filter.IsPeriod) { query += " AND p.Data >= @Begin AND p.Data < @End"; }
             query += " ORDER BY p.Name";
 
             MySqlCommand cmd = new MySqlCommand(query, Connection);
@@ -70,7 +69,7 @@ namespace Comp
             if (Filter.IsPeriod)
             {
                 cmd.Parameters.AddWithValue("@Begin", Filter.DTBegin.Date);
-                cmd.Parameters.AddWithValue("@End", Filter.DTEnd.Date);
+                cmd.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1).Date);
             }
             Adapter.SelectCommand = cmd;
 
