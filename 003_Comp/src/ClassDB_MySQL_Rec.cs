@@ -106,11 +106,11 @@ namespace Comp
             if (Filter.IsPeriod)
             {
                 //фильтр по периоду
-                comm.Parameters.AddWithValue("@Begin", Filter.DTBegin);
+                comm.Parameters.AddWithValue("@Begin", Filter.DTBegin.Date);
                 // The period end is inclusive of the whole DTEnd day: one day is added and the
-                // query uses a strict "<", so DTEnd 10.03 matches records before 11.03 00:00. The
-                // time part of DTEnd is kept here, unlike the other loaders that take .Date.
-                comm.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1));
+                // query uses a strict "<", so DTEnd 10.03 matches records before 11.03 00:00. As
+                // in the other loaders, the time parts of DTBegin and DTEnd are dropped with .Date.
+                comm.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1).Date);
             }
 
             if (Filter.CompID != 0)
