@@ -292,7 +292,7 @@ namespace Comp
                 R.ID = (int)row["ID"];
 
                 // Компонент
-                if (!row.IsNull("Comp"))
+                if (!row.IsNull("cid"))
                     R.Comp.ID = (int)row["cid"];
 
                 if (!row.IsNull("c_name"))
