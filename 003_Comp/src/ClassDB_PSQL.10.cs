@@ -528,12 +528,13 @@ namespace Comp
                 ClassSN id = new ClassSN();
                 id.SN = SNs.Count + 1;
                 id.ID = (int)dr["ID"];
-                // Data, Num, ProductID and product_name are cast without NULL checks. A serial
-                // without a product or date throws here.
+                // Data and Num are cast without NULL checks. A serial without a date throws here.
                 id.Data = (DateTime)dr["Data"];
                 id.SerialNumber = (string)dr["Num"];
-                id.Product.ID = (int)dr["ProductID"];
-                id.Product.Name = (string)dr["product_name"];
+                if (!dr.IsNull("ProductID"))
+                    id.Product.ID = (int)dr["ProductID"];
+                if (!dr.IsNull("product_name"))
+                    id.Product.Name = (string)dr["product_name"];
                 if (!dr.IsNull("Description"))
                     id.Product.Description = (string)dr["Description"];
                 if (!dr.IsNull("QRCode"))
