@@ -471,13 +471,13 @@ namespace Comp
                 SN++;
                 ClassRecPrim Rec = new ClassRecPrim();
                 Rec.SN = SN;
-                Rec.Comp.ID = (int)Row["c_id"];
-                Rec.Comp.Name = (string)Row["c_name"];
+                if (! Row.IsNull("c_id")) Rec.Comp.ID = (int)Row["c_id"];
+                if (! Row.IsNull("c_name")) Rec.Comp.Name = (string)Row["c_name"];
                 if (! Row.IsNull("b_id")) Rec.Comp.Body.ID = (int)Row["b_id"];
                 if (! Row.IsNull("b_name")) Rec.Comp.Body.Name = (string)Row["b_name"];
                 Rec.Products = Convert.ToInt32(Row["X"]);
-                // Count is an int, so a decimal sum is truncated; 2.5 becomes 2.
-                Rec.Count = Convert.ToInt32(Row["Y"]);
+                // The decimal sum is kept as it is, so a total of 2.5 stays 2.5.
+                Rec.Count = Convert.ToDecimal(Row["Y"]);
                 if (! Row.IsNull("u_sym")) Rec.sUnit = (string)Row["u_sym"];
                 Recs.Add(Rec);
             }
