@@ -58,7 +58,8 @@ namespace Comp
                      (this, null))
                     {
                         // Изменить версию в таблице Info
-                        VersionEdit(v);
+                        if (!VersionEdit(v))
+                            return false;
                     }
                     else
                     {
