@@ -309,7 +309,8 @@ namespace Comp
                         LEFT JOIN Users       ON (c.UserID = Users.ID)";
 
             // Фильтр по имени
-            if (Filter.IsName) { tmpStr += " WHERE c.Name LIKE @CompName"; }
+            string Where = " WHERE ";
+            if (Filter.IsName) { tmpStr += Where + "c.Name LIKE @CompName"; Where = " AND "; }
 
             // Фильтр по группам
             if (Filter.IsGroup)
@@ -324,17 +325,17 @@ namespace Comp
                         GroupSubset(Filter.GroupID, ref tmpStr1);
                         // The IN list holds the group itself and all its descendants, for example
                         // IN (5,7,9,8).
-                        tmpStr += " WHERE [Group] IN (" + tmpStr1 + ")";
+                        tmpStr += Where + "[Group] IN (" + tmpStr1 + ")"; Where = " AND ";
                     }
                 }
                 else
                 {
-                    tmpStr += " WHERE [Group] = " + Filter.GroupID.ToString();
+                    tmpStr += Where + "[Group] = " + Filter.GroupID.ToString(); Where = " AND ";
                 }
             }
 
             // Полнотекстовый поиск
-            if (Filter.IsFullText) { tmpStr += " WHERE c.Name LIKE @FullText OR c.Code LIKE @FullText OR c.PartNumber LIKE @FullText OR c.Marking LIKE @FullText OR c.Description LIKE @FullText"; }
+            if (Filter.IsFullText) { tmpStr += Where + "(c.Name LIKE @FullText OR c.Code LIKE @FullText OR c.PartNumber LIKE @FullText OR c.Marking LIKE @FullText OR c.Description LIKE @FullText)"; }
 
 
             tmpStr += " ORDER BY c.Name";
