@@ -316,13 +316,15 @@ namespace Comp
                 // A 1-based row number in load order, which follows ORDER BY Num. It is not a
                 // database value.
                 el.SN = SNs.Count + 1;
-                // These casts assume non-null columns. A NULL ProductID, or a product missing from
-                // the LEFT JOIN (null product_name), throws InvalidCastException.
+                // ID, Data and Num are cast without a null check. ProductID, and product_name from
+                // the LEFT JOIN, are read only when not NULL.
                 el.ID = (int)row["ID"];
                 el.Data = (DateTime)row["Data"];
                 el.SerialNumber = (string)row["Num"];
-                el.Product.ID = (int)row["ProductID"];
-                el.Product.Name = (string)row["product_name"];
+                if (!row.IsNull("ProductID"))
+                    el.Product.ID = (int)row["ProductID"];
+                if (!row.IsNull("product_name"))
+                    el.Product.Name = (string)row["product_name"];
                 if (!row.IsNull("Description"))
                     el.Product.Description = (string)row["Description"];
                 if (!row.IsNull("QRCode"))
