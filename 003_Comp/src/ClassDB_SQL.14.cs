@@ -900,8 +900,9 @@ namespace Comp
         public override bool EventGoodAddCancel(ClassFinishedGood obj)
         {
             Transaction = Connection.BeginTransaction();
-            // This looks for any store's newest row holding at least the cancelled quantity. Its
-            // goods edits are not checked; only the log deletion decides whether to roll back.
+            // This looks for any store's newest row holding at least the cancelled quantity. A
+            // failed goods edit or log deletion rolls everything back.
+            bool res = true;
             int id = GoodFind(obj.Product, obj.Qty);
             if (id != 0)
             {
@@ -911,11 +912,11 @@ namespace Comp
                 if (pex.QtyStock > obj.Qty)
                 {
                     pex.QtyStock -= obj.Qty;
-                    GoodEdit(pex);
+                    res = GoodEdit(pex);
                 }
-                else GoodDelete(id);
+                else res = GoodDelete(id);
             }
-            if (!LogProductDel(obj))
+            if (!res || !LogProductDel(obj))
             {
                 Transaction.Rollback();
                 return false;
