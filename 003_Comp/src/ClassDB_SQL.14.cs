@@ -692,8 +692,8 @@ namespace Comp
             Transaction = Connection.BeginTransaction();
 
             // A Qty of 0 finds any row of this product on the target store, so the move merges
-            // into an existing row when there is one.
-            int GoodID = GoodFind(obj, 0, newStore);
+            // into an existing row when there is one. With no target store nothing is looked up.
+            int GoodID = newStore != 0 ? GoodFind(obj, 0, newStore) : 0;
             bool Res;
             if (GoodID == 0)//Если нет записи
             {
