@@ -43,8 +43,8 @@ namespace Comp
                     // version numbers, stay in place, so the next run resumes at the failed step.
                     if ((bool)(GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null)) == false)
                         return false;
-                    else
-                        VersionEdit(i);
+                    else if (!VersionEdit(i))
+                        return false;
                 }
             }
             // Also reached when Version equals versionNew and the loop runs nothing.
@@ -59,9 +59,8 @@ namespace Comp
             command.Parameters.AddWithValue("@Version", newVersion);
             try
             {
-                // The result of VersionEdit is ignored by Update. If this write fails, the schema
-                // change is already committed but the stored version stays behind, and the next
-                // run repeats a step whose ALTER TABLE ADD will then fail.
+                // If this write fails, the schema change is already committed but the stored
+                // version stays behind, so Update stops and returns false.
                 command.ExecuteNonQuery();
             }
             catch
