@@ -1065,7 +1065,7 @@ namespace Comp
 
             string SQLString = SQLJoin;
             if (Filter.IsName) { SQLString = SQLString + " WHERE [Component.Name] LIKE @CompName"; }
-            if (Filter.IsGroup) { SQLString = SQLString + " WHERE [Group] = " + Filter.GroupID; }
+            if (Filter.IsGroup) { SQLString = SQLString + (Filter.IsName ? " AND" : " WHERE") + " [Group] = " + Filter.GroupID; }
             SQLString = SQLString + " ORDER BY [Component.Name]";
 
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
@@ -2246,8 +2246,8 @@ namespace Comp
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
             if (Filter.IsPeriod) 
             {
-                Command.Parameters.AddWithValue("@Begin", Filter.DTBegin);
-                Command.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1));
+                Command.Parameters.AddWithValue("@Begin", Filter.DTBegin.Date);
+                Command.Parameters.AddWithValue("@End", Filter.DTEnd.AddDays(1).Date);
             }
             if (Filter.CompID != 0) 
             {
@@ -2541,7 +2541,7 @@ namespace Comp
         {
             string SQLString = "DELETE * FROM Rec";
             if (Filter.DocID != 0) { SQLString = SQLString + " WHERE [Doc] = @Doc"; }
-            if (Filter.CompID != 0) { SQLString = SQLString + " WHERE [Comp] = @Comp"; }
+            if (Filter.CompID != 0) { SQLString = SQLString + (Filter.DocID != 0 ? " AND" : " WHERE") + " [Comp] = @Comp"; }
 
             OleDbCommand Command = new OleDbCommand(SQLString, Connection);
             Command.Transaction = Transaction;
