@@ -25,42 +25,42 @@ namespace Comp
     public virtual bool Update(int Version)
     {
       if (Version<2)
-        if (!Update2())return false;else VersionEdit(2);
+        if (!Update2())return false;else if (!VersionEdit(2)) return false;
       if (Version<3)
-        if (!Update3())return false;else VersionEdit(3);
+        if (!Update3())return false;else if (!VersionEdit(3)) return false;
       if (Version<4)
-        if (!Update4())return false;else VersionEdit(4);
+        if (!Update4())return false;else if (!VersionEdit(4)) return false;
       if (Version<5)
-        if (!Update5())return false;else VersionEdit(5);
+        if (!Update5())return false;else if (!VersionEdit(5)) return false;
       if (Version<6)
-        if (!Update6())return false;else VersionEdit(6);
+        if (!Update6())return false;else if (!VersionEdit(6)) return false;
       if (Version<7)
-        if (!Update7())return false;else VersionEdit(7);
+        if (!Update7())return false;else if (!VersionEdit(7)) return false;
       if (Version<8)
-        if (!Update8())return false;else VersionEdit(8);
+        if (!Update8())return false;else if (!VersionEdit(8)) return false;
       if (Version<9)
-        if (!Update9())return false;else VersionEdit(9);
+        if (!Update9())return false;else if (!VersionEdit(9)) return false;
       if (Version<10)
-        if (!Update10())return false;else VersionEdit(10);
+        if (!Update10())return false;else if (!VersionEdit(10)) return false;
       if (Version<11)
-        if (!Update11())return false;else VersionEdit(11);
+        if (!Update11())return false;else if (!VersionEdit(11)) return false;
       if (Version<12)
-        if (!Update12())return false;else VersionEdit(12);
+        if (!Update12())return false;else if (!VersionEdit(12)) return false;
       if (Version<13)
-        if (!Update13())return false;else VersionEdit(13);
+        if (!Update13())return false;else if (!VersionEdit(13)) return false;
       if (Version<14)
-        if (!Update14())return false;else VersionEdit(14);
+        if (!Update14())return false;else if (!VersionEdit(14)) return false;
       if (Version<15)
-        if (!Update15())return false;else VersionEdit(15);
+        if (!Update15())return false;else if (!VersionEdit(15)) return false;
       if (Version<16)
-        if (!Update16())return false;else VersionEdit(16);
+        if (!Update16())return false;else if (!VersionEdit(16)) return false;
       if (Version<17)
-        if (!Update17())return false;else VersionEdit(17);
+        if (!Update17())return false;else if (!VersionEdit(17)) return false;
       return true;
     }
     /// <summary>
-    /// Updates every row of Info, which is assumed to hold a single row. Its result is ignored by
-    /// Update, so a failed write leaves the old version and the next run retries the step.
+    /// Updates every row of Info, which is assumed to hold a single row. A failed write stops
+    /// Update, so no later step runs past the version stored.
     /// </summary>
     private bool VersionEdit(int newVersion)
     {
