@@ -333,6 +333,20 @@ namespace Tests
         }
 
         [Fact]
+        public void RecordsOfOneComponentDeletedFromAnInvoice()
+        {
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "7", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 3, 2f), Rec(ClassRec.enumEvent.Receipt, R2, 4, 0.5f)));
+            BindingList<ClassDoc> docs = new BindingList<ClassDoc>();
+            DB.DocsLoad(ClassDoc.enumKind.Input, docs);
+
+            // Both DocID and CompID: the invoice's lines of R1 only.
+            Assert.True(DB.RecsDel(new ClassFilterRec { DocID = docs[0].ID, CompID = R1 }));
+            List<ClassRec> recs = new List<ClassRec>();
+            DB.RecsLoad(docs[0].ID, recs);
+            Assert.Equal(new[] { "R2 1k" }, recs.Select(r => r.CompName));
+        }
+
+        [Fact]
         public void LogFiltersByEventPrintsAndDeletesWhatItShows()
         {
             Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1f), Rec(ClassRec.enumEvent.Receipt, R2, 2, 1f)));
