@@ -289,7 +289,7 @@ namespace Comp
         // Клик по кнопке очистки Изделия
         private void refFilterDistrib_EventDelClick() 
         { 
-            Filter.Product.ID = 0; 
+            Filter.Product = new ClassProduct(); 
             RefreshTable(); 
         }
 

@@ -106,7 +106,7 @@ namespace Comp
 
         private void objRef_EventDelClick()
         {
-            _Doc.Product.ID = 0;
+            _Doc.Product = new ClassProduct();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -163,7 +163,7 @@ namespace Comp
         }
         private void refFilterProduct_EventDelClick()
         {
-            Filter.Product.ID = 0;
+            Filter.Product = new ClassProduct();
             RefreshTable();
         }
         private void toolPrint_Click(object sender, EventArgs e)

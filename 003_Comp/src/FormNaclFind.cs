@@ -372,7 +372,7 @@ namespace Comp
 
         private void refDetail_EventDelClick()
         {
-            _Product.ID = 0;
+            _Product = new ClassProduct();
             RefreshTable();
         }
 

@@ -503,7 +503,7 @@ namespace Comp
 
         private void refProduct_EventDelClick()
         {
-            _Product.ID = 0;
+            _Product = new ClassProduct();
             RefreshTable();
         }
 

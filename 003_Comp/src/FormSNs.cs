@@ -270,7 +270,7 @@ namespace Comp
         // Сброс фильтра по изделию
         private void refFilterDistrib_EventDelClick()
         {
-            Filter.Product.ID = 0;
+            Filter.Product = new ClassProduct();
             RefreshTable();
         }
 

@@ -214,7 +214,7 @@ namespace Comp
 
         private void refFilterProduct_EventDelClick()
         {
-            Filter.Product.ID = 0;
+            Filter.Product = new ClassProduct();
             RefreshTable();
         }
 

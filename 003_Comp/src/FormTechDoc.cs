@@ -113,7 +113,7 @@ namespace Comp
 		/// </summary>   
 		private void refProduct_EventDelClick()
 		{
-			_TechDoc.Product.ID=0;
+			_TechDoc.Product = new ClassProduct();
 		}
 		// ---------------------------------------------------------		
 		/// <summary>
