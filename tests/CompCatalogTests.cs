@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -75,6 +76,31 @@ namespace Tests
             return () => answered;
         }
 
+        /// <summary>
+        /// Runs handler, answering its file dialog with file (as the dialog's Open button) and
+        /// closing each other dialog it opens; returns their captions.
+        /// </summary>
+        static string[] WithFile(string file, Action handler)
+        {
+            BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+            List<string> asked = new List<string>();
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                {
+                    FieldInfo owner = dlg.GetType().GetField("owner", any);
+                    FileDialog fd = owner == null ? null : owner.GetValue(dlg) as FileDialog;
+                    if (fd == null) { asked.Add(dlg.Text); dlg.Close(); continue; }
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(fd)).Text = file;
+                    typeof(FileDialog).GetMethod("OnClickOpenSaveButton", any).Invoke(fd, new object[] { null, EventArgs.Empty });
+                }
+            };
+            Application.Idle += idle;
+            try { handler(); }
+            finally { Application.Idle -= idle; }
+            return asked.ToArray();
+        }
+
         static byte[] Png()
         {
             using (Bitmap bmp = new Bitmap(4, 3))
@@ -105,6 +131,17 @@ namespace Tests
             Assert.True(DB.BodyDel(DB.Bodies[0]));
             DB.BodiesLoad();
             Assert.Empty(DB.Bodies);
+        }
+
+        [Fact]
+        public void PhotoFromAFileThatIsNoImageIsRefused()
+        {
+            string file = Path.Combine(Dir, "SOT-23.png");
+            File.WriteAllText(file, "SOT-23");
+            FormPhoto form = Open(new FormPhoto("SOT-23", null, true));
+            Assert.Equal(new[] { ClassLoc.St("Фото|Photo") }, WithFile(file, () => Click(form, "toolAdd_Click")));
+            Assert.Null(form.Photo);
+            form.Close();
         }
 
         [Fact]
@@ -156,6 +193,18 @@ namespace Tests
 
             DB.ManufacturersLoad();
             Assert.Empty(DB.Manufacturers);
+        }
+
+        [Fact]
+        public void ManufacturersWithoutRowsTakeTheSupplyMenuAndAHeaderClick()
+        {
+            FormManufact form = Open(new FormManufact(DB));
+            form.GetType().GetField("ProviderID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, DB.ProviderAdd(new ClassProvider()));
+            Call(form, "toolFilter_DropDownOpening", null, EventArgs.Empty);
+            Assert.False(Field<ToolStripMenuItem>(form, "toolLinkOn").Enabled || Field<ToolStripMenuItem>(form, "toolLinkOff").Enabled);
+            DataGridView grid = Field<DataGridView>(form, "grid");
+            Call(form, "grid_CellContentClick", null, new DataGridViewCellEventArgs(grid.Columns["Site"].Index, -1));
+            form.Close();
         }
 
         [Fact]

@@ -268,6 +268,53 @@ namespace Tests
         }
 
         [Fact]
+        public void MoveRefusesOnlyTheLinesOwnSection()
+        {
+            int sub = DB.StoreAdd(new ClassStore { Name = "A1.1", Parent = Store1 });
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", sub), Rec(ClassRec.enumEvent.Receipt, R1, 10, 1f)));
+            FormStocks form = Open(new FormStocks(DB, Config));
+            FieldInfo storeID = form.GetType().GetField("StoreID", BindingFlags.NonPublic | BindingFlags.Instance);
+            List<string> asked = new List<string>();
+            Action<Form> toA1 = dlg =>
+            {
+                if (!(dlg is FormStore)) { asked.Add(dlg.Text); return; }
+                ((FormStore)dlg).SelectedStore = new ClassStore { ID = Store1 };
+                dlg.DialogResult = DialogResult.OK;
+            };
+
+            // A1 with its sections shows the line in A1.1; it moves up into A1.
+            DataGridView grid = Field<DataGridView>(form, "grid");
+            storeID.SetValue(form, Store1);
+            Field<CheckBox>(form, "cbStoreSub").Checked = true;
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Answer(() => Call(form, "toolMoveAll_Click", null, EventArgs.Empty), toA1);
+            Assert.Equal(Store1 + " 10", string.Join(";", Stock(R1).Select(r => r.Store.ID + " " + r.Num)));
+            Assert.Empty(asked);
+
+            // All sections: the line now in A1 is not moved into A1 again.
+            storeID.SetValue(form, 0);
+            Call(form, "RefreshTable");
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Answer(() => Call(form, "toolMoveAll_Click", null, EventArgs.Empty), toA1);
+            Assert.Equal(new[] { ClassLoc.Str("Move") }, asked);
+            form.Close();
+        }
+
+        [Fact]
+        public void CancelledReceiptLeavesTheLineAsStored()
+        {
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 10, 1f)));
+            FormStocks form = Open(new FormStocks(DB, Config));
+            Field<CheckBox>(form, "cbStoreSub").Checked = true;
+            DataGridView grid = Field<DataGridView>(form, "grid");
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Answer(() => Call(form, "toolContextAdd_Click", null, EventArgs.Empty), Dismiss);
+            ClassComponentEx row = (ClassComponentEx)grid.Rows[0].DataBoundItem;
+            Assert.Equal("10 " + Stock(R1).Single().StockID, row.Num + " " + row.StockID);
+            form.Close();
+        }
+
+        [Fact]
         public void OutgoingInvoicePickedForSelectionAndPreviewed()
         {
             Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1f)));
