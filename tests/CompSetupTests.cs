@@ -276,6 +276,16 @@ namespace Tests
         }
 
         [Fact]
+        public void FunctionKeyNotSavedLeavesTheKeysAsTheyWere()
+        {
+            FormFuncKeys keys = Open(new FormFuncKeys(Config));
+            Field<ListView>(keys, "view").Items[0].Selected = true;
+            Call(keys, "FormFuncKeys_KeyUp", null, new KeyEventArgs(Keys.F2));
+            keys.Close();
+            Assert.Equal(enumFunction.eFuncNone, ClassFuncKeys.CheckKey(Config.FKeys, Keys.F2));
+        }
+
+        [Fact]
         public void DialogKeysPressOnlyAnEnabledButton()
         {
             ClassFuncKeys.SetKey(Config.FKeys, enumFunction.eFuncMenuAdd, Keys.F6);
