@@ -679,16 +679,16 @@ namespace Comp
             //Занесем в сумму 
             foreach (DataGridViewRow item in grid.SelectedRows)
             {
-                var qwe = (ClassProductEx)item.DataBoundItem;
+                var product = (ClassProductEx)item.DataBoundItem;
                 int countOne=1;
-                if(qwe.QtyLack > 1)
+                if(product.QtyLack > 1)
                 {
-                    countOne = qwe.QtyLack;
+                    countOne = product.QtyLack;
                 }    
 
                 ClassComplex compl = new ClassComplex();
                 compl.KitID = kit.ID;
-                compl.Product.ID = qwe.ID;
+                compl.Product.ID = product.ID;
                 compl.Num = countOne;
                 FormMain.DBase.ComplexAdd(compl);
                 
