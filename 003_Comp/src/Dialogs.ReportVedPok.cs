@@ -527,15 +527,15 @@ namespace Comp
         /// </summary>
         private void FindPrice(ClassComponentEx Comp)
         {
-            int num = 0;
+            int ProviderID = 0;
             if (this.cbProviders.SelectedIndex > 0)
             {
                 // Item 0 of the combo is "All" and items after it follow DB.Providers in order, so
                 // index minus one picks the provider. 0 is passed when all providers are wanted.
-                num = DB.Providers[this.cbProviders.SelectedIndex - 1].ID;
+                ProviderID = DB.Providers[this.cbProviders.SelectedIndex - 1].ID;
             }
             ClassRec objRec = new ClassRec();
-            bool flag = DB.RecLoadForPrice(Comp.ID, num, objRec);
+            bool flag = DB.RecLoadForPrice(Comp.ID, ProviderID, objRec);
             if (flag)
             {
                 Comp.Price = objRec.Price;
@@ -637,12 +637,12 @@ namespace Comp
                 this.DB.ComplectLoadByProduct(objListComplex[i].ProductID, false, false, true, objListComplects);
                 for (j = 0; j < objListComplects.Count; j++)
                 {
-                    bool flag = false;
+                    bool found = false;
                     for (k = 0; k < objListComps.Count; k++)
                     {
                         if (objListComplects[j].ComponentID == objListComps[k].ID)
                         {
-                            flag = true;
+                            found = true;
                             // Quantities are summed per component ID across every product in the
                             // kit, so each component appears once. For example, 2 per product
                             // times 3 products, plus 4 times 1 of another product, gives 10;
@@ -651,7 +651,7 @@ namespace Comp
                             break;
                         }
                     }
-                    if (!flag)
+                    if (!found)
                     {
                         ClassComponentEx objComp = new ClassComponentEx();
                         objComp.ID = objListComplects[j].ComponentID;
