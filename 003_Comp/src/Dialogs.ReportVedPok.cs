@@ -535,8 +535,7 @@ namespace Comp
                 ProviderID = DB.Providers[this.cbProviders.SelectedIndex - 1].ID;
             }
             ClassRec objRec = new ClassRec();
-            bool flag = DB.RecLoadForPrice(Comp.ID, ProviderID, objRec);
-            if (flag)
+            if (DB.RecLoadForPrice(Comp.ID, ProviderID, objRec))
             {
                 Comp.Price = objRec.Price;
                 Comp.ProviderName = objRec.Comp.ProviderName;
@@ -766,8 +765,7 @@ namespace Comp
             }
             ClassPrintVe objPrint = new ClassPrintVe(Config);
             // A false result is reported as the printer being unavailable.
-            bool flag = objPrint.Preview(sCriteria, Components);
-            if (!flag)
+            if (!objPrint.Preview(sCriteria, Components))
             {
                 MessageBox.Show(ClassLoc.Str("PrinterNotAvailable"),
                                 ClassLoc.Str("Preview"),
@@ -793,8 +791,7 @@ namespace Comp
                 CalcMinQty(ref sCriteria, Components);
             }
             ClassPrintVe objPrint = new ClassPrintVe(Config);
-            bool flag = objPrint.Print(sCriteria, Components);
-            if (!flag)
+            if (!objPrint.Print(sCriteria, Components))
             {
                 MessageBox.Show(ClassLoc.Str("PrinterNotAvailable"),
                                 ClassLoc.Str("Print"),
@@ -820,8 +817,7 @@ namespace Comp
                 CalcMinQty(ref sCriteria, Components);
             }
             // Writes the same list that the preview shows, using the configured CSV separator.
-            bool flag = ClassCSV.ExportVeP(this.Config.SymbolCSV, sCriteria, Components);
-            if (!flag)
+            if (!ClassCSV.ExportVeP(this.Config.SymbolCSV, sCriteria, Components))
             {
                 MessageBox.Show(ClassLoc.Str("FailedSave"),
                                 ClassLoc.Str("Export"),
