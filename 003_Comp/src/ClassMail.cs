@@ -220,9 +220,9 @@ namespace Comp
                             num = custOrder.Number;
                             partner = custOrder.CustomerName;
 
-                            ClassList<ClassCustomerOrderPos> list2 = new ClassList<ClassCustomerOrderPos>();
-                            FormMain.DBase.CustomerOrderPosLoad(new ClassFilterRec { Order = custOrder.ID }, list2);
-                            foreach (ClassCustomerOrderPos item in list2)
+                            ClassList<ClassCustomerOrderPos> orderPositions = new ClassList<ClassCustomerOrderPos>();
+                            FormMain.DBase.CustomerOrderPosLoad(new ClassFilterRec { Order = custOrder.ID }, orderPositions);
+                            foreach (ClassCustomerOrderPos item in orderPositions)
                             {
                                 if (item.Comp.ID != 0)
                                 {
@@ -248,15 +248,15 @@ namespace Comp
                             foreach (ClassProduct item in kit.Products) items +=  (items != "" ? Environment.NewLine : "") + item.ItemName + " - " + item.Qty.ToString();
                             break;
                         case ClassNotice.enumEvent.SupplierOrderReceived:
-                            ClassOrder order2 = (ClassOrder)Source;
-                            data = order2.Data.ToShortDateString();
-                            note = order2.Note;
-                            num = order2.Num;
-                            partner = order2.ProviderName;
-                            status = order2.sState;
-                            ClassList<ClassOrderPos> list3 = new ClassList<ClassOrderPos>();
-                            ClassOrder.OrderPosLoad(new ClassFilterRec { State = 0, Order = order2.ID }, list3);
-                            foreach (ClassOrderPos item in list3) items +=  (items != "" ? Environment.NewLine : "") + item.ItemName + " - " + item.QtyOrdered.ToString();
+                            ClassOrder supplierOrder = (ClassOrder)Source;
+                            data = supplierOrder.Data.ToShortDateString();
+                            note = supplierOrder.Note;
+                            num = supplierOrder.Num;
+                            partner = supplierOrder.ProviderName;
+                            status = supplierOrder.sState;
+                            ClassList<ClassOrderPos> supplierPositions = new ClassList<ClassOrderPos>();
+                            ClassOrder.OrderPosLoad(new ClassFilterRec { State = 0, Order = supplierOrder.ID }, supplierPositions);
+                            foreach (ClassOrderPos item in supplierPositions) items +=  (items != "" ? Environment.NewLine : "") + item.ItemName + " - " + item.QtyOrdered.ToString();
                             break;
                         case ClassNotice.enumEvent.LessMinQty:
                             ClassComponentEx ex = (ClassComponentEx)Source;
@@ -266,9 +266,9 @@ namespace Comp
                             partnumber = ex.PartNumber;
                             qty = ex.QtyStockAll.ToString();
 
-                            List<ClassApplicability> list4 = new List<ClassApplicability>();
-                            FormMain.DBase.ComplectLoadByComponent(ex.ID, true, list4);
-                            foreach (ClassApplicability item in list4) products += (products != "" ? ", " : "") + item.ProductName;
+                            List<ClassApplicability> applicability = new List<ClassApplicability>();
+                            FormMain.DBase.ComplectLoadByComponent(ex.ID, true, applicability);
+                            foreach (ClassApplicability item in applicability) products += (products != "" ? ", " : "") + item.ProductName;
                             break;
                         case ClassNotice.enumEvent.BOMActivated:
                             ClassBomInfo info = (ClassBomInfo)Source;
