@@ -310,14 +310,12 @@ namespace Comp
       ClassPrintCo objPrint = new ClassPrintCo(Config);
       if (Preview)
       {
-        bool flag = objPrint.Preview(lstComponents);
-        if (!flag)
+        if (!objPrint.Preview(lstComponents))
           MessageBox.Show(ClassLoc.Str("PrinterNotAvailable"), ClassLoc.Str("Preview"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
       }
       else
       {
-        bool flag = objPrint.Print(lstComponents);
-        if (!flag)
+        if (!objPrint.Print(lstComponents))
           MessageBox.Show(ClassLoc.Str("PrinterNotAvailable"), ClassLoc.Str("Print"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
       }
     }
@@ -461,9 +459,8 @@ namespace Comp
       //
       // Пробуем изменить объект в базе данных
       //
-      bool flag = DB.ComponentEdit(objComp);
       // On failure the table is left as it is, and only the message is shown.
-      if (!flag)
+      if (!DB.ComponentEdit(objComp))
       {
         MessageBox.Show(ClassLoc.Str("FailedSave"), ClassLoc.Str("Save"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return;
@@ -597,8 +594,7 @@ namespace Comp
       FilterObj.IsName = true;
       FilterObj.CompName = toolName.Text;
       var collect = new ClassList<ClassComponent>();
-      bool flag = DB.ComponentsLoad(FilterObj, collect);
-      if (!flag)
+      if (!DB.ComponentsLoad(FilterObj, collect))
       {
         MessageBox.Show(ClassLoc.Str("OperationFailed"), ClassLoc.Str("Find"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return;
