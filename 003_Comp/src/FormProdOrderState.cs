@@ -284,10 +284,10 @@ namespace Comp
 			{
 				ListViewItem listViewItem = new ListViewItem();
 				listViewItem.Text = "";
-				int num = 0;
-				while (num < view.Columns.Count)
+				int col = 0;
+				while (col < view.Columns.Count)
 				{
-					switch (view.Columns[num].Name)
+					switch (view.Columns[col].Name)
 					{
 					case "Data":
 						listViewItem.SubItems.Add(prodOrder.Data.ToShortDateString());
@@ -310,7 +310,7 @@ namespace Comp
 					case "Empty":
 						break;
 					}
-					num++;
+					col++;
 				}
 				// Any state other than NotFinished goes to group "2".
 				listViewItem.Group = view.Groups[(prodOrder.State != ClassKit.enumProduction.NotFinished) ? "2" : "1"];
@@ -337,10 +337,10 @@ namespace Comp
 			{
 				ListViewItem listViewItem = new ListViewItem();
 				listViewItem.Text = "";
-				int num = 0;
-				while (num < view.Columns.Count)
+				int col = 0;
+				while (col < view.Columns.Count)
 				{
-					switch (view.Columns[num].Name)
+					switch (view.Columns[col].Name)
 					{
 					case "Des":
 						listViewItem.SubItems.Add(item2.ProductName);
@@ -360,7 +360,7 @@ namespace Comp
 					case "Empty":
 						break;
 					}
-					num++;
+					col++;
 				}
 				listViewItem.Group = view.Groups["1"];
 				listViewItem.ImageKey = "batch";
@@ -413,10 +413,10 @@ namespace Comp
 				}
 				ListViewItem listViewItem = new ListViewItem();
 				listViewItem.Text = "";
-				int num = 0;
-				while (num < view.Columns.Count)
+				int col = 0;
+				while (col < view.Columns.Count)
 				{
-					switch (view.Columns[num].Name)
+					switch (view.Columns[col].Name)
 					{
 					case "Name":
 						listViewItem.SubItems.Add(item.ItemName);
@@ -442,7 +442,7 @@ namespace Comp
 					case "Empty":
 						break;
 					}
-					num++;
+					col++;
 				}
 				if (item is ClassProduct && ((ClassProduct)item).Kind == ClassProduct.eKind.Product)
 				{
