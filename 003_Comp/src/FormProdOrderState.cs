@@ -165,8 +165,7 @@ namespace Comp
 			if (classSpec.SectionCode == 2 || classSpec.SectionCode == 3 || classSpec.SectionCode == 4)
 			{
 				ClassProduct classProduct = new ClassProduct();
-				int sourceID = classSpec.SourceID;
-				FormMain.DBase.ProductLoadByID(sourceID, classProduct, false);
+				FormMain.DBase.ProductLoadByID(classSpec.SourceID, classProduct, false);
 				new FormProduct(classProduct).ShowDialog(this);
 			}
 			if (classSpec.SectionCode == 5 || classSpec.SectionCode == 6 || classSpec.SectionCode == 7)
@@ -189,10 +188,9 @@ namespace Comp
 			}
 			if (classSpec.SectionCode == 5 || classSpec.SectionCode == 6 || classSpec.SectionCode == 7)
 			{
-				int sourceID = classSpec.SourceID;
 				ClassFilter filter = new ClassFilter();
 				filter.IsComp = true;
-				filter.CompID = sourceID;
+				filter.CompID = classSpec.SourceID;
 				BindingList<ClassComponentEx> stocks = new BindingList<ClassComponentEx>();
 				FormMain.DBase.StocksLoadByFilter(filter, stocks, false);
 				new FormWhere(stocks).ShowDialog(this);
