@@ -162,13 +162,13 @@ namespace Comp
 			// Section codes 2–4 open a product card and 5–7 a component card. Any other code opens
 			// nothing. The handler reads the first selected row, so it needs at least one selected
 			// row whose Tag is a ClassSpec.
-			if (classSpec.SectionCode == 2 || classSpec.SectionCode == 3 || classSpec.SectionCode == 4)
+			if (classSpec.SectionCode == ClassSpec.secComplex || classSpec.SectionCode == ClassSpec.secAssembly || classSpec.SectionCode == ClassSpec.secDetail)
 			{
 				ClassProduct classProduct = new ClassProduct();
 				FormMain.DBase.ProductLoadByID(classSpec.SourceID, classProduct, false);
 				new FormProduct(classProduct).ShowDialog(this);
 			}
-			if (classSpec.SectionCode == 5 || classSpec.SectionCode == 6 || classSpec.SectionCode == 7)
+			if (classSpec.SectionCode == ClassSpec.secStandard || classSpec.SectionCode == ClassSpec.secOther || classSpec.SectionCode == ClassSpec.secMaterial)
 			{
 				ClassComponent classComponent = new ClassComponent();
 				classComponent.ID = classSpec.SourceID;
@@ -182,11 +182,11 @@ namespace Comp
 			ClassSpec classSpec = (ClassSpec)view.SelectedItems[0].Tag;
 			// The same section-code split as for the card: products look up stock by name,
 			// components by a filter on their source ID.
-			if (classSpec.SectionCode == 2 || classSpec.SectionCode == 3 || classSpec.SectionCode == 4)
+			if (classSpec.SectionCode == ClassSpec.secComplex || classSpec.SectionCode == ClassSpec.secAssembly || classSpec.SectionCode == ClassSpec.secDetail)
 			{
 				new FormStockGoods(classSpec.Name).ShowDialog(this);
 			}
-			if (classSpec.SectionCode == 5 || classSpec.SectionCode == 6 || classSpec.SectionCode == 7)
+			if (classSpec.SectionCode == ClassSpec.secStandard || classSpec.SectionCode == ClassSpec.secOther || classSpec.SectionCode == ClassSpec.secMaterial)
 			{
 				ClassFilter filter = new ClassFilter();
 				filter.IsComp = true;
