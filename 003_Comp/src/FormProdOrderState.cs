@@ -384,7 +384,7 @@ namespace Comp
 				// This overwrites QtyRequired on the spec item in place, multiplying the per-unit
 				// BOM quantity by the batch size. With 3 per unit and a batch of 20, the cell
 				// shows 60.
-				item.QtyRequired = (decimal)Batch.Num * item.QtyRequired;
+				item.QtyRequired = Batch.Num * item.QtyRequired;
 				if (item is ClassComponent)
 				{
 					decimal qtyIssuedOnOrders;
@@ -407,7 +407,7 @@ namespace Comp
 				}
 				if (item is ClassProduct)
 				{
-					item.QtyReleased = (decimal)FormMain.DBase.RecsGetQtyIssuedOnOrdersDSE(item.ID, null, 0, Batch.KitID, 2, 0);
+					item.QtyReleased = FormMain.DBase.RecsGetQtyIssuedOnOrdersDSE(item.ID, null, 0, Batch.KitID, 2, 0);
 				}
 				ListViewItem listViewItem = new ListViewItem();
 				listViewItem.Text = "";
