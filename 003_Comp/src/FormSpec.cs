@@ -144,7 +144,7 @@ namespace Comp
 			{
 				// Нумеруем позиции средствами приложения, чтобы автоматически отражалась сортировка
 				// Документация не нумеруется
-				if (DocLine.SectionCode > 1)
+				if (DocLine.SectionCode > ClassSpec.secDocument)
 					DocLine.Pos = (++iPos).ToString();
 
 				ListViewItem Item = new ListViewItem();
@@ -209,7 +209,7 @@ namespace Comp
 		private void toolContextDetails_Click(object sender, EventArgs e)
 		{
 			ClassSpec LineInfo = (ClassSpec)view.SelectedItems[0].Tag;
-			if (LineInfo.SectionCode == 2 || LineInfo.SectionCode == 3 || LineInfo.SectionCode == 4)
+			if (LineInfo.SectionCode == ClassSpec.secComplex || LineInfo.SectionCode == ClassSpec.secAssembly || LineInfo.SectionCode == ClassSpec.secDetail)
 			{
 				var objProduct = new ClassProduct();
 				int ProductID = LineInfo.SourceID;
@@ -218,7 +218,7 @@ namespace Comp
 				FormProduct F = new FormProduct(objProduct);
 				F.ShowDialog(this);
 			}
-			if (LineInfo.SectionCode == 5 || LineInfo.SectionCode == 6 || LineInfo.SectionCode == 7)
+			if (LineInfo.SectionCode == ClassSpec.secStandard || LineInfo.SectionCode == ClassSpec.secOther || LineInfo.SectionCode == ClassSpec.secMaterial)
 			{
 				var objComponent = new ClassComponent();
 				objComponent.ID = LineInfo.SourceID;
@@ -232,12 +232,12 @@ namespace Comp
 		private void toolContextLocation_Click(object sender, EventArgs e)
 		{
 			ClassSpec LineInfo = (ClassSpec)view.SelectedItems[0].Tag;
-			if (LineInfo.SectionCode == 2 || LineInfo.SectionCode == 3 || LineInfo.SectionCode == 4)
+			if (LineInfo.SectionCode == ClassSpec.secComplex || LineInfo.SectionCode == ClassSpec.secAssembly || LineInfo.SectionCode == ClassSpec.secDetail)
 			{
 				FormStockGoods F = new FormStockGoods(LineInfo.Name);
 				F.ShowDialog(this);
 			}
-			if (LineInfo.SectionCode == 5 || LineInfo.SectionCode == 6 || LineInfo.SectionCode == 7)
+			if (LineInfo.SectionCode == ClassSpec.secStandard || LineInfo.SectionCode == ClassSpec.secOther || LineInfo.SectionCode == ClassSpec.secMaterial)
 			{
 				int ID = LineInfo.SourceID;
 
@@ -314,7 +314,7 @@ namespace Comp
 				return;
 
 			ClassSpec Line = (ClassSpec)view.SelectedItems[0].Tag;
-			if (Line.SectionCode > 1)
+			if (Line.SectionCode > ClassSpec.secDocument)
 			{
 				toolContextDetails.Enabled = true;
 				toolContextLocation.Enabled = true;
@@ -367,7 +367,7 @@ namespace Comp
 			foreach (ClassTechDoc TechDoc in TechDocs)
 			{
 				var Line = new ClassSpec();
-				Line.SectionCode = 1;
+				Line.SectionCode = ClassSpec.secDocument;
 				Line.SectionName = ClassLoc.S("Документация");
 				Line.Format = TechDoc.Format;
 				Line.Des = TechDoc.Des;
@@ -385,15 +385,15 @@ namespace Comp
 				switch (Component.Product.Kind)
 				{
 					case ClassProduct.eKind.Complex:
-						Line.SectionCode = 2;
+						Line.SectionCode = ClassSpec.secComplex;
 						Line.SectionName = ClassLoc.S("Комплексы");
 						break;
 					case ClassProduct.eKind.Assembly:
-						Line.SectionCode = 3;
+						Line.SectionCode = ClassSpec.secAssembly;
 						Line.SectionName = ClassLoc.S("Сборочные единицы");
 						break;
 					case ClassProduct.eKind.Part:
-						Line.SectionCode = 4;
+						Line.SectionCode = ClassSpec.secDetail;
 						Line.SectionName = ClassLoc.S("Детали");
 						break;
 				}
@@ -413,15 +413,15 @@ namespace Comp
 				switch (Item.Comp.BOMSection)
 				{
 					case ClassComponent.eBOMSection.Standard:
-						Line.SectionCode = 5;
+						Line.SectionCode = ClassSpec.secStandard;
 						Line.SectionName = ClassLoc.S("Стандартные изделия");
 						break;
 					case ClassComponent.eBOMSection.Other:
-						Line.SectionCode = 6;
+						Line.SectionCode = ClassSpec.secOther;
 						Line.SectionName = ClassLoc.S("Прочие изделия");
 						break;
 					case ClassComponent.eBOMSection.Material:
-						Line.SectionCode = 7;
+						Line.SectionCode = ClassSpec.secMaterial;
 						Line.SectionName = ClassLoc.S("Материалы");
 						break;
 				}
@@ -490,15 +490,15 @@ namespace Comp
 				switch (Item.Comp.BOMSection)
 				{
 					case ClassComponent.eBOMSection.Standard:
-						Line.SectionCode = 5;
+						Line.SectionCode = ClassSpec.secStandard;
 						Line.SectionName = ClassLoc.S("Стандартные изделия");
 						break;
 					case ClassComponent.eBOMSection.Other:
-						Line.SectionCode = 6;
+						Line.SectionCode = ClassSpec.secOther;
 						Line.SectionName = ClassLoc.S("Прочие изделия");
 						break;
 					case ClassComponent.eBOMSection.Material:
-						Line.SectionCode = 7;
+						Line.SectionCode = ClassSpec.secMaterial;
 						Line.SectionName = ClassLoc.S("Материалы");
 						break;
 				}
