@@ -174,7 +174,7 @@ namespace Comp
 					Amount += DocLine.Amount.Value;
 			}
 
-			Decimal AmountVAT = Amount + Amount * (Decimal)FormMain.Settings.VAT / 100;
+			Decimal AmountVAT = Amount + Amount * FormMain.Settings.VAT / 100;
 
 			statusCount.Text = Amount.ToString("0.00") + " / " + AmountVAT.ToString("0.00");
 			statusCount.ToolTipText = ClassLoc.S("Без НДС") + " / " + ClassLoc.S("Включая НДС");
@@ -399,7 +399,7 @@ namespace Comp
 				}
 				Line.Des = Component.Product.Name;
 				Line.Name = Component.Product.Description;
-				Line.Qty = (Decimal)Component.Qty;
+				Line.Qty = Component.Qty;
 				Line.Price = (Decimal)Component.Product.Price;
 				Line.SourceID = Component.Product.ID;
 				Specs.Add(Line);
