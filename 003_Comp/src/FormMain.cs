@@ -284,9 +284,8 @@ namespace Comp
                 case 3:
                     ((FormInit)sender).RefreshInfo(ClassLoc.Str("CheckVersion") + " ...");
                     db.InfoLoad();
-                    // The schema version this build expects; the same 17 also appears in the
-                    // message title below and both must change together.
-                    if (db.Info.Version != 17)
+                    // The schema version this build expects.
+                    if (db.Info.Version != ClassDB.Version)
                     {
                         // сообщения
                         DialogResult dr = MessageBox.Show(ClassLoc.Str("DBVersionDifferent") + Environment.NewLine + 
@@ -294,7 +293,7 @@ namespace Comp
                             ClassLoc.Str("RecommendedBackup") + Environment.NewLine +
                             ClassLoc.Str("ExecuteUpdatingNow") + Environment.NewLine +
                             ClassLoc.Str("YesNoUpdate"),
-                            ClassLoc.Str("CheckVersion") + ": " + db.Info.Version.ToString() + "->" + 17.ToString(), 
+                            ClassLoc.Str("CheckVersion") + ": " + db.Info.Version.ToString() + "->" + ClassDB.Version.ToString(), 
                             MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                         if (dr == DialogResult.Yes)
                         {
