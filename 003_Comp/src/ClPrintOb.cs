@@ -87,35 +87,35 @@ namespace Comp
             {
                 CopyRightT = Config.DocColon;
             }
-            DrawText(graph, CopyRightT, f8, b, new RectangleF(100, (float)(Y - 3), 100, 3), sfr);
+            DrawText(graph, CopyRightT, f8, b, new RectangleF(100, Y - 3, 100, 3), sfr);
             graph.DrawLine(p, 25, Y, 200, Y);
             int al = 5;
             //шапка
             if (Page == 1)
             {
                 Y += 10;
-                DrawText(graph, Config.DocTop, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfr);
+                DrawText(graph, Config.DocTop, f8b, b, new RectangleF(100, Y, 100, al), sfr);
 
                 Y += 10;
-                DrawText(graph, ClassLoc.Str("StockTurnover").ToUpper(), f10b, b, 80, (float)Y);
+                DrawText(graph, ClassLoc.Str("StockTurnover").ToUpper(), f10b, b, 80, Y);
 
                 Y += 10;
-                DrawText(graph, CaptionPeriod, f8b, b, 25, (float)Y);
+                DrawText(graph, CaptionPeriod, f8b, b, 25, Y);
             }
             Y += 9;
             graph.DrawLine(p, 25, Y, 200, Y);
             //шапка записей
             Y += 2;
-            DrawText(graph, ClassLoc.Str("Debit"), f8b, b, new RectangleF(100, (float)(Y), 40, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("Credit"), f8b, b, new RectangleF(150, (float)(Y), 40, (float)al), sfc);
+            DrawText(graph, ClassLoc.Str("Debit"), f8b, b, new RectangleF(100, Y, 40, al), sfc);
+            DrawText(graph, ClassLoc.Str("Credit"), f8b, b, new RectangleF(150, Y, 40, al), sfc);
 
             Y += 4;
-            DrawText(graph, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, (float)(Y), 15, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(45, (float)(Y), 50, (float)al), sfl);
-            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(100, (float)(Y), 15, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(120, (float)(Y), 20, (float)al), sfr);
-            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(150, (float)(Y), 15, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(170, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, Y, 15, al), sfc);
+            DrawText(graph, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(45, Y, 50, al), sfl);
+            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(100, Y, 15, al), sfc);
+            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(120, Y, 20, al), sfr);
+            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(150, Y, 15, al), sfc);
+            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(170, Y, 20, al), sfr);
 
             Y += 5;
             graph.DrawLine(p, 25, Y, 200, Y);
@@ -126,12 +126,12 @@ namespace Comp
             // the totals print as zero on page 1.
             for (int i = Index; i <= this.strRecs.Count - 1; i++)
             {
-                DrawText(graph, strRecs[i].SN.ToString(), f8, b, new RectangleF(25, (float)(Y), 15, (float)al), sfc);
-                DrawText(graph, strRecs[i].CompName, f8, b, new RectangleF(45, (float)(Y), 50, (float)al), sfl);
-                DrawText(graph, strRecs[i].CountIn.ToString(), f8, b, new RectangleF(100, (float)(Y), 15, (float)al), sfc);
-                DrawText(graph, strRecs[i].SummaIn.ToString("0.00"), f8, b, new RectangleF(120, (float)(Y), 20, (float)al), sfr);
-                DrawText(graph, strRecs[i].CountOut.ToString(), f8, b, new RectangleF(150, (float)(Y), 15, (float)al), sfc);
-                DrawText(graph, strRecs[i].SummaOut.ToString("0.00"), f8, b, new RectangleF(170, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, strRecs[i].SN.ToString(), f8, b, new RectangleF(25, Y, 15, al), sfc);
+                DrawText(graph, strRecs[i].CompName, f8, b, new RectangleF(45, Y, 50, al), sfl);
+                DrawText(graph, strRecs[i].CountIn.ToString(), f8, b, new RectangleF(100, Y, 15, al), sfc);
+                DrawText(graph, strRecs[i].SummaIn.ToString("0.00"), f8, b, new RectangleF(120, Y, 20, al), sfr);
+                DrawText(graph, strRecs[i].CountOut.ToString(), f8, b, new RectangleF(150, Y, 15, al), sfc);
+                DrawText(graph, strRecs[i].SummaOut.ToString("0.00"), f8, b, new RectangleF(170, Y, 20, al), sfr);
                 // Totals accumulate only as rows are drawn. Each row is visited once per run, so
                 // the grand total covers the whole list.
                 CountIn = CountIn + strRecs[i].CountIn;
@@ -154,13 +154,13 @@ namespace Comp
             {
                 graph.DrawLine(p, 25, Y, 200, Y);
                 Y += 4;
-                DrawText(graph, ClassLoc.Str("Total") + ":", f8b, b, 25, (float)Y);
-                DrawText(graph, CountIn.ToString(), f8b, b, new RectangleF(100, (float)(Y), 15, (float)al), sfc);
-                DrawText(graph, SummaIn.ToString("0.00"), f8b, b, new RectangleF(120, (float)(Y), 20, (float)al), sfr);
-                DrawText(graph, CountOut.ToString(), f8b, b, new RectangleF(150, (float)(Y), 15, (float)al), sfc);
-                DrawText(graph, SummaOut.ToString("0.00"), f8b, b, new RectangleF(170, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, ClassLoc.Str("Total") + ":", f8b, b, 25, Y);
+                DrawText(graph, CountIn.ToString(), f8b, b, new RectangleF(100, Y, 15, al), sfc);
+                DrawText(graph, SummaIn.ToString("0.00"), f8b, b, new RectangleF(120, Y, 20, al), sfr);
+                DrawText(graph, CountOut.ToString(), f8b, b, new RectangleF(150, Y, 15, al), sfc);
+                DrawText(graph, SummaOut.ToString("0.00"), f8b, b, new RectangleF(170, Y, 20, al), sfr);
                 Y += 15;
-                DrawText(graph, Config.DocBottom, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfl);
+                DrawText(graph, Config.DocBottom, f8b, b, new RectangleF(100, Y, 100, al), sfl);
 
             }
             // The footer sits at a fixed 270 mm whatever the rows used, so the page number is
@@ -168,7 +168,7 @@ namespace Comp
             Y = 270;
             graph.DrawLine(p, 25, Y, 200, Y);
             Y += 2;
-            DrawText(graph, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, Y, 20, al), sfr);
 
 
         }
@@ -298,33 +298,33 @@ namespace Comp
             {
                 CopyRightT = Config.DocColon;
             }
-            DrawText(graph, CopyRightT, f8, b, new RectangleF(100, (float)(Y - 3), 100, 3), sfr);
+            DrawText(graph, CopyRightT, f8, b, new RectangleF(100, Y - 3, 100, 3), sfr);
             graph.DrawLine(p, 25, Y, 200, Y);
             int al = 5;
             //шапка
             if (Page == 1)
             {
                 Y += 10;
-                DrawText(graph, Config.DocTop, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfr);
+                DrawText(graph, Config.DocTop, f8b, b, new RectangleF(100, Y, 100, al), sfr);
 
                 Y += 10;
-                DrawText(graph, ClassLoc.Str("IncomingInvoice").ToUpper() + " " + ClassLoc.Str("N") + "  " + Nacl.DocN, f10b, b, 80, (float)Y);
+                DrawText(graph, ClassLoc.Str("IncomingInvoice").ToUpper() + " " + ClassLoc.Str("N") + "  " + Nacl.DocN, f10b, b, 80, Y);
 
                 Y += 15;
-                DrawText(graph, ClassLoc.Str("Vendor") + ": " + Nacl.ProviderName, f8b, b, 25, (float)Y);
-                DrawText(graph, ClassLoc.Str("Date") + ":", f8b, b, 145, (float)Y);
-                DrawText(graph, Nacl.Data.ToShortDateString(), f8b, b, new RectangleF(165, (float)(Y), 30, (float)al), sfl);
+                DrawText(graph, ClassLoc.Str("Vendor") + ": " + Nacl.ProviderName, f8b, b, 25, Y);
+                DrawText(graph, ClassLoc.Str("Date") + ":", f8b, b, 145, Y);
+                DrawText(graph, Nacl.Data.ToShortDateString(), f8b, b, new RectangleF(165, Y, 30, al), sfl);
             }
             Y += 10;
             graph.DrawLine(p, 25, Y, 200, Y);
             //шапка записей
             Y += 3;
-            DrawText(graph, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, (float)(Y), 10, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, (float)(Y), 60, (float)al), sfl);
-            DrawText(graph, ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(100, (float)(Y), 30, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(135, (float)(Y), 15, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("Price"), f8b, b, new RectangleF(155, (float)(Y), 20, (float)al), sfr);
-            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, Y, 10, al), sfc);
+            DrawText(graph, ClassLoc.Str("ComponentName"), f8b, b, new RectangleF(40, Y, 60, al), sfl);
+            DrawText(graph, ClassLoc.Str("Manufacturer"), f8b, b, new RectangleF(100, Y, 30, al), sfc);
+            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(135, Y, 15, al), sfc);
+            DrawText(graph, ClassLoc.Str("Price"), f8b, b, new RectangleF(155, Y, 20, al), sfr);
+            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(175, Y, 20, al), sfr);
 
             Y += 5;
             graph.DrawLine(p, 25, Y, 200, Y);
@@ -333,15 +333,15 @@ namespace Comp
             Y += 6;
             for (int i = Index; i <= Recs.Count - 1; i++)
             {
-                DrawText(graph, Recs[i].SN.ToString(), f8, b, new RectangleF(25, (float)(Y), 10, (float)al), sfc);
-                DrawText(graph, Recs[i].Comp.Name, f8, b, new RectangleF(40, (float)(Y), 60, (float)al), sfl);
-                DrawText(graph, Recs[i].Comp.ManufactName, f8, b, new RectangleF(100, (float)(Y), 30, (float)al), sfc);
-                DrawText(graph, Recs[i].Num.ToString(), f8, b, new RectangleF(135, (float)(Y), 15, (float)al), sfc);
-                DrawText(graph, Recs[i].Price.ToString("0.00"), f8, b, new RectangleF(155, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, Recs[i].SN.ToString(), f8, b, new RectangleF(25, Y, 10, al), sfc);
+                DrawText(graph, Recs[i].Comp.Name, f8, b, new RectangleF(40, Y, 60, al), sfl);
+                DrawText(graph, Recs[i].Comp.ManufactName, f8, b, new RectangleF(100, Y, 30, al), sfc);
+                DrawText(graph, Recs[i].Num.ToString(), f8, b, new RectangleF(135, Y, 15, al), sfc);
+                DrawText(graph, Recs[i].Price.ToString("0.00"), f8, b, new RectangleF(155, Y, 20, al), sfr);
                 // The line sum is computed here and not read from the record. For example, 3 pcs
                 // at 12.50 gives 37.50. The same value goes into the invoice total.
                 float O = (float)Recs[i].Num * Recs[i].Price;
-                DrawText(graph, O.ToString("0.00"), f8, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, O.ToString("0.00"), f8, b, new RectangleF(175, Y, 20, al), sfr);
                 Summa = Summa + O;
                 Y += 7;
                 // Same 260 mm page limit as the turnover report. Index remembers the next row for
@@ -358,15 +358,15 @@ namespace Comp
             {
                 graph.DrawLine(p, 25, Y, 200, Y);
                 Y += 4;
-                DrawText(graph, ClassLoc.Str("TotalAmount") + ":", f8b, b, 25, (float)Y);
-                DrawText(graph, Summa.ToString("0.00"), f8b, b, new RectangleF(175, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, ClassLoc.Str("TotalAmount") + ":", f8b, b, 25, Y);
+                DrawText(graph, Summa.ToString("0.00"), f8b, b, new RectangleF(175, Y, 20, al), sfr);
                 Y += 15;
-                DrawText(graph, Config.DocBottom, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfl);
+                DrawText(graph, Config.DocBottom, f8b, b, new RectangleF(100, Y, 100, al), sfl);
             }
             Y = 270;
             graph.DrawLine(p, 25, Y, 200, Y);
             Y += 2;
-            DrawText(graph, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, Y, 20, al), sfr);
 
 
         }
@@ -517,31 +517,31 @@ namespace Comp
             {
                 CopyRightT = Config.DocColon;
             }
-            DrawText(graph, CopyRightT, f8, b, new RectangleF(100, (float)(Y - 3), 100, 3), sfr);
+            DrawText(graph, CopyRightT, f8, b, new RectangleF(100, Y - 3, 100, 3), sfr);
             graph.DrawLine(p, 25, Y, 200, Y);
             int al = 5;
             //шапка
             if (Page == 1)
             {
                 Y += 10;
-                DrawText(graph, Config.DocTop, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfr);
+                DrawText(graph, Config.DocTop, f8b, b, new RectangleF(100, Y, 100, al), sfr);
 
                 Y += 10;
-                DrawText(graph, ClassLoc.Str("DynamicsOfPrices").ToUpper(), f10b, b, 90, (float)Y);
+                DrawText(graph, ClassLoc.Str("DynamicsOfPrices").ToUpper(), f10b, b, 90, Y);
                 Y += 10;
-                DrawText(graph, ClassLoc.Str("Component") + ": " + CaptionComponent, f8b, b, new RectangleF(25, (float)(Y), 75, (float)al), sfl);
-                DrawText(graph, CaptionPeriod, f8b, b, new RectangleF(100, (float)(Y), 100, (float)(al)), sfr);
+                DrawText(graph, ClassLoc.Str("Component") + ": " + CaptionComponent, f8b, b, new RectangleF(25, Y, 75, al), sfl);
+                DrawText(graph, CaptionPeriod, f8b, b, new RectangleF(100, Y, 100, al), sfr);
             }
             Y += 9;
             graph.DrawLine(p, 25, Y, 200, Y);
             //шапка записей
             Y += 3;
-            DrawText(graph, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, (float)(Y), 15, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("Date"), f8b, b, new RectangleF(45, (float)(Y), 20, (float)al), sfl);
-            DrawText(graph, ClassLoc.Str("Vendor"), f8b, b, new RectangleF(70, (float)(Y), 50, (float)al), sfl);
-            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(125, (float)(Y), 15, (float)al), sfc);
-            DrawText(graph, ClassLoc.Str("Price"), f8b, b, new RectangleF(145, (float)(Y), 20, (float)al), sfr);
-            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(170, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("NoP"), f8b, b, new RectangleF(25, Y, 15, al), sfc);
+            DrawText(graph, ClassLoc.Str("Date"), f8b, b, new RectangleF(45, Y, 20, al), sfl);
+            DrawText(graph, ClassLoc.Str("Vendor"), f8b, b, new RectangleF(70, Y, 50, al), sfl);
+            DrawText(graph, ClassLoc.Str("Qty"), f8b, b, new RectangleF(125, Y, 15, al), sfc);
+            DrawText(graph, ClassLoc.Str("Price"), f8b, b, new RectangleF(145, Y, 20, al), sfr);
+            DrawText(graph, ClassLoc.Str("Total"), f8b, b, new RectangleF(170, Y, 20, al), sfr);
 
             Y += 5;
             graph.DrawLine(p, 25, Y, 200, Y);
@@ -550,14 +550,14 @@ namespace Comp
             Y += 6;
             for (int i = Index; i <= Recs.Count - 1; i++)
             {
-                DrawText(graph, Recs[i].SN.ToString(), f8, b, new RectangleF(25, (float)(Y), 15, (float)al), sfc);
-                DrawText(graph, Recs[i].DT.ToShortDateString(), f8, b, new RectangleF(45, (float)(Y), 20, (float)al), sfl);
-                DrawText(graph, Recs[i].VendorName, f8, b, new RectangleF(70, (float)(Y), 50, (float)al), sfl);
-                DrawText(graph, Recs[i].Num.ToString(), f8, b, new RectangleF(125, (float)(Y), 15, (float)al), sfc);
+                DrawText(graph, Recs[i].SN.ToString(), f8, b, new RectangleF(25, Y, 15, al), sfc);
+                DrawText(graph, Recs[i].DT.ToShortDateString(), f8, b, new RectangleF(45, Y, 20, al), sfl);
+                DrawText(graph, Recs[i].VendorName, f8, b, new RectangleF(70, Y, 50, al), sfl);
+                DrawText(graph, Recs[i].Num.ToString(), f8, b, new RectangleF(125, Y, 15, al), sfc);
                 // Price and sum are printed from the record's ready-made strings. The Price value
                 // is used only for the min/max below.
-                DrawText(graph, Recs[i].sPrice, f8, b, new RectangleF(145, (float)(Y), 20, (float)al), sfr);
-                DrawText(graph, Recs[i].sSumma, f8, b, new RectangleF(170, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, Recs[i].sPrice, f8, b, new RectangleF(145, Y, 20, al), sfr);
+                DrawText(graph, Recs[i].sSumma, f8, b, new RectangleF(170, Y, 20, al), sfr);
 
                 // Min and max are taken only over printed rows, which is every row by the last
                 // page.
@@ -590,16 +590,16 @@ namespace Comp
                 {
                     O = PriceMax - PriceMin;
                 }
-                DrawText(graph, ClassLoc.Str("ChangeInPrice") + ":", f8b, b, 25, (float)Y);
-                DrawText(graph, O.ToString("0.00"), f8b, b, new RectangleF(145, (float)(Y), 20, (float)al), sfr);
+                DrawText(graph, ClassLoc.Str("ChangeInPrice") + ":", f8b, b, 25, Y);
+                DrawText(graph, O.ToString("0.00"), f8b, b, new RectangleF(145, Y, 20, al), sfr);
                 Y += 15;
-                DrawText(graph, Config.DocBottom, f8b, b, new RectangleF(100, (float)(Y), 100, (float)al), sfl);
+                DrawText(graph, Config.DocBottom, f8b, b, new RectangleF(100, Y, 100, al), sfl);
 
             }
             Y = 270;
             graph.DrawLine(p, 25, Y, 200, Y);
             Y += 2;
-            DrawText(graph, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, (float)(Y), 20, (float)al), sfr);
+            DrawText(graph, ClassLoc.Str("Page") + " " + Page.ToString(), f8, b, new RectangleF(180, Y, 20, al), sfr);
 
 
         }
