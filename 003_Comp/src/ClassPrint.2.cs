@@ -190,16 +190,16 @@ namespace Comp
                 if (ClassLoc.Lang == "en")
                 {
                     if ((string)value == trueString_en)
-                        return (bool)true;
+                        return true;
                     if ((string)value == falseString_en)
-                        return (bool)false;
+                        return false;
                 }
                 else
                 {
                     if ((string)value == trueString_ru)
-                        return (bool)true;
+                        return true;
                     if ((string)value == falseString_ru)
-                        return (bool)false;
+                        return false;
                 }
             }
             return base.ConvertFrom(context, culture, value);
