@@ -79,7 +79,7 @@ namespace Comp
         {
             get
             {
-                switch ((ClassComponent.ePriceMethod)PriceMethod)
+                switch (PriceMethod)
                 {
                     case ClassComponent.ePriceMethod.StandardProcent: return (1 + ClassConfig.glPriceProcent / 100f) * _Price;
                     case ClassComponent.ePriceMethod.SpecialProcent : return (1 + (float)PriceValue / 100f) * _Price;
