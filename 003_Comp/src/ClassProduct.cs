@@ -86,7 +86,7 @@ namespace Comp
         /// Площадь платы в квадратных дециметрах.
         /// </summary>
         [Browsable(false)]
-        public float PlateSize { get { return (float)_PlateX * (float)_PlateY / 10000.0F; } }
+        public float PlateSize { get { return (float)_PlateX * _PlateY / 10000.0F; } }
         /// <summary>
         /// Ссылка на фото изделия.
         /// </summary>
