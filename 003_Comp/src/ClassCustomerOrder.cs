@@ -544,7 +544,7 @@ namespace Comp
 
             public decimal Amount
             {
-                get { return (decimal)(_Qty * (decimal)_Price); }
+                get { return _Qty * (decimal)_Price; }
             }
 
 

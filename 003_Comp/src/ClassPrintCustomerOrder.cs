@@ -30,7 +30,7 @@ namespace Comp
             if (Field == "Manager") { Value = Order.PersonFIO; }
             if (Field == "Note") { Value = Order.Note; }
             if (Field == "Total") { Value = Summa.ToString("0.00"); }
-            if (Field == "VAT") { Value = (FormMain.Settings.VAT != 0 ? ((Summa * (decimal)FormMain.Settings.VAT) / (decimal)100).ToString("0.00") : "-"); }
+            if (Field == "VAT") { Value = (FormMain.Settings.VAT != 0 ? ((Summa * FormMain.Settings.VAT) / 100).ToString("0.00") : "-"); }
             if (Field == "TotalQty") { Value = Recs.Count.ToString() + ", на сумму " + Summa.ToString("0.00") + " руб."; }
             if (Field == "TotalAmountString") { Value = ClassSumma.GetLongString(Summa.ToString()); }
         }

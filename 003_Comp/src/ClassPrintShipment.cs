@@ -55,7 +55,7 @@ namespace Comp
             Amount = 0;
             for (int i = 0; i < Recs.Count; i++)
             {
-                Qty += (decimal)Recs[i].Qty;
+                Qty += Recs[i].Qty;
                 Amount += Recs[i].Qty * Recs[i].Product.Price;
             }
 
