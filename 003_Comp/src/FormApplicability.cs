@@ -309,7 +309,7 @@ namespace Comp
           {
             temp                    = new ClassApplicability();
             temp.Product            = itemParent.Product;
-            temp.Qty                = (decimal)item.Qty;
+            temp.Qty                = item.Qty;
             _Recs.Add(temp);
           }
         }

@@ -51,8 +51,8 @@ namespace Comp
 			refPosition.EmptyText="...";
 			refPosition.ObjText=_Labor.Position.Name;
 			txtLevel.Text=_Labor.Level;
-			numQty.Value=(decimal)_Labor.Qty;
-			numProc.Value=(decimal)_Labor.Proc;
+			numQty.Value=_Labor.Qty;
+			numProc.Value=_Labor.Proc;
 			numT.Value=_Labor.T;
 			}
 

@@ -861,7 +861,7 @@ namespace Comp
 
 			foreach(ClassProductEx item in lstPart)
 			{
-				item.QtyRequired = (decimal)item.Qty;
+				item.QtyRequired = item.Qty;
 				foreach(ClassProductEx fi in filterItems.Where(x => x.ID == item.ID).OrderBy(x => x.Qty))
 				{
 					item.QtyStock = fi.QtyStock;
@@ -887,7 +887,7 @@ namespace Comp
 			rec.Item = product;
 			rec.Qty = product.QtyStock;
 			rec.QtyReq = product.QtyRequired;
-			rec.Num = (decimal)product.Qty;
+			rec.Num = product.Qty;
 			rec.Price = product.Price;
 			Recs.Add(rec);
 		}

@@ -242,13 +242,13 @@ public partial class FormNaclPos : Form
         ClassRec R = (ClassRec)grid.CurrentRow.DataBoundItem;
         FormQuantity F = new FormQuantity(ClassLoc.S("Корректировка количества"), R.Num, 0, 1);
         if (F.ShowDialog(this) != DialogResult.OK) { return; }
-        if (R.Num == (decimal)F.Num) { return; }     //Не корректировать одно и то же количество
+        if (R.Num == F.Num) { return; }     //Не корректировать одно и то же количество
         //Коррекция прихода
-        if (!DB.EventCorrectQty(R, (decimal)F.Num)) {
+        if (!DB.EventCorrectQty(R, F.Num)) {
             MessageBox.Show(ClassLoc.S("Сбой при выполнении"), ClassLoc.S("Корректировка"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
-        R.Num = (decimal)F.Num;
+        R.Num = F.Num;
         DB.RecEditQty(R.ID, R.Num);
         grid.Invalidate();
         statusCount.Text = Recs.Count.ToString();

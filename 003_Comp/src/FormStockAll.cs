@@ -348,7 +348,7 @@ namespace Comp {
 
       // Проверяем вместимость
       if( formS.SelectedStore.Volume != 0) {
-        if( ( decimal)DB.StockCount( storeID) + moveNum > ( decimal)formS.SelectedStore.Volume) {
+        if( DB.StockCount( storeID) + moveNum > formS.SelectedStore.Volume) {
           MessageBox.Show( ClassLoc.S( "Вместимости выбранной секции недостаточно для размещения компонентов"), ClassLoc.S( "Переместить"),
             MessageBoxButtons.OK, MessageBoxIcon.Information);
           return;

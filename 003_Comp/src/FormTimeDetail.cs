@@ -329,13 +329,13 @@ namespace Comp
                             ClassTechCardPos RecOp = Recs.FirstOrDefault(x => x.OperationCode == Op.OperationCode);
                             if (RecOp != null)
                             {
-                                RecOp.decDuration += (Op.Tst * (decimal)ESI.Qty);
+                                RecOp.decDuration += (Op.Tst * ESI.Qty);
                             }
                             else
                             {
                                 ClassTechCardPos Rec = new ClassTechCardPos();
                                 Rec.Operation = Op.Operation;
-                                Rec.decDuration = Op.Tst * (decimal)ESI.Qty;
+                                Rec.decDuration = Op.Tst * ESI.Qty;
                                 Rec.Tpz = Op.Tpz;
 
                                 Recs.Add(Rec);
@@ -415,13 +415,13 @@ namespace Comp
                             ClassTechCardPos RecOp = Recs.FirstOrDefault(x => x.OperationCode == Op.OperationCode);
                             if (RecOp != null)
                             {
-                                RecOp.Duration += (float)(Op.Tst * (decimal)ESI.Qty);
+                                RecOp.Duration += (float)(Op.Tst * ESI.Qty);
                             }
                             else
                             {
                                 ClassTechCardPos Rec = new ClassTechCardPos();
                                 Rec.Operation = Op.Operation;
-                                Rec.Duration =  (float)(Op.Tst * (decimal)ESI.Qty);
+                                Rec.Duration =  (float)(Op.Tst * ESI.Qty);
 
                                 Recs.Add(Rec);
                             }

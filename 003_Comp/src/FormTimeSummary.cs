@@ -568,7 +568,7 @@ namespace Comp
 
 
                         //=============================                    
-                        float Est = (float)(item.Tst * (decimal)ESI.Qty);
+                        float Est = (float)(item.Tst * ESI.Qty);
                         pos = this.Totals.FirstOrDefault(x => x.OperationCode == item.OperationCode);
 
                         //нет такой операции - добавляем ее
@@ -653,7 +653,7 @@ namespace Comp
 
 
                         //=============================                    
-                        float Est = (float)(item.Tst * (decimal)ESI.Qty);
+                        float Est = (float)(item.Tst * ESI.Qty);
                         pos = this.Totals.FirstOrDefault(x => x.OperationCode == item.OperationCode);
 
                         //нет такой операции - добавляем ее
