@@ -889,7 +889,7 @@ namespace Torlafen
             // Weighted brightness 0.3R + 0.59G + 0.11B picks a dot colour that contrasts with the
             // page. White (255) gives black dots; navy (0,0,128) gives 14, which is below 102, so
             // the dots are white.
-            Color cG; int dS = (int)(0.3 * (float)cP.R + 0.59 * (float)cP.G + 0.11 * (float)cP.B);
+            Color cG; int dS = (int)(0.3 * cP.R + 0.59 * cP.G + 0.11 * cP.B);
             if (dS < 102) cG = Color.White; else cG = Color.Black;
 
             // Подготовить изображение для сетки
