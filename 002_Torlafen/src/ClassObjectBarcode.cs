@@ -260,9 +260,9 @@ namespace Torlafen
             Font fnt = new System.Drawing.Font(FontFamily.GenericMonospace, 9, FontStyle.Bold);
             // The leading digit is printed left of the start guard since it has no bars of its
             // own.
-            ClassDocument.DrawText(g, Value.Substring(0, 1), fnt, brush, new RectangleF((float)newX + 0.2f, yy, 0, 0));
-            ClassDocument.DrawText(g, Value.Substring(1, 6), fnt, brush, new RectangleF((float)newX + 5.5f, yy, 0, 0));
-            ClassDocument.DrawText(g, Value.Substring(7, 6), fnt, brush, new RectangleF((float)newX + 7.5f + 27 * 0.495f, yy, 0, 0));
+            ClassDocument.DrawText(g, Value.Substring(0, 1), fnt, brush, new RectangleF(newX + 0.2f, yy, 0, 0));
+            ClassDocument.DrawText(g, Value.Substring(1, 6), fnt, brush, new RectangleF(newX + 5.5f, yy, 0, 0));
+            ClassDocument.DrawText(g, Value.Substring(7, 6), fnt, brush, new RectangleF(newX + 7.5f + 27 * 0.495f, yy, 0, 0));
         }
 
         // Рисование 39
