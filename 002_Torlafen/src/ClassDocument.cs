@@ -62,8 +62,8 @@ namespace Torlafen
             set 
             { 
                 rep = value;
-                int w = (int)((double)rep.Page.Width * 100.0 / 25.4);
-                int h = (int)((double)rep.Page.Height * 100.0 / 25.4);
+                int w = (int)(rep.Page.Width * 100.0 / 25.4);
+                int h = (int)(rep.Page.Height * 100.0 / 25.4);
                 doc.DefaultPageSettings.PaperSize = Paper = new PaperSize("Custom", w, h);
                 doc.PrinterSettings.DefaultPageSettings.PaperSize = doc.DefaultPageSettings.PaperSize;
             }
