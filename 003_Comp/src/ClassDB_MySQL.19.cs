@@ -12,23 +12,23 @@ namespace Comp
     /// </summary>
     public override int EsiInfoAdd(ClassEsiInfo obj)
     {
-      MySqlCommand provider = new MySqlCommand("INSERT INTO Spec (ProductID, `Mod`, Data, UserID, State, Note) VALUES (@ProductID, @Mod, @Data, @UserID, @State, @Note)", Connection);
-      provider.Parameters.AddWithValue("@ProductID", obj.Product.ID);
-      provider.Parameters.AddWithValue("@Mod", obj.Modification);
+      MySqlCommand command = new MySqlCommand("INSERT INTO Spec (ProductID, `Mod`, Data, UserID, State, Note) VALUES (@ProductID, @Mod, @Data, @UserID, @State, @Note)", Connection);
+      command.Parameters.AddWithValue("@ProductID", obj.Product.ID);
+      command.Parameters.AddWithValue("@Mod", obj.Modification);
       if (obj.Data != null)
-        provider.Parameters.AddWithValue("@Data", obj.Data);
+        command.Parameters.AddWithValue("@Data", obj.Data);
       else
-        provider.Parameters.AddWithValue("@Data", DBNull.Value);
+        command.Parameters.AddWithValue("@Data", DBNull.Value);
       // A user ID of 0 means no user and is stored as NULL, so the column must allow NULL.
       if (obj.User.ID != 0)
-        provider.Parameters.AddWithValue("@UserID", obj.User.ID);
+        command.Parameters.AddWithValue("@UserID", obj.User.ID);
       else
-        provider.Parameters.AddWithValue("@UserID", DBNull.Value);
-      provider.Parameters.AddWithValue("@State", (int)obj.State);
-      provider.Parameters.AddWithValue("@Note", obj.Note);
+        command.Parameters.AddWithValue("@UserID", DBNull.Value);
+      command.Parameters.AddWithValue("@State", (int)obj.State);
+      command.Parameters.AddWithValue("@Note", obj.Note);
       try
       {
-        provider.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -37,8 +37,8 @@ namespace Comp
       // Reuses the same command and connection right after the INSERT, so the identity read refers
       // to the row just inserted on this session. Any other statement on this connection in
       // between would change the value.
-      provider.CommandText = "SELECT @@IDENTITY";
-      object scalar = provider.ExecuteScalar();
+      command.CommandText = "SELECT @@IDENTITY";
+      object scalar = command.ExecuteScalar();
       if (scalar == DBNull.Value)
         return 0;
       int num = Convert.ToInt32(scalar);
@@ -50,21 +50,21 @@ namespace Comp
 
     public override bool EsiInfoEdit(ClassEsiInfo obj)
     {
-      MySqlCommand commandText = new MySqlCommand("UPDATE Spec SET `Mod` = @Mod, Data = @Data, UserID = @UserID, Note = @Note WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@Mod", obj.Modification);
+      MySqlCommand command = new MySqlCommand("UPDATE Spec SET `Mod` = @Mod, Data = @Data, UserID = @UserID, Note = @Note WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@Mod", obj.Modification);
       if (obj.Data != null)
-        commandText.Parameters.AddWithValue("@Data", obj.Data);
+        command.Parameters.AddWithValue("@Data", obj.Data);
       else
-        commandText.Parameters.AddWithValue("@Data", DBNull.Value);
+        command.Parameters.AddWithValue("@Data", DBNull.Value);
       if (obj.User.ID != 0)
-        commandText.Parameters.AddWithValue("@UserID", obj.User.ID);
+        command.Parameters.AddWithValue("@UserID", obj.User.ID);
       else
-        commandText.Parameters.AddWithValue("@UserID", DBNull.Value);
-      commandText.Parameters.AddWithValue("@Note", obj.Note);
-      commandText.Parameters.AddWithValue("@ID", obj.ID);
+        command.Parameters.AddWithValue("@UserID", DBNull.Value);
+      command.Parameters.AddWithValue("@Note", obj.Note);
+      command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -81,13 +81,13 @@ namespace Comp
     /// </summary>
     public override bool EsiInfoActive(ClassEsiInfo obj)
     {
-      MySqlCommand commandText = new MySqlCommand("UPDATE Spec SET State = @StateNew WHERE ProductID = @ProductID AND State = @StateOld", Connection);
-      commandText.Parameters.AddWithValue("@StateNew", (int)ClassEsiInfo.enumState.Cancelled);
-      commandText.Parameters.AddWithValue("@ProductID", obj.Product.ID);
-      commandText.Parameters.AddWithValue("@StateOld", (int)ClassEsiInfo.enumState.Active);
+      MySqlCommand command = new MySqlCommand("UPDATE Spec SET State = @StateNew WHERE ProductID = @ProductID AND State = @StateOld", Connection);
+      command.Parameters.AddWithValue("@StateNew", (int)ClassEsiInfo.enumState.Cancelled);
+      command.Parameters.AddWithValue("@ProductID", obj.Product.ID);
+      command.Parameters.AddWithValue("@StateOld", (int)ClassEsiInfo.enumState.Active);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -95,16 +95,16 @@ namespace Comp
       }
       // The first step also cancels this row if it was Active, so this step must come after it to
       // set it back.
-      commandText = new MySqlCommand("UPDATE Spec SET State = @State, Data = @Data WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@State", (int)ClassEsiInfo.enumState.Active);
+      command = new MySqlCommand("UPDATE Spec SET State = @State, Data = @Data WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@State", (int)ClassEsiInfo.enumState.Active);
       if (obj.Data != null)
-        commandText.Parameters.AddWithValue("@Data", obj.Data);
+        command.Parameters.AddWithValue("@Data", obj.Data);
       else
-        commandText.Parameters.AddWithValue("@Data", DBNull.Value);
-      commandText.Parameters.AddWithValue("@ID", obj.ID);
+        command.Parameters.AddWithValue("@Data", DBNull.Value);
+      command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -115,12 +115,12 @@ namespace Comp
 
     public override bool EsiInfoDraft(ClassEsiInfo obj)
     {
-      MySqlCommand commandText = new MySqlCommand("UPDATE Spec SET State = @State WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@State", (int)ClassEsiInfo.enumState.Draft);
-      commandText.Parameters.AddWithValue("@ID", obj.ID);
+      MySqlCommand command = new MySqlCommand("UPDATE Spec SET State = @State WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@State", (int)ClassEsiInfo.enumState.Draft);
+      command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -136,21 +136,21 @@ namespace Comp
     /// </summary>
     public override bool EsiInfoDel(int ID)
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM SpecPos WHERE SpecID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@ID", ID);
+      MySqlCommand command = new MySqlCommand("DELETE FROM SpecPos WHERE SpecID = @ID", Connection);
+      command.Parameters.AddWithValue("@ID", ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
         return false;
       }
-      commandText = new MySqlCommand("DELETE FROM Spec WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@ID", ID);
+      command = new MySqlCommand("DELETE FROM Spec WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@ID", ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -165,10 +165,10 @@ namespace Comp
     /// </summary>
     public override bool EsiInfosDel()
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM Spec", Connection);
+      MySqlCommand command = new MySqlCommand("DELETE FROM Spec", Connection);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -186,9 +186,9 @@ namespace Comp
     {
       // The -1 default covers the empty case because MAX over zero rows gives NULL.
       int num = -1;
-      MySqlCommand provider = new MySqlCommand("SELECT MAX(`Mod`) FROM Spec WHERE ProductID = @ProductID", Connection);
-      provider.Parameters.AddWithValue("@ProductID", ProductID);
-      object scalar = provider.ExecuteScalar();
+      MySqlCommand command = new MySqlCommand("SELECT MAX(`Mod`) FROM Spec WHERE ProductID = @ProductID", Connection);
+      command.Parameters.AddWithValue("@ProductID", ProductID);
+      object scalar = command.ExecuteScalar();
       if (scalar != DBNull.Value)
         num = Convert.ToInt32(scalar);
       return num;
@@ -240,31 +240,31 @@ namespace Comp
     /// </summary>
     public override int SpecPosAdd(ClassSpecPos obj)
     {
-      MySqlCommand provider = new MySqlCommand("INSERT INTO SpecPos (SpecID, TechDocID, ProductID, CompID, Qty) VALUES (@SpecID, @TechDocID, @ProductID, @CompID, @Qty)", Connection);
-      provider.Parameters.AddWithValue("@SpecID", obj.SpecID);
+      MySqlCommand command = new MySqlCommand("INSERT INTO SpecPos (SpecID, TechDocID, ProductID, CompID, Qty) VALUES (@SpecID, @TechDocID, @ProductID, @CompID, @Qty)", Connection);
+      command.Parameters.AddWithValue("@SpecID", obj.SpecID);
       if (obj.TechDoc.ID != 0)
-        provider.Parameters.AddWithValue("@TechDocID", obj.TechDoc.ID);
+        command.Parameters.AddWithValue("@TechDocID", obj.TechDoc.ID);
       else
-        provider.Parameters.AddWithValue("@TechDocID", DBNull.Value);
+        command.Parameters.AddWithValue("@TechDocID", DBNull.Value);
       if (obj.Product.ID != 0)
-        provider.Parameters.AddWithValue("@ProductID", obj.Product.ID);
+        command.Parameters.AddWithValue("@ProductID", obj.Product.ID);
       else
-        provider.Parameters.AddWithValue("@ProductID", DBNull.Value);
+        command.Parameters.AddWithValue("@ProductID", DBNull.Value);
       if (obj.Comp.ID != 0)
-        provider.Parameters.AddWithValue("@CompID", obj.Comp.ID);
+        command.Parameters.AddWithValue("@CompID", obj.Comp.ID);
       else
-        provider.Parameters.AddWithValue("@CompID", DBNull.Value);
-      provider.Parameters.AddWithValue("@Qty", (object)obj.Qty);
+        command.Parameters.AddWithValue("@CompID", DBNull.Value);
+      command.Parameters.AddWithValue("@Qty", (object)obj.Qty);
       try
       {
-        provider.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
         return 0;
       }
-      provider.CommandText = "SELECT @@IDENTITY";
-      object scalar = provider.ExecuteScalar();
+      command.CommandText = "SELECT @@IDENTITY";
+      object scalar = command.ExecuteScalar();
       if (scalar == DBNull.Value)
         return 0;
       int num = Convert.ToInt32(scalar);
@@ -279,12 +279,12 @@ namespace Comp
     /// </summary>
     public override bool SpecPosEdit(ClassSpecPos obj)
     {
-      MySqlCommand commandText = new MySqlCommand("UPDATE SpecPos SET Qty = @Qty WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@Qty", (object)obj.Qty);
-      commandText.Parameters.AddWithValue("@ID", obj.ID);
+      MySqlCommand command = new MySqlCommand("UPDATE SpecPos SET Qty = @Qty WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@Qty", (object)obj.Qty);
+      command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -295,11 +295,11 @@ namespace Comp
 
     public override bool SpecPosDel(int ID)
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM SpecPos WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@ID", ID);
+      MySqlCommand command = new MySqlCommand("DELETE FROM SpecPos WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@ID", ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -310,11 +310,11 @@ namespace Comp
 
     public override bool SpecPosDelBySpec(int SpecID)
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM SpecPos WHERE SpecID = @SpecID", Connection);
-      commandText.Parameters.AddWithValue("@SpecID", SpecID);
+      MySqlCommand command = new MySqlCommand("DELETE FROM SpecPos WHERE SpecID = @SpecID", Connection);
+      command.Parameters.AddWithValue("@SpecID", SpecID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -325,10 +325,10 @@ namespace Comp
 
     public override bool SpecPosDelAll()
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM SpecPos", Connection);
+      MySqlCommand command = new MySqlCommand("DELETE FROM SpecPos", Connection);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -380,32 +380,32 @@ namespace Comp
     /// </summary>
     public override int InventoryAdd(ClassInventory obj)
     {
-      MySqlCommand provider = new MySqlCommand("INSERT INTO Inventory (Num, Data, State, PersonID, StoreID, Note) VALUES (@Num, @Data, @State, @PersonID, @StoreID, @Note)", Connection);
-      provider.Transaction = Transaction;
-      provider.Parameters.AddWithValue("@Num", obj.Num);
+      MySqlCommand command = new MySqlCommand("INSERT INTO Inventory (Num, Data, State, PersonID, StoreID, Note) VALUES (@Num, @Data, @State, @PersonID, @StoreID, @Note)", Connection);
+      command.Transaction = Transaction;
+      command.Parameters.AddWithValue("@Num", obj.Num);
       // Data is a non-nullable DateTime here, so the column always gets a value, even the default
       // 0001-01-01 if it was never set.
-      provider.Parameters.AddWithValue("@Data", (object)obj.Data);
-      provider.Parameters.AddWithValue("@State", (int)obj.State);
+      command.Parameters.AddWithValue("@Data", (object)obj.Data);
+      command.Parameters.AddWithValue("@State", (int)obj.State);
       if (obj.Person.ID != 0)
-        provider.Parameters.AddWithValue("@PersonID", obj.Person.ID);
+        command.Parameters.AddWithValue("@PersonID", obj.Person.ID);
       else
-        provider.Parameters.AddWithValue("@PersonID", DBNull.Value);
+        command.Parameters.AddWithValue("@PersonID", DBNull.Value);
       if (obj.Store.ID != 0)
-        provider.Parameters.AddWithValue("@StoreID", obj.Store.ID);
+        command.Parameters.AddWithValue("@StoreID", obj.Store.ID);
       else
-        provider.Parameters.AddWithValue("@StoreID", DBNull.Value);
-      provider.Parameters.AddWithValue("@Note", obj.Note);
+        command.Parameters.AddWithValue("@StoreID", DBNull.Value);
+      command.Parameters.AddWithValue("@Note", obj.Note);
       try
       {
-        provider.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
         return 0;
       }
-      provider.CommandText = "SELECT @@IDENTITY";
-      object scalar = provider.ExecuteScalar();
+      command.CommandText = "SELECT @@IDENTITY";
+      object scalar = command.ExecuteScalar();
       if (scalar == DBNull.Value)
         return 0;
       return Convert.ToInt32(scalar);
@@ -413,23 +413,23 @@ namespace Comp
 
     public override bool InventoryEdit(ClassInventory obj)
     {
-      MySqlCommand commandText = new MySqlCommand("UPDATE Inventory SET Num = @Num, Data = @Data, State = @State, PersonID = @PersonID, StoreID = @StoreID, Note = @Note WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@Num", obj.Num);
-      commandText.Parameters.AddWithValue("@Data", (object)obj.Data);
-      commandText.Parameters.AddWithValue("@State", (int)obj.State);
+      MySqlCommand command = new MySqlCommand("UPDATE Inventory SET Num = @Num, Data = @Data, State = @State, PersonID = @PersonID, StoreID = @StoreID, Note = @Note WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@Num", obj.Num);
+      command.Parameters.AddWithValue("@Data", (object)obj.Data);
+      command.Parameters.AddWithValue("@State", (int)obj.State);
       if (obj.Person.ID != 0)
-        commandText.Parameters.AddWithValue("@PersonID", obj.Person.ID);
+        command.Parameters.AddWithValue("@PersonID", obj.Person.ID);
       else
-        commandText.Parameters.AddWithValue("@PersonID", DBNull.Value);
+        command.Parameters.AddWithValue("@PersonID", DBNull.Value);
       if (obj.Store.ID != 0)
-        commandText.Parameters.AddWithValue("@StoreID", obj.Store.ID);
+        command.Parameters.AddWithValue("@StoreID", obj.Store.ID);
       else
-        commandText.Parameters.AddWithValue("@StoreID", DBNull.Value);
-      commandText.Parameters.AddWithValue("@Note", obj.Note);
-      commandText.Parameters.AddWithValue("@ID", obj.ID);
+        command.Parameters.AddWithValue("@StoreID", DBNull.Value);
+      command.Parameters.AddWithValue("@Note", obj.Note);
+      command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -444,11 +444,11 @@ namespace Comp
     /// </summary>
     public override bool InventoryDel(int ID)
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM Inventory WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@ID", ID);
+      MySqlCommand command = new MySqlCommand("DELETE FROM Inventory WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@ID", ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -459,10 +459,10 @@ namespace Comp
 
     public override bool InventoriesDel()
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM Inventory", Connection);
+      MySqlCommand command = new MySqlCommand("DELETE FROM Inventory", Connection);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -516,32 +516,32 @@ namespace Comp
 
     public override int InventoryPosAdd(ClassInventoryPos obj)
     {
-      MySqlCommand provider = new MySqlCommand("INSERT INTO InventoryPos (InventoryID, StoreID, CompID, ProductID, Qty, QtyFact) VALUES (@InventoryID, @StoreID, @CompID, @ProductID, @Qty, @QtyFact)", Connection);
-      provider.Parameters.AddWithValue("@InventoryID", obj.Inventory.ID);
+      MySqlCommand command = new MySqlCommand("INSERT INTO InventoryPos (InventoryID, StoreID, CompID, ProductID, Qty, QtyFact) VALUES (@InventoryID, @StoreID, @CompID, @ProductID, @Qty, @QtyFact)", Connection);
+      command.Parameters.AddWithValue("@InventoryID", obj.Inventory.ID);
       if (obj.Store.ID != 0)
-        provider.Parameters.AddWithValue("@StoreID", obj.Store.ID);
+        command.Parameters.AddWithValue("@StoreID", obj.Store.ID);
       else
-        provider.Parameters.AddWithValue("@StoreID", DBNull.Value);
+        command.Parameters.AddWithValue("@StoreID", DBNull.Value);
       if (obj.Comp.ID != 0)
-        provider.Parameters.AddWithValue("@CompID", obj.Comp.ID);
+        command.Parameters.AddWithValue("@CompID", obj.Comp.ID);
       else
-        provider.Parameters.AddWithValue("@CompID", DBNull.Value);
+        command.Parameters.AddWithValue("@CompID", DBNull.Value);
       if (obj.Product.ID != 0)
-        provider.Parameters.AddWithValue("@ProductID", obj.Product.ID);
+        command.Parameters.AddWithValue("@ProductID", obj.Product.ID);
       else
-        provider.Parameters.AddWithValue("@ProductID", DBNull.Value);
-      provider.Parameters.AddWithValue("@Qty", (object)obj.QtyDoc);
-      provider.Parameters.AddWithValue("@QtyFact", (object)obj.QtyFact);
+        command.Parameters.AddWithValue("@ProductID", DBNull.Value);
+      command.Parameters.AddWithValue("@Qty", (object)obj.QtyDoc);
+      command.Parameters.AddWithValue("@QtyFact", (object)obj.QtyFact);
       try
       {
-        provider.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
         return 0;
       }
-      provider.CommandText = "SELECT @@IDENTITY";
-      object scalar = provider.ExecuteScalar();
+      command.CommandText = "SELECT @@IDENTITY";
+      object scalar = command.ExecuteScalar();
       if (scalar == DBNull.Value)
         return 0;
       int num = Convert.ToInt32(scalar);
@@ -552,13 +552,13 @@ namespace Comp
 
     public override bool InventoryPosEdit(ClassInventoryPos obj)
     {
-      MySqlCommand commandText = new MySqlCommand("UPDATE InventoryPos SET Qty = @Qty, QtyFact = @QtyFact WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@Qty", (object)obj.QtyDoc);
-      commandText.Parameters.AddWithValue("@QtyFact", (object)obj.QtyFact);
-      commandText.Parameters.AddWithValue("@ID", obj.ID);
+      MySqlCommand command = new MySqlCommand("UPDATE InventoryPos SET Qty = @Qty, QtyFact = @QtyFact WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@Qty", (object)obj.QtyDoc);
+      command.Parameters.AddWithValue("@QtyFact", (object)obj.QtyFact);
+      command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -569,11 +569,11 @@ namespace Comp
 
     public override bool InventoryPosDel(int ID)
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM InventoryPos WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@ID", ID);
+      MySqlCommand command = new MySqlCommand("DELETE FROM InventoryPos WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@ID", ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -584,11 +584,11 @@ namespace Comp
 
     public override bool InventoryPosDelByDoc(int InventoryID)
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM InventoryPos WHERE InventoryID = @InventoryID", Connection);
-      commandText.Parameters.AddWithValue("@InventoryID", InventoryID);
+      MySqlCommand command = new MySqlCommand("DELETE FROM InventoryPos WHERE InventoryID = @InventoryID", Connection);
+      command.Parameters.AddWithValue("@InventoryID", InventoryID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -599,10 +599,10 @@ namespace Comp
 
     public override bool InventoriesPosDel()
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM InventoryPos", Connection);
+      MySqlCommand command = new MySqlCommand("DELETE FROM InventoryPos", Connection);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -656,38 +656,38 @@ namespace Comp
     /// </summary>
     public override int NoticeAdd(ClassNotice obj)
     {
-      MySqlCommand provider = new MySqlCommand("INSERT INTO Notices (Event, Topic, Body, ToPersonID, CcPersonID, BccPersonID, Path, CcList, ToList) VALUES (@Event, @Topic, @Body, @ToPersonID, @CcPersonID, @BccPersonID, @Path, @CcList, @ToList)", Connection);
-      provider.Parameters.AddWithValue("@Event", (int)obj.Event);
-      provider.Parameters.AddWithValue("@Topic", obj.Topic);
-      provider.Parameters.AddWithValue("@Body", obj.Body);
+      MySqlCommand command = new MySqlCommand("INSERT INTO Notices (Event, Topic, Body, ToPersonID, CcPersonID, BccPersonID, Path, CcList, ToList) VALUES (@Event, @Topic, @Body, @ToPersonID, @CcPersonID, @BccPersonID, @Path, @CcList, @ToList)", Connection);
+      command.Parameters.AddWithValue("@Event", (int)obj.Event);
+      command.Parameters.AddWithValue("@Topic", obj.Topic);
+      command.Parameters.AddWithValue("@Body", obj.Body);
       if (obj.ToPerson.ID != 0)
-        provider.Parameters.AddWithValue("@ToPersonID", (object)obj.ToPerson.ID);
+        command.Parameters.AddWithValue("@ToPersonID", (object)obj.ToPerson.ID);
       else
-        provider.Parameters.AddWithValue("@ToPersonID", DBNull.Value);
+        command.Parameters.AddWithValue("@ToPersonID", DBNull.Value);
       if (obj.CcPerson.ID != 0)
-        provider.Parameters.AddWithValue("@CcPersonID", (object)obj.CcPerson.ID);
+        command.Parameters.AddWithValue("@CcPersonID", (object)obj.CcPerson.ID);
       else
-        provider.Parameters.AddWithValue("@CcPersonID", DBNull.Value);
+        command.Parameters.AddWithValue("@CcPersonID", DBNull.Value);
       if (obj.BccPerson.ID != 0)
-        provider.Parameters.AddWithValue("@BccPersonID", (object)obj.BccPerson.ID);
+        command.Parameters.AddWithValue("@BccPersonID", (object)obj.BccPerson.ID);
       else
-        provider.Parameters.AddWithValue("@BccPersonID", DBNull.Value);
-      provider.Parameters.AddWithValue("@Path", obj.Attachment);
+        command.Parameters.AddWithValue("@BccPersonID", DBNull.Value);
+      command.Parameters.AddWithValue("@Path", obj.Attachment);
       // The recipient lists are serialized to JSON strings here. NoticesLoad reads them back with
       // the matching Get...FromJson methods.
-      provider.Parameters.AddWithValue("@CcList", obj.GetJsonFromListCopy());
-      provider.Parameters.AddWithValue("@ToList", obj.GetJsonFromToList());
+      command.Parameters.AddWithValue("@CcList", obj.GetJsonFromListCopy());
+      command.Parameters.AddWithValue("@ToList", obj.GetJsonFromToList());
       try
       {
-        provider.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch (Exception ex)
       {
         ClassLog.WriteEx(ex.Message);
         return 0;
       }
-      provider.CommandText = "SELECT @@IDENTITY";
-      object scalar = provider.ExecuteScalar();
+      command.CommandText = "SELECT @@IDENTITY";
+      object scalar = command.ExecuteScalar();
       if (scalar == DBNull.Value)
         return 0;
       return Convert.ToInt32(scalar);
@@ -696,29 +696,29 @@ namespace Comp
     public override bool NoticeEdit(ClassNotice obj)
     {
       // Every column is rewritten, so a notice with an unset field overwrites the stored value.
-      MySqlCommand commandText = new MySqlCommand("UPDATE Notices SET Event = @Event, Topic = @Topic, Body = @Body, ToPersonID = @ToPersonID, CcPersonID = @CcPersonID, BccPersonID = @BccPersonID, Path = @Path, CcList = @CcList, ToList = @ToList WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@Event", (int)obj.Event);
-      commandText.Parameters.AddWithValue("@Topic", obj.Topic);
-      commandText.Parameters.AddWithValue("@Body", obj.Body);
+      MySqlCommand command = new MySqlCommand("UPDATE Notices SET Event = @Event, Topic = @Topic, Body = @Body, ToPersonID = @ToPersonID, CcPersonID = @CcPersonID, BccPersonID = @BccPersonID, Path = @Path, CcList = @CcList, ToList = @ToList WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@Event", (int)obj.Event);
+      command.Parameters.AddWithValue("@Topic", obj.Topic);
+      command.Parameters.AddWithValue("@Body", obj.Body);
       if (obj.ToPerson.ID != 0)
-        commandText.Parameters.AddWithValue("@ToPersonID", (object)obj.ToPerson.ID);
+        command.Parameters.AddWithValue("@ToPersonID", (object)obj.ToPerson.ID);
       else
-        commandText.Parameters.AddWithValue("@ToPersonID", DBNull.Value);
+        command.Parameters.AddWithValue("@ToPersonID", DBNull.Value);
       if (obj.CcPerson.ID != 0)
-        commandText.Parameters.AddWithValue("@CcPersonID", (object)obj.CcPerson.ID);
+        command.Parameters.AddWithValue("@CcPersonID", (object)obj.CcPerson.ID);
       else
-        commandText.Parameters.AddWithValue("@CcPersonID", DBNull.Value);
+        command.Parameters.AddWithValue("@CcPersonID", DBNull.Value);
       if (obj.BccPerson.ID != 0)
-        commandText.Parameters.AddWithValue("@BccPersonID", (object)obj.BccPerson.ID);
+        command.Parameters.AddWithValue("@BccPersonID", (object)obj.BccPerson.ID);
       else
-        commandText.Parameters.AddWithValue("@BccPersonID", DBNull.Value);
-      commandText.Parameters.AddWithValue("@Path", obj.Attachment);
-      commandText.Parameters.AddWithValue("@CcList", obj.GetJsonFromListCopy());
-      commandText.Parameters.AddWithValue("@ToList", obj.GetJsonFromToList());
-      commandText.Parameters.AddWithValue("@ID", obj.ID);
+        command.Parameters.AddWithValue("@BccPersonID", DBNull.Value);
+      command.Parameters.AddWithValue("@Path", obj.Attachment);
+      command.Parameters.AddWithValue("@CcList", obj.GetJsonFromListCopy());
+      command.Parameters.AddWithValue("@ToList", obj.GetJsonFromToList());
+      command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch (Exception ex)
       {
@@ -730,11 +730,11 @@ namespace Comp
 
     public override bool NoticeDel(int ID)
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM Notices WHERE ID = @ID", Connection);
-      commandText.Parameters.AddWithValue("@ID", ID);
+      MySqlCommand command = new MySqlCommand("DELETE FROM Notices WHERE ID = @ID", Connection);
+      command.Parameters.AddWithValue("@ID", ID);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -745,10 +745,10 @@ namespace Comp
 
     public override bool NoticesDel()
     {
-      MySqlCommand commandText = new MySqlCommand("DELETE FROM Notices", Connection);
+      MySqlCommand command = new MySqlCommand("DELETE FROM Notices", Connection);
       try
       {
-        commandText.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
@@ -810,26 +810,26 @@ namespace Comp
     /// </summary>
     public override int AccountAdd(ClassAccount obj)
     {
-      MySqlCommand provider = new MySqlCommand("INSERT INTO Accounts (OrgID, Name, INN, KPP, BIC, Bank, CorrAcc, Account, Note) VALUES (@OrgID, @Name, @INN, @KPP, @BIC, @Bank, @CorrAcc, @Account, @Note)", Connection);
-      provider.Parameters.AddWithValue("@OrgID", obj.Org.ID);
-      provider.Parameters.AddWithValue("@Name", obj.Name);
-      provider.Parameters.AddWithValue("@INN", obj.INN);
-      provider.Parameters.AddWithValue("@KPP", obj.KPP);
-      provider.Parameters.AddWithValue("@BIC", obj.BIC);
-      provider.Parameters.AddWithValue("@Bank", obj.Bank);
-      provider.Parameters.AddWithValue("@CorrAcc", obj.CorrAcc);
-      provider.Parameters.AddWithValue("@Account", obj.Account);
-      provider.Parameters.AddWithValue("@Note", obj.Note);
+      MySqlCommand command = new MySqlCommand("INSERT INTO Accounts (OrgID, Name, INN, KPP, BIC, Bank, CorrAcc, Account, Note) VALUES (@OrgID, @Name, @INN, @KPP, @BIC, @Bank, @CorrAcc, @Account, @Note)", Connection);
+      command.Parameters.AddWithValue("@OrgID", obj.Org.ID);
+      command.Parameters.AddWithValue("@Name", obj.Name);
+      command.Parameters.AddWithValue("@INN", obj.INN);
+      command.Parameters.AddWithValue("@KPP", obj.KPP);
+      command.Parameters.AddWithValue("@BIC", obj.BIC);
+      command.Parameters.AddWithValue("@Bank", obj.Bank);
+      command.Parameters.AddWithValue("@CorrAcc", obj.CorrAcc);
+      command.Parameters.AddWithValue("@Account", obj.Account);
+      command.Parameters.AddWithValue("@Note", obj.Note);
       try
       {
-        provider.ExecuteNonQuery();
+        command.ExecuteNonQuery();
       }
       catch
       {
         return 0;
       }
-      provider.CommandText = "SELECT @@IDENTITY";
-      object scalar = provider.ExecuteScalar();
+      command.CommandText = "SELECT @@IDENTITY";
+      object scalar = command.ExecuteScalar();
       if (scalar == DBNull.Value)
         return 0;
       return Convert.ToInt32(scalar);
