@@ -11,20 +11,20 @@ namespace Comp
         #region Производители
         public override bool ManufacturerEdit(ClassManufacturer m)
         {
-            NpgsqlCommand selectCommand = new NpgsqlCommand("UPDATE Manufact SET Name = @Name, FullName = @FullName, Site = @Site, Note = @Note WHERE ID = @ID", this.Connection);
-            selectCommand.Parameters.AddWithValue("@Name", (object)m.Name);
-            selectCommand.Parameters.AddWithValue("@FullName", (object)m.FullName);
-            selectCommand.Parameters.AddWithValue("@Site", (object)m.Site);
-            selectCommand.Parameters.AddWithValue("@Note", (object)m.Note);
-            selectCommand.Parameters.AddWithValue("@ID", (object)m.ID);
-            try { selectCommand.ExecuteNonQuery(); }
+            NpgsqlCommand command = new NpgsqlCommand("UPDATE Manufact SET Name = @Name, FullName = @FullName, Site = @Site, Note = @Note WHERE ID = @ID", this.Connection);
+            command.Parameters.AddWithValue("@Name", (object)m.Name);
+            command.Parameters.AddWithValue("@FullName", (object)m.FullName);
+            command.Parameters.AddWithValue("@Site", (object)m.Site);
+            command.Parameters.AddWithValue("@Note", (object)m.Note);
+            command.Parameters.AddWithValue("@ID", (object)m.ID);
+            try { command.ExecuteNonQuery(); }
             catch { return false; }
             return true;
         }
         public override bool ManufacturersDel()
         {
-            NpgsqlCommand selectCommand = new NpgsqlCommand("DELETE FROM Manufact", this.Connection);
-            try { selectCommand.ExecuteNonQuery(); }
+            NpgsqlCommand command = new NpgsqlCommand("DELETE FROM Manufact", this.Connection);
+            try { command.ExecuteNonQuery(); }
             catch { return false; }
             // The cache is cleared only after the DELETE succeeds, so on failure it still matches
             // the table.
@@ -33,9 +33,9 @@ namespace Comp
         }
         public override bool ManufacturerDel(ClassManufacturer m)
         {
-            NpgsqlCommand selectCommand = new NpgsqlCommand("DELETE FROM Manufact WHERE ID = @ID", this.Connection);
-            selectCommand.Parameters.AddWithValue("@ID", (object)m.ID);
-            try { selectCommand.ExecuteNonQuery(); }
+            NpgsqlCommand command = new NpgsqlCommand("DELETE FROM Manufact WHERE ID = @ID", this.Connection);
+            command.Parameters.AddWithValue("@ID", (object)m.ID);
+            try { command.ExecuteNonQuery(); }
             catch { return false; }
             // Removes by reference, so m must be the same instance held in _Manufacturers.
             this._Manufacturers.Remove(m);
@@ -195,74 +195,74 @@ namespace Comp
         }
         public override int ProviderAdd(ClassProvider p)
         {
-            NpgsqlCommand selectCommand = new NpgsqlCommand("INSERT INTO Providers (Name, FullName, City, Address, Site, Login, Password, Summa, INN, Bank, Account, KPP, VAT, Type, Email, Phone, Note, StoreID) VALUES (@Name, @FullName, @City, @Address, @Site, @Login, @Password, @Summa, @INN, @Bank, @Account, @KPP, @VAT, @Type, @Email, @Phone, @Note, @StoreID)", Connection);
-            selectCommand.Parameters.AddWithValue("@Name", (object)p.Name);
-            selectCommand.Parameters.AddWithValue("@FullName", (object)p.FullName);
-            selectCommand.Parameters.AddWithValue("@City", (object)p.City);
-            selectCommand.Parameters.AddWithValue("@Address", (object)p.Address);
-            selectCommand.Parameters.AddWithValue("@Site", (object)p.Site);
-            selectCommand.Parameters.AddWithValue("@Login", (object)p.Login);
-            selectCommand.Parameters.AddWithValue("@Password", (object)p.Password);
-            selectCommand.Parameters.AddWithValue("@Summa", (object)p.Summa);
-            selectCommand.Parameters.AddWithValue("@INN", (object)p.INN);
-            selectCommand.Parameters.AddWithValue("@Bank", (object)p.Bank);
-            selectCommand.Parameters.AddWithValue("@Account", (object)p.Account);
-            selectCommand.Parameters.AddWithValue("@KPP", (object)p.KPP);
-            selectCommand.Parameters.AddWithValue("@VAT", (object)p.VAT);
-            selectCommand.Parameters.AddWithValue("@Type", (object)p.iType);
-            selectCommand.Parameters.AddWithValue("@Email", (object)p.Email);
-            selectCommand.Parameters.AddWithValue("@Phone", (object)p.Phone);
-            selectCommand.Parameters.AddWithValue("@Note", (object)p.Note);
+            NpgsqlCommand command = new NpgsqlCommand("INSERT INTO Providers (Name, FullName, City, Address, Site, Login, Password, Summa, INN, Bank, Account, KPP, VAT, Type, Email, Phone, Note, StoreID) VALUES (@Name, @FullName, @City, @Address, @Site, @Login, @Password, @Summa, @INN, @Bank, @Account, @KPP, @VAT, @Type, @Email, @Phone, @Note, @StoreID)", Connection);
+            command.Parameters.AddWithValue("@Name", (object)p.Name);
+            command.Parameters.AddWithValue("@FullName", (object)p.FullName);
+            command.Parameters.AddWithValue("@City", (object)p.City);
+            command.Parameters.AddWithValue("@Address", (object)p.Address);
+            command.Parameters.AddWithValue("@Site", (object)p.Site);
+            command.Parameters.AddWithValue("@Login", (object)p.Login);
+            command.Parameters.AddWithValue("@Password", (object)p.Password);
+            command.Parameters.AddWithValue("@Summa", (object)p.Summa);
+            command.Parameters.AddWithValue("@INN", (object)p.INN);
+            command.Parameters.AddWithValue("@Bank", (object)p.Bank);
+            command.Parameters.AddWithValue("@Account", (object)p.Account);
+            command.Parameters.AddWithValue("@KPP", (object)p.KPP);
+            command.Parameters.AddWithValue("@VAT", (object)p.VAT);
+            command.Parameters.AddWithValue("@Type", (object)p.iType);
+            command.Parameters.AddWithValue("@Email", (object)p.Email);
+            command.Parameters.AddWithValue("@Phone", (object)p.Phone);
+            command.Parameters.AddWithValue("@Note", (object)p.Note);
             // A Store.ID of 0 means "no store" and is written as NULL.
             if (p.Store.ID != 0)
-                selectCommand.Parameters.AddWithValue("@StoreID", (object)p.Store.ID);
+                command.Parameters.AddWithValue("@StoreID", (object)p.Store.ID);
             else
-                selectCommand.Parameters.AddWithValue("@StoreID", (object)DBNull.Value);
-            try { selectCommand.ExecuteNonQuery(); }
+                command.Parameters.AddWithValue("@StoreID", (object)DBNull.Value);
+            try { command.ExecuteNonQuery(); }
             catch { return 0; }
             // LASTVAL() gives the last value any sequence produced on this session, so this only
             // returns the new provider's ID if the INSERT above drew its ID from a sequence on
             // this same connection. The old parameters stay on the command but the query doesn't
             // use them.
-            selectCommand.CommandText = "SELECT LASTVAL()";
-            object obj = selectCommand.ExecuteScalar();
-            if (obj == DBNull.Value)
+            command.CommandText = "SELECT LASTVAL()";
+            object scalar = command.ExecuteScalar();
+            if (scalar == DBNull.Value)
                 return 0;
-            int num = Convert.ToInt32(obj);
+            int newID = Convert.ToInt32(scalar);
             // The provider is added to the cache only when a non-zero ID came back.
-            if (num != 0)
+            if (newID != 0)
             {
-                p.ID = num;
+                p.ID = newID;
                 _Providers.Add(p);
             }
-            return num;
+            return newID;
         }
         public override bool ProviderEdit(ClassProvider p)
         {
-            NpgsqlCommand selectCommand = new NpgsqlCommand("UPDATE Providers SET Name = @Name, FullName = @FullName, City = @City, Address = @Address, Site = @Site, Login = @Login, Password = @Password, Summa = @Summa, INN = @INN, Bank = @Bank, Account = @Account, KPP = @KPP, VAT = @VAT, Type = @Type, Email = @Email, Phone = @Phone, Note = @Note, StoreID = @StoreID WHERE ID = @ID", Connection);
-            selectCommand.Parameters.AddWithValue("@Name", (object)p.Name);
-            selectCommand.Parameters.AddWithValue("@FullName", (object)p.FullName);
-            selectCommand.Parameters.AddWithValue("@City", (object)p.City);
-            selectCommand.Parameters.AddWithValue("@Address", (object)p.Address);
-            selectCommand.Parameters.AddWithValue("@Site", (object)p.Site);
-            selectCommand.Parameters.AddWithValue("@Login", (object)p.Login);
-            selectCommand.Parameters.AddWithValue("@Password", (object)p.Password);
-            selectCommand.Parameters.AddWithValue("@Summa", (object)p.Summa);
-            selectCommand.Parameters.AddWithValue("@INN", (object)p.INN);
-            selectCommand.Parameters.AddWithValue("@Bank", (object)p.Bank);
-            selectCommand.Parameters.AddWithValue("@Account", (object)p.Account);
-            selectCommand.Parameters.AddWithValue("@KPP", (object)p.KPP);
-            selectCommand.Parameters.AddWithValue("@VAT", (object)p.VAT);
-            selectCommand.Parameters.AddWithValue("@Type", (object)p.iType);
-            selectCommand.Parameters.AddWithValue("@Email", (object)p.Email);
-            selectCommand.Parameters.AddWithValue("@Phone", (object)p.Phone);
-            selectCommand.Parameters.AddWithValue("@Note", (object)p.Note);
+            NpgsqlCommand command = new NpgsqlCommand("UPDATE Providers SET Name = @Name, FullName = @FullName, City = @City, Address = @Address, Site = @Site, Login = @Login, Password = @Password, Summa = @Summa, INN = @INN, Bank = @Bank, Account = @Account, KPP = @KPP, VAT = @VAT, Type = @Type, Email = @Email, Phone = @Phone, Note = @Note, StoreID = @StoreID WHERE ID = @ID", Connection);
+            command.Parameters.AddWithValue("@Name", (object)p.Name);
+            command.Parameters.AddWithValue("@FullName", (object)p.FullName);
+            command.Parameters.AddWithValue("@City", (object)p.City);
+            command.Parameters.AddWithValue("@Address", (object)p.Address);
+            command.Parameters.AddWithValue("@Site", (object)p.Site);
+            command.Parameters.AddWithValue("@Login", (object)p.Login);
+            command.Parameters.AddWithValue("@Password", (object)p.Password);
+            command.Parameters.AddWithValue("@Summa", (object)p.Summa);
+            command.Parameters.AddWithValue("@INN", (object)p.INN);
+            command.Parameters.AddWithValue("@Bank", (object)p.Bank);
+            command.Parameters.AddWithValue("@Account", (object)p.Account);
+            command.Parameters.AddWithValue("@KPP", (object)p.KPP);
+            command.Parameters.AddWithValue("@VAT", (object)p.VAT);
+            command.Parameters.AddWithValue("@Type", (object)p.iType);
+            command.Parameters.AddWithValue("@Email", (object)p.Email);
+            command.Parameters.AddWithValue("@Phone", (object)p.Phone);
+            command.Parameters.AddWithValue("@Note", (object)p.Note);
             if (p.Store.ID != 0)
-                selectCommand.Parameters.AddWithValue("@StoreID", (object)p.Store.ID);
+                command.Parameters.AddWithValue("@StoreID", (object)p.Store.ID);
             else
-                selectCommand.Parameters.AddWithValue("@StoreID", (object)DBNull.Value);
-            selectCommand.Parameters.AddWithValue("@ID", (object)p.ID);
-            try { selectCommand.ExecuteNonQuery(); }
+                command.Parameters.AddWithValue("@StoreID", (object)DBNull.Value);
+            command.Parameters.AddWithValue("@ID", (object)p.ID);
+            try { command.ExecuteNonQuery(); }
             catch { return false; }
             return true;
         }
@@ -336,17 +336,17 @@ namespace Comp
             try { npgsqlCommand.ExecuteNonQuery(); }
             catch { return 0; }
             npgsqlCommand.CommandText = "SELECT LASTVAL()";
-            object obj1 = npgsqlCommand.ExecuteScalar();
-            if (obj1 == DBNull.Value)
+            object scalar = npgsqlCommand.ExecuteScalar();
+            if (scalar == DBNull.Value)
                 return 0;
-            int num = Convert.ToInt32(obj1);
+            int newID = Convert.ToInt32(scalar);
             // The link is cached only with a real ID, so cached links always match stored rows.
-            if (num != 0)
+            if (newID != 0)
             {
-                obj.ID = num;
+                obj.ID = newID;
                 _Links.ManPros.Add(obj);
             }
-            return num;
+            return newID;
         }
         public override bool ManProDel(int ManID, int ProID)
         {
@@ -477,11 +477,11 @@ namespace Comp
             c.CommandText = "SELECT LASTVAL()";
             object lastID = c.ExecuteScalar();
             if (lastID == DBNull.Value) return 0;
-            int num = Convert.ToInt32(lastID);
+            int newID = Convert.ToInt32(lastID);
             // The list is reloaded from the database rather than adding obj, so obj.ID is not set
             // here; use the returned ID.
             ComSupLoad();
-            return num;
+            return newID;
         }
         public override bool ComSupEdit(ClassOrderCode obj)
         {
