@@ -87,8 +87,7 @@ namespace Comp
                     "p.Phone LIKE @Name OR " +
                     "p.Email LIKE @Name OR " +
                     "p.Note LIKE @Name)";
-            string selectCommandText = str + " ORDER BY p.Name";
-            NpgsqlCommand selectCommand = new NpgsqlCommand(selectCommandText, Connection);
+            NpgsqlCommand selectCommand = new NpgsqlCommand(str + " ORDER BY p.Name", Connection);
             if (Type > 0)
                 selectCommand.Parameters.AddWithValue("@Type", (object)Type);
             if (Filter != null && Filter.IsName)
@@ -155,42 +154,41 @@ namespace Comp
             DataRow row = dataSet.Tables[0].Rows[0];
             // Fills the caller's object in place; fields whose column is NULL keep their previous
             // values.
-            ClassProvider classProvider = obj;
-            classProvider.ID = (int)row["ID"];
-            classProvider.Name = (string)row["Name"];
+            obj.ID = (int)row["ID"];
+            obj.Name = (string)row["Name"];
             // As in ProvidersLoad, these columns are checked for NULL before the cast.
             if (!row.IsNull("FullName"))
-                classProvider.FullName = (string)row["FullName"];
+                obj.FullName = (string)row["FullName"];
             if (!row.IsNull("City"))
-                classProvider.City = (string)row["City"];
+                obj.City = (string)row["City"];
             if (!row.IsNull("Address"))
-                classProvider.Address = (string)row["Address"];
+                obj.Address = (string)row["Address"];
             if (!row.IsNull("Site"))
-                classProvider.Site = (string)row["Site"];
+                obj.Site = (string)row["Site"];
             if (!row.IsNull("Login"))
-                classProvider.Login = (string)row["Login"];
+                obj.Login = (string)row["Login"];
             if (!row.IsNull("Password"))
-                classProvider.Password = (string)row["Password"];
+                obj.Password = (string)row["Password"];
             if (!row.IsNull("Summa"))
-                classProvider.Summa = (int)row["Summa"];
+                obj.Summa = (int)row["Summa"];
             if (!row.IsNull("INN"))
-                classProvider.INN = (string)row["INN"];
+                obj.INN = (string)row["INN"];
             if (!row.IsNull("Bank"))
-                classProvider.Bank = (string)row["Bank"];
+                obj.Bank = (string)row["Bank"];
             if (!row.IsNull("Account"))
-                classProvider.Account = (string)row["Account"];
+                obj.Account = (string)row["Account"];
             if (!row.IsNull("KPP"))
-                classProvider.KPP = (string)row["KPP"];
+                obj.KPP = (string)row["KPP"];
             if (!row.IsNull("VAT"))
-                classProvider.VAT = (bool)row["VAT"];
+                obj.VAT = (bool)row["VAT"];
             if (!row.IsNull("Type"))
-                classProvider.iType = (int)row["Type"];
+                obj.iType = (int)row["Type"];
             if (!row.IsNull("Email"))
-                classProvider.Email = (string)row["Email"];
+                obj.Email = (string)row["Email"];
             if (!row.IsNull("Phone"))
-                classProvider.Phone = (string)row["Phone"];
+                obj.Phone = (string)row["Phone"];
             if (!row.IsNull("Note"))
-                classProvider.Note = (string)row["Note"];
+                obj.Note = (string)row["Note"];
             return true;
         }
         public override int ProviderAdd(ClassProvider p)
@@ -413,8 +411,7 @@ namespace Comp
             if (SuppID > 0)
                 str += " AND SuppID = @SuppID";
             // Cheapest first; SN below is numbered in this order.
-            string selectCommandText = str + " ORDER BY Price";
-            NpgsqlCommand selectCommand = new NpgsqlCommand(selectCommandText, Connection);
+            NpgsqlCommand selectCommand = new NpgsqlCommand(str + " ORDER BY Price", Connection);
             if (CompID > 0)
                 selectCommand.Parameters.AddWithValue("@CompID", (object)CompID);
             if (SuppID > 0)
