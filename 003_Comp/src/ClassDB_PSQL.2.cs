@@ -12,11 +12,11 @@ namespace Comp
         public override bool ManufacturerEdit(ClassManufacturer m)
         {
             NpgsqlCommand command = new NpgsqlCommand("UPDATE Manufact SET Name = @Name, FullName = @FullName, Site = @Site, Note = @Note WHERE ID = @ID", this.Connection);
-            command.Parameters.AddWithValue("@Name", (object)m.Name);
-            command.Parameters.AddWithValue("@FullName", (object)m.FullName);
-            command.Parameters.AddWithValue("@Site", (object)m.Site);
-            command.Parameters.AddWithValue("@Note", (object)m.Note);
-            command.Parameters.AddWithValue("@ID", (object)m.ID);
+            command.Parameters.AddWithValue("@Name", m.Name);
+            command.Parameters.AddWithValue("@FullName", m.FullName);
+            command.Parameters.AddWithValue("@Site", m.Site);
+            command.Parameters.AddWithValue("@Note", m.Note);
+            command.Parameters.AddWithValue("@ID", m.ID);
             try { command.ExecuteNonQuery(); }
             catch { return false; }
             return true;
@@ -34,7 +34,7 @@ namespace Comp
         public override bool ManufacturerDel(ClassManufacturer m)
         {
             NpgsqlCommand command = new NpgsqlCommand("DELETE FROM Manufact WHERE ID = @ID", this.Connection);
-            command.Parameters.AddWithValue("@ID", (object)m.ID);
+            command.Parameters.AddWithValue("@ID", m.ID);
             try { command.ExecuteNonQuery(); }
             catch { return false; }
             // Removes by reference, so m must be the same instance held in _Manufacturers.
@@ -44,7 +44,7 @@ namespace Comp
         public override int ManufacturerFindIDByName(string Name)
         {
             NpgsqlCommand selectCommand = new NpgsqlCommand("SELECT * FROM Manufact WHERE Name = @Name", this.Connection);
-            selectCommand.Parameters.AddWithValue("@Name", (object)Name);
+            selectCommand.Parameters.AddWithValue("@Name", Name);
             this.Adapter.SelectCommand = selectCommand;
             DataSet dataSet = new DataSet();
             this.Adapter.Fill(dataSet);
@@ -61,7 +61,7 @@ namespace Comp
             // Type 0 or below counts all providers; a positive Type counts only that type.
             if (Type > 0) str = str + " WHERE Type = @Type";
             NpgsqlCommand npgsqlCommand = new NpgsqlCommand(str, Connection);
-            if (Type > 0) npgsqlCommand.Parameters.AddWithValue("@Type", (object)Type);
+            if (Type > 0) npgsqlCommand.Parameters.AddWithValue("@Type", Type);
             object obj = npgsqlCommand.ExecuteScalar();
             // Anything other than DBNull is converted, so a missing result reads as 0.
             return obj != DBNull.Value ? Convert.ToInt32(obj) : 0;
@@ -89,9 +89,9 @@ namespace Comp
                     "p.Note LIKE @Name)";
             NpgsqlCommand selectCommand = new NpgsqlCommand(str + " ORDER BY p.Name", Connection);
             if (Type > 0)
-                selectCommand.Parameters.AddWithValue("@Type", (object)Type);
+                selectCommand.Parameters.AddWithValue("@Type", Type);
             if (Filter != null && Filter.IsName)
-                selectCommand.Parameters.AddWithValue("@Name", (object)("%" + Filter.CompName + "%"));
+                selectCommand.Parameters.AddWithValue("@Name", "%" + Filter.CompName + "%");
             Adapter.SelectCommand = selectCommand;
             DataSet dataSet = new DataSet();
             Adapter.Fill(dataSet);
@@ -145,7 +145,7 @@ namespace Comp
             if (this.Connection.State != ConnectionState.Open)
                 return false;
             NpgsqlCommand selectCommand = new NpgsqlCommand("SELECT * FROM Providers WHERE ID = @ID", Connection);
-            selectCommand.Parameters.AddWithValue("@ID", (object)obj.ID);
+            selectCommand.Parameters.AddWithValue("@ID", obj.ID);
             Adapter.SelectCommand = selectCommand;
             DataSet dataSet = new DataSet();
             Adapter.Fill(dataSet);
@@ -194,28 +194,28 @@ namespace Comp
         public override int ProviderAdd(ClassProvider p)
         {
             NpgsqlCommand command = new NpgsqlCommand("INSERT INTO Providers (Name, FullName, City, Address, Site, Login, Password, Summa, INN, Bank, Account, KPP, VAT, Type, Email, Phone, Note, StoreID) VALUES (@Name, @FullName, @City, @Address, @Site, @Login, @Password, @Summa, @INN, @Bank, @Account, @KPP, @VAT, @Type, @Email, @Phone, @Note, @StoreID)", Connection);
-            command.Parameters.AddWithValue("@Name", (object)p.Name);
-            command.Parameters.AddWithValue("@FullName", (object)p.FullName);
-            command.Parameters.AddWithValue("@City", (object)p.City);
-            command.Parameters.AddWithValue("@Address", (object)p.Address);
-            command.Parameters.AddWithValue("@Site", (object)p.Site);
-            command.Parameters.AddWithValue("@Login", (object)p.Login);
-            command.Parameters.AddWithValue("@Password", (object)p.Password);
-            command.Parameters.AddWithValue("@Summa", (object)p.Summa);
-            command.Parameters.AddWithValue("@INN", (object)p.INN);
-            command.Parameters.AddWithValue("@Bank", (object)p.Bank);
-            command.Parameters.AddWithValue("@Account", (object)p.Account);
-            command.Parameters.AddWithValue("@KPP", (object)p.KPP);
-            command.Parameters.AddWithValue("@VAT", (object)p.VAT);
-            command.Parameters.AddWithValue("@Type", (object)p.iType);
-            command.Parameters.AddWithValue("@Email", (object)p.Email);
-            command.Parameters.AddWithValue("@Phone", (object)p.Phone);
-            command.Parameters.AddWithValue("@Note", (object)p.Note);
+            command.Parameters.AddWithValue("@Name", p.Name);
+            command.Parameters.AddWithValue("@FullName", p.FullName);
+            command.Parameters.AddWithValue("@City", p.City);
+            command.Parameters.AddWithValue("@Address", p.Address);
+            command.Parameters.AddWithValue("@Site", p.Site);
+            command.Parameters.AddWithValue("@Login", p.Login);
+            command.Parameters.AddWithValue("@Password", p.Password);
+            command.Parameters.AddWithValue("@Summa", p.Summa);
+            command.Parameters.AddWithValue("@INN", p.INN);
+            command.Parameters.AddWithValue("@Bank", p.Bank);
+            command.Parameters.AddWithValue("@Account", p.Account);
+            command.Parameters.AddWithValue("@KPP", p.KPP);
+            command.Parameters.AddWithValue("@VAT", p.VAT);
+            command.Parameters.AddWithValue("@Type", p.iType);
+            command.Parameters.AddWithValue("@Email", p.Email);
+            command.Parameters.AddWithValue("@Phone", p.Phone);
+            command.Parameters.AddWithValue("@Note", p.Note);
             // A Store.ID of 0 means "no store" and is written as NULL.
             if (p.Store.ID != 0)
-                command.Parameters.AddWithValue("@StoreID", (object)p.Store.ID);
+                command.Parameters.AddWithValue("@StoreID", p.Store.ID);
             else
-                command.Parameters.AddWithValue("@StoreID", (object)DBNull.Value);
+                command.Parameters.AddWithValue("@StoreID", DBNull.Value);
             try { command.ExecuteNonQuery(); }
             catch { return 0; }
             // LASTVAL() gives the last value any sequence produced on this session, so this only
@@ -238,28 +238,28 @@ namespace Comp
         public override bool ProviderEdit(ClassProvider p)
         {
             NpgsqlCommand command = new NpgsqlCommand("UPDATE Providers SET Name = @Name, FullName = @FullName, City = @City, Address = @Address, Site = @Site, Login = @Login, Password = @Password, Summa = @Summa, INN = @INN, Bank = @Bank, Account = @Account, KPP = @KPP, VAT = @VAT, Type = @Type, Email = @Email, Phone = @Phone, Note = @Note, StoreID = @StoreID WHERE ID = @ID", Connection);
-            command.Parameters.AddWithValue("@Name", (object)p.Name);
-            command.Parameters.AddWithValue("@FullName", (object)p.FullName);
-            command.Parameters.AddWithValue("@City", (object)p.City);
-            command.Parameters.AddWithValue("@Address", (object)p.Address);
-            command.Parameters.AddWithValue("@Site", (object)p.Site);
-            command.Parameters.AddWithValue("@Login", (object)p.Login);
-            command.Parameters.AddWithValue("@Password", (object)p.Password);
-            command.Parameters.AddWithValue("@Summa", (object)p.Summa);
-            command.Parameters.AddWithValue("@INN", (object)p.INN);
-            command.Parameters.AddWithValue("@Bank", (object)p.Bank);
-            command.Parameters.AddWithValue("@Account", (object)p.Account);
-            command.Parameters.AddWithValue("@KPP", (object)p.KPP);
-            command.Parameters.AddWithValue("@VAT", (object)p.VAT);
-            command.Parameters.AddWithValue("@Type", (object)p.iType);
-            command.Parameters.AddWithValue("@Email", (object)p.Email);
-            command.Parameters.AddWithValue("@Phone", (object)p.Phone);
-            command.Parameters.AddWithValue("@Note", (object)p.Note);
+            command.Parameters.AddWithValue("@Name", p.Name);
+            command.Parameters.AddWithValue("@FullName", p.FullName);
+            command.Parameters.AddWithValue("@City", p.City);
+            command.Parameters.AddWithValue("@Address", p.Address);
+            command.Parameters.AddWithValue("@Site", p.Site);
+            command.Parameters.AddWithValue("@Login", p.Login);
+            command.Parameters.AddWithValue("@Password", p.Password);
+            command.Parameters.AddWithValue("@Summa", p.Summa);
+            command.Parameters.AddWithValue("@INN", p.INN);
+            command.Parameters.AddWithValue("@Bank", p.Bank);
+            command.Parameters.AddWithValue("@Account", p.Account);
+            command.Parameters.AddWithValue("@KPP", p.KPP);
+            command.Parameters.AddWithValue("@VAT", p.VAT);
+            command.Parameters.AddWithValue("@Type", p.iType);
+            command.Parameters.AddWithValue("@Email", p.Email);
+            command.Parameters.AddWithValue("@Phone", p.Phone);
+            command.Parameters.AddWithValue("@Note", p.Note);
             if (p.Store.ID != 0)
-                command.Parameters.AddWithValue("@StoreID", (object)p.Store.ID);
+                command.Parameters.AddWithValue("@StoreID", p.Store.ID);
             else
-                command.Parameters.AddWithValue("@StoreID", (object)DBNull.Value);
-            command.Parameters.AddWithValue("@ID", (object)p.ID);
+                command.Parameters.AddWithValue("@StoreID", DBNull.Value);
+            command.Parameters.AddWithValue("@ID", p.ID);
             try { command.ExecuteNonQuery(); }
             catch { return false; }
             return true;
@@ -279,7 +279,7 @@ namespace Comp
             AccountsDel(obj.ID);
             ContactsDel(obj.ID);
             NpgsqlCommand c = new NpgsqlCommand("DELETE FROM Providers WHERE ID = @ID", Connection);
-            c.Parameters.AddWithValue("@ID", (object)obj.ID);
+            c.Parameters.AddWithValue("@ID", obj.ID);
             try { c.ExecuteNonQuery(); }
             catch { return false; }
             _Providers.Remove(obj);
@@ -297,7 +297,7 @@ namespace Comp
         public override int ProviderFindIDByName(string Name)
         {
             NpgsqlCommand c = new NpgsqlCommand("SELECT * FROM Providers WHERE Name = @Name", Connection);
-            c.Parameters.AddWithValue("@Name", (object)Name);
+            c.Parameters.AddWithValue("@Name", Name);
             Adapter.SelectCommand = c;
             DataSet ds = new DataSet();
             Adapter.Fill(ds);
@@ -329,8 +329,8 @@ namespace Comp
         public override int ManProAdd(ClassManPro obj)
         {
             NpgsqlCommand npgsqlCommand = new NpgsqlCommand("INSERT INTO ManPro (ManID, ProID) VALUES (@ManID, @ProID)", Connection);
-            npgsqlCommand.Parameters.AddWithValue("@ManID", (object)obj.ManID);
-            npgsqlCommand.Parameters.AddWithValue("@ProID", (object)obj.ProID);
+            npgsqlCommand.Parameters.AddWithValue("@ManID", obj.ManID);
+            npgsqlCommand.Parameters.AddWithValue("@ProID", obj.ProID);
             try { npgsqlCommand.ExecuteNonQuery(); }
             catch { return 0; }
             npgsqlCommand.CommandText = "SELECT LASTVAL()";
@@ -349,8 +349,8 @@ namespace Comp
         public override bool ManProDel(int ManID, int ProID)
         {
             NpgsqlCommand npgsqlCommand = new NpgsqlCommand("DELETE FROM ManPro WHERE ManID = @ManID AND ProID = @ProID", Connection);
-            npgsqlCommand.Parameters.AddWithValue("@ManID", (object)ManID);
-            npgsqlCommand.Parameters.AddWithValue("@ProID", (object)ProID);
+            npgsqlCommand.Parameters.AddWithValue("@ManID", ManID);
+            npgsqlCommand.Parameters.AddWithValue("@ProID", ProID);
             try { npgsqlCommand.ExecuteNonQuery(); }
             catch { return false; }
             // Reloads the whole link list instead of removing one item, because the DELETE may
@@ -361,7 +361,7 @@ namespace Comp
         public override bool ManProDelByMan(int ManID)
         {
             NpgsqlCommand npgsqlCommand = new NpgsqlCommand("DELETE FROM ManPro WHERE ManID = @ManID", Connection);
-            npgsqlCommand.Parameters.AddWithValue("@ManID", (object)ManID);
+            npgsqlCommand.Parameters.AddWithValue("@ManID", ManID);
             try { npgsqlCommand.ExecuteNonQuery(); }
             catch { return false; }
             ManProsLoad();
@@ -370,7 +370,7 @@ namespace Comp
         public override bool ManProDelByPro(int ProID)
         {
             NpgsqlCommand npgsqlCommand = new NpgsqlCommand("DELETE FROM ManPro WHERE ProID = @ProID", Connection);
-            npgsqlCommand.Parameters.AddWithValue("@ProID", (object)ProID);
+            npgsqlCommand.Parameters.AddWithValue("@ProID", ProID);
             try { npgsqlCommand.ExecuteNonQuery(); }
             catch { return false; }
             ManProsLoad();
@@ -413,9 +413,9 @@ namespace Comp
             // Cheapest first; SN below is numbered in this order.
             NpgsqlCommand selectCommand = new NpgsqlCommand(str + " ORDER BY Price", Connection);
             if (CompID > 0)
-                selectCommand.Parameters.AddWithValue("@CompID", (object)CompID);
+                selectCommand.Parameters.AddWithValue("@CompID", CompID);
             if (SuppID > 0)
-                selectCommand.Parameters.AddWithValue("@SuppID", (object)SuppID);
+                selectCommand.Parameters.AddWithValue("@SuppID", SuppID);
             Adapter.SelectCommand = selectCommand;
             DataSet dataSet = new DataSet();
             Adapter.Fill(dataSet);
@@ -455,20 +455,20 @@ namespace Comp
         public override int ComSupAdd(ClassOrderCode obj)
         {
             NpgsqlCommand c = new NpgsqlCommand("INSERT INTO ComSupLink (CompID, SuppID, OrderCode, Price, CurrID, DeliveryTime, Note) VALUES (@CompID, @SuppID, @OrderCode, @Price, @CurrID, @DeliveryTime, @Note)", Connection);
-            c.Parameters.AddWithValue("@CompID", (object)obj.Comp.ID);
+            c.Parameters.AddWithValue("@CompID", obj.Comp.ID);
             // A Provider.ID of 0 is written as NULL supplier.
             if (obj.Provider.ID != 0)
-                c.Parameters.AddWithValue("@SuppID", (object)obj.Provider.ID);
+                c.Parameters.AddWithValue("@SuppID", obj.Provider.ID);
             else
-                c.Parameters.AddWithValue("@SuppID", (object)DBNull.Value);
-            c.Parameters.AddWithValue("@OrderCode", (object)obj.Code);
-            c.Parameters.AddWithValue("@Price", (object)obj.Price);
+                c.Parameters.AddWithValue("@SuppID", DBNull.Value);
+            c.Parameters.AddWithValue("@OrderCode", obj.Code);
+            c.Parameters.AddWithValue("@Price", obj.Price);
             if (obj.Curr.ID != 0)
-                c.Parameters.AddWithValue("@CurrID", (object)obj.Curr.ID);
+                c.Parameters.AddWithValue("@CurrID", obj.Curr.ID);
             else
-                c.Parameters.AddWithValue("@CurrID", (object)DBNull.Value);
-            c.Parameters.AddWithValue("@DeliveryTime", (object)obj.DeliveryTime);
-            c.Parameters.AddWithValue("@Note", (object)obj.Note);
+                c.Parameters.AddWithValue("@CurrID", DBNull.Value);
+            c.Parameters.AddWithValue("@DeliveryTime", obj.DeliveryTime);
+            c.Parameters.AddWithValue("@Note", obj.Note);
             try { c.ExecuteNonQuery(); }
             catch { return 0; }
             c.CommandText = "SELECT LASTVAL()";
@@ -483,20 +483,20 @@ namespace Comp
         public override bool ComSupEdit(ClassOrderCode obj)
         {
             NpgsqlCommand c = new NpgsqlCommand("UPDATE ComSupLink SET CompID = @CompID, SuppID = @SuppID, OrderCode = @OrderCode, Price = @Price, CurrID = @CurrID, DeliveryTime = @DeliveryTime, Note = @Note WHERE ID = @ID", Connection);
-            c.Parameters.AddWithValue("@CompID", (object)obj.Comp.ID);
+            c.Parameters.AddWithValue("@CompID", obj.Comp.ID);
             if (obj.Provider.ID != 0)
-                c.Parameters.AddWithValue("@SuppID", (object)obj.Provider.ID);
+                c.Parameters.AddWithValue("@SuppID", obj.Provider.ID);
             else
-                c.Parameters.AddWithValue("@SuppID", (object)DBNull.Value);
-            c.Parameters.AddWithValue("@OrderCode", (object)obj.Code);
-            c.Parameters.AddWithValue("@Price", (object)obj.Price);
+                c.Parameters.AddWithValue("@SuppID", DBNull.Value);
+            c.Parameters.AddWithValue("@OrderCode", obj.Code);
+            c.Parameters.AddWithValue("@Price", obj.Price);
             if (obj.Curr.ID != 0)
-                c.Parameters.AddWithValue("@CurrID", (object)obj.Curr.ID);
+                c.Parameters.AddWithValue("@CurrID", obj.Curr.ID);
             else
-                c.Parameters.AddWithValue("@CurrID", (object)DBNull.Value);
-            c.Parameters.AddWithValue("@DeliveryTime", (object)obj.DeliveryTime);
-            c.Parameters.AddWithValue("@Note", (object)obj.Note);
-            c.Parameters.AddWithValue("@ID", (object)obj.ID);
+                c.Parameters.AddWithValue("@CurrID", DBNull.Value);
+            c.Parameters.AddWithValue("@DeliveryTime", obj.DeliveryTime);
+            c.Parameters.AddWithValue("@Note", obj.Note);
+            c.Parameters.AddWithValue("@ID", obj.ID);
             try { c.ExecuteNonQuery(); }
             catch { return false; }
             // Full reload keeps the shared order-code list in price order after the change.
@@ -506,7 +506,7 @@ namespace Comp
         public override bool ComSupDel(int ID)
         {
             NpgsqlCommand c = new NpgsqlCommand("DELETE FROM ComSupLink WHERE ID = @ID", Connection);
-            c.Parameters.AddWithValue("@ID", (object)ID);
+            c.Parameters.AddWithValue("@ID", ID);
             try { c.ExecuteNonQuery(); }
             catch { return false; }
             ComSupLoad();
@@ -515,7 +515,7 @@ namespace Comp
         public override bool ComSupDelByComp(int CompID)
         {
             NpgsqlCommand c = new NpgsqlCommand("DELETE FROM ComSupLink WHERE CompID = @CompID", Connection);
-            c.Parameters.AddWithValue("@CompID", (object)CompID);
+            c.Parameters.AddWithValue("@CompID", CompID);
             try { c.ExecuteNonQuery(); }
             catch { return false; }
             ComSupLoad();
@@ -573,12 +573,12 @@ namespace Comp
             this.Transaction = this.Connection.BeginTransaction();
             NpgsqlCommand npgsqlCommand = new NpgsqlCommand("UPDATE Component SET Store = @Store", Connection);
             npgsqlCommand.Transaction = Transaction;
-            npgsqlCommand.Parameters.AddWithValue("@Store", (object)DBNull.Value);
+            npgsqlCommand.Parameters.AddWithValue("@Store", DBNull.Value);
             try { npgsqlCommand.ExecuteNonQuery(); }
             catch { Transaction.Rollback(); return false; }
             npgsqlCommand = new NpgsqlCommand("UPDATE Rec SET Store = @Store", Connection);
             npgsqlCommand.Transaction = Transaction;
-            npgsqlCommand.Parameters.AddWithValue("@Store", (object)DBNull.Value);
+            npgsqlCommand.Parameters.AddWithValue("@Store", DBNull.Value);
             try { npgsqlCommand.ExecuteNonQuery(); }
             catch { Transaction.Rollback(); return false; }
             npgsqlCommand = new NpgsqlCommand("DELETE FROM Store", Connection);
@@ -596,7 +596,7 @@ namespace Comp
         private void StoreLoad(ClassStores Stores, TreeNode ParentNode, int ParentID)
         {
             NpgsqlCommand selectCommand = new NpgsqlCommand("SELECT * FROM Store WHERE Parent = @Parent ORDER BY Name", Connection);
-            selectCommand.Parameters.AddWithValue("@Parent", (object)ParentID);
+            selectCommand.Parameters.AddWithValue("@Parent", ParentID);
             Adapter.SelectCommand = selectCommand;
             DataSet dataSet = new DataSet();
             Adapter.Fill(dataSet);
@@ -625,7 +625,7 @@ namespace Comp
         public override void StoreSubset(int StoreID, ref string Subset)
         {
             NpgsqlCommand c = new NpgsqlCommand("SELECT * FROM Store WHERE Parent = @ID ORDER BY Name", Connection);
-            c.Parameters.AddWithValue("@ID", (object)StoreID);
+            c.Parameters.AddWithValue("@ID", StoreID);
             Adapter.SelectCommand = c;
             DataSet ds = new DataSet();
             Adapter.Fill(ds);
@@ -644,8 +644,8 @@ namespace Comp
         public override bool StoreFindByNamePID(ClassStore obj)
         {
             NpgsqlCommand c = new NpgsqlCommand("SELECT * FROM Store WHERE Parent = @Parent AND Name = @Name", Connection);
-            c.Parameters.AddWithValue("@Parent", (object)obj.Parent);
-            c.Parameters.AddWithValue("@Name", (object)obj.Name);
+            c.Parameters.AddWithValue("@Parent", obj.Parent);
+            c.Parameters.AddWithValue("@Name", obj.Name);
             Adapter.SelectCommand = c;
             DataSet ds = new DataSet();
             Adapter.Fill(ds);
@@ -662,12 +662,12 @@ namespace Comp
         {
             // "Full" is quoted because FULL is a reserved word in PostgreSQL (as in FULL JOIN).
             NpgsqlCommand c = new NpgsqlCommand("INSERT INTO Store (Parent, Name, Description, Block, Volume, \"Full\") VALUES (@Parent, @Name, @Description, @Block, @Volume, @Full)", Connection);
-            c.Parameters.AddWithValue("@Parent", (object)obj.Parent);
-            c.Parameters.AddWithValue("@Name", (object)obj.Name);
-            c.Parameters.AddWithValue("@Description", (object)obj.Description);
-            c.Parameters.AddWithValue("@Block", (object)obj.Block);
-            c.Parameters.AddWithValue("@Volume", (object)obj.Volume);
-            c.Parameters.AddWithValue("@Full", (object)obj.Full);
+            c.Parameters.AddWithValue("@Parent", obj.Parent);
+            c.Parameters.AddWithValue("@Name", obj.Name);
+            c.Parameters.AddWithValue("@Description", obj.Description);
+            c.Parameters.AddWithValue("@Block", obj.Block);
+            c.Parameters.AddWithValue("@Volume", obj.Volume);
+            c.Parameters.AddWithValue("@Full", obj.Full);
             try { c.ExecuteNonQuery(); }
             catch { return 0; }
             c.CommandText = "SELECT LASTVAL()";
