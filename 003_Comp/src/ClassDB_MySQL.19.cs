@@ -769,8 +769,7 @@ namespace Comp
       string cmdText = "SELECT * FROM Accounts";
       if (OrgID != 0)
         cmdText += " WHERE OrgID = @OrgID";
-      string str = cmdText + " ORDER BY Name";
-      MySqlCommand mySqlCommand = new MySqlCommand(str, Connection);
+      MySqlCommand mySqlCommand = new MySqlCommand(cmdText + " ORDER BY Name", Connection);
       if (OrgID != 0)
         mySqlCommand.Parameters.AddWithValue("@OrgID", OrgID);
       Adapter.SelectCommand = mySqlCommand;
