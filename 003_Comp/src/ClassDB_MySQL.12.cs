@@ -347,7 +347,7 @@ namespace Comp
 			ClassLog.WriteEx("StockComp Loading");
 			int Count = 0;
 			MySqlCommand cmd = new MySqlCommand("SELECT SUM(Num) FROM Stock WHERE Store = @Store", Connection);
-			cmd.Parameters.AddWithValue("@Store", (object) StoreID);
+			cmd.Parameters.AddWithValue("@Store", StoreID);
 			object o = cmd.ExecuteScalar();
 			if (o != DBNull.Value) 
 				Count = Convert.ToInt32(o);
@@ -369,7 +369,7 @@ namespace Comp
 			}
 			MySqlCommand cmd = new MySqlCommand(ss, Connection);
 			cmd.Transaction = Transaction;
-			cmd.Parameters.AddWithValue("@CompID", (object) CompID);
+			cmd.Parameters.AddWithValue("@CompID", CompID);
 			object o = cmd.ExecuteScalar();
 			if (o != DBNull.Value)
 				ret = Convert.ToDecimal(o);

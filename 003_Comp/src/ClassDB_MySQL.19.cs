@@ -254,7 +254,7 @@ namespace Comp
         command.Parameters.AddWithValue("@CompID", obj.Comp.ID);
       else
         command.Parameters.AddWithValue("@CompID", DBNull.Value);
-      command.Parameters.AddWithValue("@Qty", (object)obj.Qty);
+      command.Parameters.AddWithValue("@Qty", obj.Qty);
       try
       {
         command.ExecuteNonQuery();
@@ -280,7 +280,7 @@ namespace Comp
     public override bool SpecPosEdit(ClassSpecPos obj)
     {
       MySqlCommand command = new MySqlCommand("UPDATE SpecPos SET Qty = @Qty WHERE ID = @ID", Connection);
-      command.Parameters.AddWithValue("@Qty", (object)obj.Qty);
+      command.Parameters.AddWithValue("@Qty", obj.Qty);
       command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
@@ -385,7 +385,7 @@ namespace Comp
       command.Parameters.AddWithValue("@Num", obj.Num);
       // Data is a non-nullable DateTime here, so the column always gets a value, even the default
       // 0001-01-01 if it was never set.
-      command.Parameters.AddWithValue("@Data", (object)obj.Data);
+      command.Parameters.AddWithValue("@Data", obj.Data);
       command.Parameters.AddWithValue("@State", (int)obj.State);
       if (obj.Person.ID != 0)
         command.Parameters.AddWithValue("@PersonID", obj.Person.ID);
@@ -415,7 +415,7 @@ namespace Comp
     {
       MySqlCommand command = new MySqlCommand("UPDATE Inventory SET Num = @Num, Data = @Data, State = @State, PersonID = @PersonID, StoreID = @StoreID, Note = @Note WHERE ID = @ID", Connection);
       command.Parameters.AddWithValue("@Num", obj.Num);
-      command.Parameters.AddWithValue("@Data", (object)obj.Data);
+      command.Parameters.AddWithValue("@Data", obj.Data);
       command.Parameters.AddWithValue("@State", (int)obj.State);
       if (obj.Person.ID != 0)
         command.Parameters.AddWithValue("@PersonID", obj.Person.ID);
@@ -530,8 +530,8 @@ namespace Comp
         command.Parameters.AddWithValue("@ProductID", obj.Product.ID);
       else
         command.Parameters.AddWithValue("@ProductID", DBNull.Value);
-      command.Parameters.AddWithValue("@Qty", (object)obj.QtyDoc);
-      command.Parameters.AddWithValue("@QtyFact", (object)obj.QtyFact);
+      command.Parameters.AddWithValue("@Qty", obj.QtyDoc);
+      command.Parameters.AddWithValue("@QtyFact", obj.QtyFact);
       try
       {
         command.ExecuteNonQuery();
@@ -553,8 +553,8 @@ namespace Comp
     public override bool InventoryPosEdit(ClassInventoryPos obj)
     {
       MySqlCommand command = new MySqlCommand("UPDATE InventoryPos SET Qty = @Qty, QtyFact = @QtyFact WHERE ID = @ID", Connection);
-      command.Parameters.AddWithValue("@Qty", (object)obj.QtyDoc);
-      command.Parameters.AddWithValue("@QtyFact", (object)obj.QtyFact);
+      command.Parameters.AddWithValue("@Qty", obj.QtyDoc);
+      command.Parameters.AddWithValue("@QtyFact", obj.QtyFact);
       command.Parameters.AddWithValue("@ID", obj.ID);
       try
       {
@@ -661,15 +661,15 @@ namespace Comp
       command.Parameters.AddWithValue("@Topic", obj.Topic);
       command.Parameters.AddWithValue("@Body", obj.Body);
       if (obj.ToPerson.ID != 0)
-        command.Parameters.AddWithValue("@ToPersonID", (object)obj.ToPerson.ID);
+        command.Parameters.AddWithValue("@ToPersonID", obj.ToPerson.ID);
       else
         command.Parameters.AddWithValue("@ToPersonID", DBNull.Value);
       if (obj.CcPerson.ID != 0)
-        command.Parameters.AddWithValue("@CcPersonID", (object)obj.CcPerson.ID);
+        command.Parameters.AddWithValue("@CcPersonID", obj.CcPerson.ID);
       else
         command.Parameters.AddWithValue("@CcPersonID", DBNull.Value);
       if (obj.BccPerson.ID != 0)
-        command.Parameters.AddWithValue("@BccPersonID", (object)obj.BccPerson.ID);
+        command.Parameters.AddWithValue("@BccPersonID", obj.BccPerson.ID);
       else
         command.Parameters.AddWithValue("@BccPersonID", DBNull.Value);
       command.Parameters.AddWithValue("@Path", obj.Attachment);
@@ -701,15 +701,15 @@ namespace Comp
       command.Parameters.AddWithValue("@Topic", obj.Topic);
       command.Parameters.AddWithValue("@Body", obj.Body);
       if (obj.ToPerson.ID != 0)
-        command.Parameters.AddWithValue("@ToPersonID", (object)obj.ToPerson.ID);
+        command.Parameters.AddWithValue("@ToPersonID", obj.ToPerson.ID);
       else
         command.Parameters.AddWithValue("@ToPersonID", DBNull.Value);
       if (obj.CcPerson.ID != 0)
-        command.Parameters.AddWithValue("@CcPersonID", (object)obj.CcPerson.ID);
+        command.Parameters.AddWithValue("@CcPersonID", obj.CcPerson.ID);
       else
         command.Parameters.AddWithValue("@CcPersonID", DBNull.Value);
       if (obj.BccPerson.ID != 0)
-        command.Parameters.AddWithValue("@BccPersonID", (object)obj.BccPerson.ID);
+        command.Parameters.AddWithValue("@BccPersonID", obj.BccPerson.ID);
       else
         command.Parameters.AddWithValue("@BccPersonID", DBNull.Value);
       command.Parameters.AddWithValue("@Path", obj.Attachment);
