@@ -13,25 +13,25 @@ namespace Comp
         /// </summary>
         public override bool TechDocEdit(ClassTechDoc obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "UPDATE TechDoc SET ProductID = @ProductID, Des = @Des, [Name] = @Name, [Format] = @Format, [Note] = @Note, [Path] = @Path WHERE [ID] = @ID",
                 Connection);
-            Items.Parameters.AddWithValue("@ProductID", obj.Product.ID);
-            Items.Parameters.AddWithValue("@Des", obj.Des);
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Format", obj.Format);
-            Items.Parameters.AddWithValue("@Note", obj.Note);
-            Items.Parameters.AddWithValue("@Path", obj.Path);
-            Items.Parameters.AddWithValue("@ID", obj.ID);
+            Command.Parameters.AddWithValue("@ProductID", obj.Product.ID);
+            Command.Parameters.AddWithValue("@Des", obj.Des);
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Format", obj.Format);
+            Command.Parameters.AddWithValue("@Note", obj.Note);
+            Command.Parameters.AddWithValue("@Path", obj.Path);
+            Command.Parameters.AddWithValue("@ID", obj.ID);
             // Any database error is reduced to false, and the exception is discarded.
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         public override bool TechDocDel(int ID)
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM TechDoc WHERE [ID] = @ID", Connection);
-            Items.Parameters.AddWithValue("@ID", ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM TechDoc WHERE [ID] = @ID", Connection);
+            Command.Parameters.AddWithValue("@ID", ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }        
         /// <summary>
@@ -39,8 +39,8 @@ namespace Comp
         /// </summary>
         public override bool TechDocsDel()
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM TechDoc", Connection);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM TechDoc", Connection);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         /// <summary>
@@ -69,19 +69,19 @@ namespace Comp
         }
         public override int PositionAdd(ClassPosition obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "INSERT INTO [Positions] ([Name], [Code]) VALUES (@Name, @Code)",
                 Connection);
             // The insert joins the current Transaction when one is set.
-            Items.Transaction = Transaction;
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Code", obj.Code);
-            Items.Parameters.AddWithValue("@ID", obj.ID);
-            try { Items.ExecuteNonQuery(); } catch { return 0 ; }
+            Command.Transaction = Transaction;
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Code", obj.Code);
+            Command.Parameters.AddWithValue("@ID", obj.ID);
+            try { Command.ExecuteNonQuery(); } catch { return 0 ; }
             // @@IDENTITY returns the last identity value made on this connection. It has to run
             // right after the insert on the same command.
-            Items.CommandText = "SELECT @@IDENTITY";
-            var res = Items.ExecuteScalar();
+            Command.CommandText = "SELECT @@IDENTITY";
+            var res = Command.ExecuteScalar();
             // A NULL identity is reported as 0, the same value returned when the insert fails, so
             // 0 always means no new ID.
             if (res == DBNull.Value) { return 0; }
@@ -89,20 +89,20 @@ namespace Comp
         }
         public override bool PositionEdit(ClassPosition obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "UPDATE [Positions] SET [Name] = @Name, [Code] = @Code WHERE [ID] = @ID",
                 Connection);
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Code", obj.Code);
-            Items.Parameters.AddWithValue("@ID", obj.ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Code", obj.Code);
+            Command.Parameters.AddWithValue("@ID", obj.ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         public override bool PositionDel(int ID)
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM [Positions] WHERE [ID] = @ID", Connection);
-            Items.Parameters.AddWithValue("@ID", ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM [Positions] WHERE [ID] = @ID", Connection);
+            Command.Parameters.AddWithValue("@ID", ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }        
         /// <summary>
@@ -110,8 +110,8 @@ namespace Comp
         /// </summary>
         public override bool PositionsDel()
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM [Positions]", Connection);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM [Positions]", Connection);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         public override bool ToolsLoad(ClassList<ClassTool> Items)
@@ -135,38 +135,38 @@ namespace Comp
         }
         public override int ToolAdd(ClassTool obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "INSERT INTO [Tools] ([Name], [Des], [Note]) VALUES (@Name, @Des, @Note)",
                 Connection);
-            Items.Transaction = Transaction;
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Des", obj.Des);
-            Items.Parameters.AddWithValue("@Note", obj.Note);
-            try { Items.ExecuteNonQuery(); } catch { return 0; }
+            Command.Transaction = Transaction;
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Des", obj.Des);
+            Command.Parameters.AddWithValue("@Note", obj.Note);
+            try { Command.ExecuteNonQuery(); } catch { return 0; }
             // Reuses the command so the identity query runs on the same connection and transaction
             // as the insert.
-            Items.CommandText = "SELECT @@IDENTITY";
-            var res = Items.ExecuteScalar();
+            Command.CommandText = "SELECT @@IDENTITY";
+            var res = Command.ExecuteScalar();
             if (res == DBNull.Value) { return 0; }
             return Convert.ToInt32(res);
         }
         public override bool ToolEdit(ClassTool obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "UPDATE [Tools] SET [Name] = @Name, [Des] = @Des, [Note] = @Note WHERE [ID] = @ID",
                 Connection);
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Des", obj.Des);
-            Items.Parameters.AddWithValue("@Note", obj.Note);
-            Items.Parameters.AddWithValue("@ID", obj.ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Des", obj.Des);
+            Command.Parameters.AddWithValue("@Note", obj.Note);
+            Command.Parameters.AddWithValue("@ID", obj.ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         public override bool ToolDel(int ID)
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM [Tools] WHERE [ID] = @ID", Connection);
-            Items.Parameters.AddWithValue("@ID", ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM [Tools] WHERE [ID] = @ID", Connection);
+            Command.Parameters.AddWithValue("@ID", ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }        
         /// <summary>
@@ -174,8 +174,8 @@ namespace Comp
         /// </summary>
         public override bool ToolsDel()
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM [Tools]", Connection);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM [Tools]", Connection);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         /// <summary>
@@ -204,33 +204,33 @@ namespace Comp
         }
         public override int DeptAdd(ClassDept obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "INSERT INTO Depts ([Parent], [Name], [Level]) VALUES (@Parent, @Name, @Level)",
                 Connection);
-            Items.Parameters.AddWithValue("@Parent", obj.Parent);
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Level", obj.Level);
-            try { Items.ExecuteNonQuery(); } catch { return 0; }
+            Command.Parameters.AddWithValue("@Parent", obj.Parent);
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Level", obj.Level);
+            try { Command.ExecuteNonQuery(); } catch { return 0; }
             // Returns the new department's ID, or 0 when none was produced.
-            Items.CommandText = "SELECT @@IDENTITY";
-            var res = Items.ExecuteScalar();
+            Command.CommandText = "SELECT @@IDENTITY";
+            var res = Command.ExecuteScalar();
             if (res == DBNull.Value) { return 0; }
             return Convert.ToInt32(res);
         }
         public override bool DeptEdit(ClassDept obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                     "UPDATE Depts SET [Parent] = @Parent, [Name] = @Name, [Level] = @Level WHERE [ID] = @ID", 
                 Connection);
             // The shared Transaction ties this update into DeptMove's transaction.
-            Items.Transaction = Transaction;
-            Items.Parameters.AddWithValue("@Parent", obj.Parent);
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Level", obj.Level);
-            Items.Parameters.AddWithValue("@ID", obj.ID);
+            Command.Transaction = Transaction;
+            Command.Parameters.AddWithValue("@Parent", obj.Parent);
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Level", obj.Level);
+            Command.Parameters.AddWithValue("@ID", obj.ID);
             // The message is logged so that a failure inside DeptMove can be traced before the
             // rollback.
-            try { Items.ExecuteNonQuery(); } catch(Exception e)
+            try { Command.ExecuteNonQuery(); } catch(Exception e)
             {
                 ClassLog.WriteEx("DeptEdit Exception " + e.Message);
                 return false;
@@ -272,9 +272,9 @@ namespace Comp
         }
         public override bool DeptDel(int ID)
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM Depts WHERE [ID] = @ID", Connection);
-            Items.Parameters.AddWithValue("@ID", ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM Depts WHERE [ID] = @ID", Connection);
+            Command.Parameters.AddWithValue("@ID", ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         /// <summary>
@@ -282,8 +282,8 @@ namespace Comp
         /// </summary>
         public override bool DeptsDel()
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM Depts", Connection);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM Depts", Connection);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         /// <summary>
@@ -314,41 +314,41 @@ namespace Comp
         }
         public override int PersonPositionAdd(ClassPersonPosition obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "INSERT INTO PersPos ([PersonID], [PositionID], [Level]) VALUES (@PersonID, @PositionID, @Level)",
                 Connection);
-            Items.Parameters.AddWithValue("@PersonID", obj.Person.ID);
-            Items.Parameters.AddWithValue("@PositionID", obj.Position.ID);
+            Command.Parameters.AddWithValue("@PersonID", obj.Person.ID);
+            Command.Parameters.AddWithValue("@PositionID", obj.Position.ID);
             // A Level without a value is stored as NULL rather than passed as a nullable.
-            if (obj.Level.HasValue) Items.Parameters.AddWithValue("@Level", (int)obj.Level);
-            else Items.Parameters.AddWithValue("@Level", DBNull.Value);
-            try { Items.ExecuteNonQuery(); } catch { return 0; }
+            if (obj.Level.HasValue) Command.Parameters.AddWithValue("@Level", (int)obj.Level);
+            else Command.Parameters.AddWithValue("@Level", DBNull.Value);
+            try { Command.ExecuteNonQuery(); } catch { return 0; }
             // Returns the new assignment's ID, with 0 meaning the insert or the identity read
             // failed.
-            Items.CommandText = "SELECT @@IDENTITY";
-            var res = Items.ExecuteScalar();
+            Command.CommandText = "SELECT @@IDENTITY";
+            var res = Command.ExecuteScalar();
             if (res == DBNull.Value) { return 0; }
             return Convert.ToInt32(res);
         }
         public override bool PersonPositionEdit(ClassPersonPosition obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                     "UPDATE [PersPos] SET [PersonID] = @PersonID, [PositionID] = @PositionID, [Level] = @Level WHERE [ID] = @ID",
                 Connection);
-            Items.Parameters.AddWithValue("@PersonID", obj.Person.ID);
-            Items.Parameters.AddWithValue("@PositionID", obj.Position.ID);
+            Command.Parameters.AddWithValue("@PersonID", obj.Person.ID);
+            Command.Parameters.AddWithValue("@PositionID", obj.Position.ID);
             // A missing Level writes NULL, which clears any stored level.
-            if (obj.Level.HasValue) Items.Parameters.AddWithValue("@Level", (int)obj.Level);
-            else Items.Parameters.AddWithValue("@Level", DBNull.Value);
-            Items.Parameters.AddWithValue("@ID", obj.ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }
+            if (obj.Level.HasValue) Command.Parameters.AddWithValue("@Level", (int)obj.Level);
+            else Command.Parameters.AddWithValue("@Level", DBNull.Value);
+            Command.Parameters.AddWithValue("@ID", obj.ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }
             return true;
         }
         public override bool PersonPositionDel(int ID)
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM PersPos WHERE [ID] = @ID", Connection);
-            Items.Parameters.AddWithValue("@ID", ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }
+            SqlCommand Command = new SqlCommand("DELETE FROM PersPos WHERE [ID] = @ID", Connection);
+            Command.Parameters.AddWithValue("@ID", ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }
             return true;
         }
         /// <summary>
@@ -388,58 +388,58 @@ namespace Comp
         }
         public override int TechProcAdd(ClassTechProc obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "INSERT INTO TechProc ([Des], [Name], [Act], [ActDate], [Mod], [Notice], [NoticeDate], [State], [Typical], [ProductID], [Products], [Archive]) VALUES (@Des, @Name, @Act, @ActDate, @Mod, @Notice, @NoticeDate, @State, @Typical, @ProductID, @Products, @Archive)",
                 Connection);
-            Items.Parameters.AddWithValue("@Des", obj.Des);
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Act", obj.Act);
-            if (obj.ActDate.HasValue) Items.Parameters.AddWithValue("@ActDate", (DateTime)obj.ActDate);
-            else Items.Parameters.AddWithValue("@ActDate", DBNull.Value);
-            Items.Parameters.AddWithValue("@Mod", obj.Mod);
-            Items.Parameters.AddWithValue("@Notice", obj.Notice);
-            if (obj.NoticeDate.HasValue) Items.Parameters.AddWithValue("@NoticeDate", (DateTime)obj.NoticeDate);
-            else Items.Parameters.AddWithValue("@NoticeDate", DBNull.Value);
+            Command.Parameters.AddWithValue("@Des", obj.Des);
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Act", obj.Act);
+            if (obj.ActDate.HasValue) Command.Parameters.AddWithValue("@ActDate", (DateTime)obj.ActDate);
+            else Command.Parameters.AddWithValue("@ActDate", DBNull.Value);
+            Command.Parameters.AddWithValue("@Mod", obj.Mod);
+            Command.Parameters.AddWithValue("@Notice", obj.Notice);
+            if (obj.NoticeDate.HasValue) Command.Parameters.AddWithValue("@NoticeDate", (DateTime)obj.NoticeDate);
+            else Command.Parameters.AddWithValue("@NoticeDate", DBNull.Value);
             // The enum is written as its integer value to match the cast on load.
-            Items.Parameters.AddWithValue("@State", (int)obj.State);
-            Items.Parameters.AddWithValue("@Typical", obj.Typical);
+            Command.Parameters.AddWithValue("@State", (int)obj.State);
+            Command.Parameters.AddWithValue("@Typical", obj.Typical);
             // A Product.ID of 0 means no product and is stored as NULL. On load, NULL leaves the
             // ID at its default.
-            if (obj.Product.ID != 0) { Items.Parameters.AddWithValue("@ProductID", obj.Product.ID); }
-            else Items.Parameters.AddWithValue("@ProductID", DBNull.Value);
+            if (obj.Product.ID != 0) { Command.Parameters.AddWithValue("@ProductID", obj.Product.ID); }
+            else Command.Parameters.AddWithValue("@ProductID", DBNull.Value);
             // The products collection is serialized to JSON and kept in a single column.
-            Items.Parameters.AddWithValue("@Products", obj.GetJsonFromObj());
-            Items.Parameters.AddWithValue("@Archive", obj.Archive);
-            try { Items.ExecuteNonQuery(); } catch { return 0; }
+            Command.Parameters.AddWithValue("@Products", obj.GetJsonFromObj());
+            Command.Parameters.AddWithValue("@Archive", obj.Archive);
+            try { Command.ExecuteNonQuery(); } catch { return 0; }
             // Returns the new process ID. A result of 0 means nothing was added.
-            Items.CommandText = "SELECT @@IDENTITY";
-            var res = Items.ExecuteScalar();
+            Command.CommandText = "SELECT @@IDENTITY";
+            var res = Command.ExecuteScalar();
             if (res == DBNull.Value) { return 0; }
             return Convert.ToInt32(res);
         }
         public override bool TechProcEdit(ClassTechProc obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "UPDATE [TechProc] SET [Des] = @Des, [Name] = @Name, [Act] = @Act, [ActDate] = @ActDate, [Mod] = @Mod, [Notice] = @Notice, [NoticeDate] = @NoticeDate, [State] = @State, [Typical] = @Typical, [ProductID] = @ProductID, [Products] = @Products, [Archive] = @Archive WHERE [ID] = @ID",                
                 Connection);
-            Items.Parameters.AddWithValue("@Des", obj.Des);
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@Act", obj.Act);
-            if (obj.ActDate.HasValue) { Items.Parameters.AddWithValue("@ActDate", (DateTime)obj.ActDate); }
-            else Items.Parameters.AddWithValue("@ActDate", DBNull.Value);
-            Items.Parameters.AddWithValue("@Mod", obj.Mod);
-            Items.Parameters.AddWithValue("@Notice", obj.Notice);
-            if (obj.NoticeDate.HasValue) { Items.Parameters.AddWithValue("@NoticeDate", (DateTime)obj.NoticeDate); }
-            else Items.Parameters.AddWithValue("@NoticeDate", DBNull.Value);
-            Items.Parameters.AddWithValue("@State", (int)obj.State);
-            Items.Parameters.AddWithValue("@Typical", obj.Typical);
+            Command.Parameters.AddWithValue("@Des", obj.Des);
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@Act", obj.Act);
+            if (obj.ActDate.HasValue) { Command.Parameters.AddWithValue("@ActDate", (DateTime)obj.ActDate); }
+            else Command.Parameters.AddWithValue("@ActDate", DBNull.Value);
+            Command.Parameters.AddWithValue("@Mod", obj.Mod);
+            Command.Parameters.AddWithValue("@Notice", obj.Notice);
+            if (obj.NoticeDate.HasValue) { Command.Parameters.AddWithValue("@NoticeDate", (DateTime)obj.NoticeDate); }
+            else Command.Parameters.AddWithValue("@NoticeDate", DBNull.Value);
+            Command.Parameters.AddWithValue("@State", (int)obj.State);
+            Command.Parameters.AddWithValue("@Typical", obj.Typical);
             // A Product.ID of 0 clears the stored product link.
-            if (obj.Product.ID != 0) { Items.Parameters.AddWithValue("@ProductID", obj.Product.ID); }
-            else Items.Parameters.AddWithValue("@ProductID", DBNull.Value);
-            Items.Parameters.AddWithValue("@Products", obj.GetJsonFromObj());
-            Items.Parameters.AddWithValue("@Archive", obj.Archive);            
-            Items.Parameters.AddWithValue("@ID", obj.ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }
+            if (obj.Product.ID != 0) { Command.Parameters.AddWithValue("@ProductID", obj.Product.ID); }
+            else Command.Parameters.AddWithValue("@ProductID", DBNull.Value);
+            Command.Parameters.AddWithValue("@Products", obj.GetJsonFromObj());
+            Command.Parameters.AddWithValue("@Archive", obj.Archive);            
+            Command.Parameters.AddWithValue("@ID", obj.ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }
             return true;
         }
         /// <summary>
@@ -458,14 +458,14 @@ namespace Comp
                 return false;
             }
             //удаление техпроцесса
-            SqlCommand Items = new SqlCommand("DELETE FROM TechProc WHERE [ID] = @ID", Connection);
+            SqlCommand Command = new SqlCommand("DELETE FROM TechProc WHERE [ID] = @ID", Connection);
             // Without this, the command would run outside the open transaction on the same
             // connection.
-            Items.Transaction=Transaction;
-            Items.Parameters.AddWithValue("@ID", ID);
+            Command.Transaction=Transaction;
+            Command.Parameters.AddWithValue("@ID", ID);
             try
             {
-                Items.ExecuteNonQuery();
+                Command.ExecuteNonQuery();
             }
             catch {
                 Transaction.Rollback();
@@ -480,8 +480,8 @@ namespace Comp
         /// </summary>
         public override bool TechProcDelAll()
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM TechProc", Connection);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM TechProc", Connection);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         public override bool OpsTPLoad(int TProcID, ClassList<ClassTechProcOp> Recs, int MapID = 0)
@@ -531,62 +531,62 @@ namespace Comp
         }
         public override int OpTPAdd(ClassTechProcOp obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "INSERT INTO OpTP ([TProcID], [Num], [OperationID], [Content], [DeptID], [Ext], [MapID], [Path], [Coop], [PartnerID]) VALUES (@TProcID, @Num, @OperationID, @Content, @DeptID, @Ext, @MapID, @Path, @Coop, @PartnerID)",
                 Connection);
             // Any zero ID among TP, Dept, Map and Partner is written as NULL, and the load skips
             // NULLs, so zero round-trips as zero.
-            if (obj.TP.ID != 0) Items.Parameters.AddWithValue("@TProcID", obj.TP.ID);
-            else Items.Parameters.AddWithValue("@TProcID", DBNull.Value);
-            Items.Parameters.AddWithValue("@Num", obj.Num);
-            Items.Parameters.AddWithValue("@OperationID", obj.Operation.ID);
-            Items.Parameters.AddWithValue("@Content", obj.Content);
-            if (obj.Dept.ID != 0) Items.Parameters.AddWithValue("@DeptID", obj.Dept.ID);
-            else Items.Parameters.AddWithValue("@DeptID", DBNull.Value);
-            Items.Parameters.AddWithValue("@Ext", obj.GetJsonFromObj());
-            if (obj.Map.ID != 0) Items.Parameters.AddWithValue("@MapID", obj.Map.ID);
-            else Items.Parameters.AddWithValue("@MapID", DBNull.Value);
-            Items.Parameters.AddWithValue("@Path", obj.Path);
-            Items.Parameters.AddWithValue("@Coop", obj.Coop);
-            if (obj.Partner.ID != 0) Items.Parameters.AddWithValue("@PartnerID", obj.Partner.ID);
-            else Items.Parameters.AddWithValue("@PartnerID", DBNull.Value);
+            if (obj.TP.ID != 0) Command.Parameters.AddWithValue("@TProcID", obj.TP.ID);
+            else Command.Parameters.AddWithValue("@TProcID", DBNull.Value);
+            Command.Parameters.AddWithValue("@Num", obj.Num);
+            Command.Parameters.AddWithValue("@OperationID", obj.Operation.ID);
+            Command.Parameters.AddWithValue("@Content", obj.Content);
+            if (obj.Dept.ID != 0) Command.Parameters.AddWithValue("@DeptID", obj.Dept.ID);
+            else Command.Parameters.AddWithValue("@DeptID", DBNull.Value);
+            Command.Parameters.AddWithValue("@Ext", obj.GetJsonFromObj());
+            if (obj.Map.ID != 0) Command.Parameters.AddWithValue("@MapID", obj.Map.ID);
+            else Command.Parameters.AddWithValue("@MapID", DBNull.Value);
+            Command.Parameters.AddWithValue("@Path", obj.Path);
+            Command.Parameters.AddWithValue("@Coop", obj.Coop);
+            if (obj.Partner.ID != 0) Command.Parameters.AddWithValue("@PartnerID", obj.Partner.ID);
+            else Command.Parameters.AddWithValue("@PartnerID", DBNull.Value);
             // The exception message is logged before returning 0.
-            try { Items.ExecuteNonQuery(); }
+            try { Command.ExecuteNonQuery(); }
             catch (Exception e) {
                 ClassLog.WriteEx("OpTPAdd Exception " + e.Message);
                 return 0;
             }
             // Returns the new operation ID, and 0 on failure.
-            Items.CommandText = "SELECT @@IDENTITY";
-            var res = Items.ExecuteScalar();
+            Command.CommandText = "SELECT @@IDENTITY";
+            var res = Command.ExecuteScalar();
             if (res == DBNull.Value) { return 0; }
             return Convert.ToInt32(res);
         }
         public override bool OpTPEdit(ClassTechProcOp obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "UPDATE OpTP SET [TProcID] = @TProcID, [Num] = @Num, [OperationID] = @OperationID, [Content] = @Content, [DeptID] = @DeptID, [Ext] = @Ext, [MapID] = @MapID, [Path] = @Path, [Coop] = @Coop, [PartnerID] = @PartnerID WHERE [ID] = @ID",
                 Connection);
             // Zero IDs are written as NULL here as well, so editing can detach an operation from
             // its process, department, map or partner.
-            if (obj.TP.ID != 0) Items.Parameters.AddWithValue("@TProcID", obj.TP.ID);
-            else Items.Parameters.AddWithValue("@TProcID", DBNull.Value);
-            Items.Parameters.AddWithValue("@Num", obj.Num);
-            Items.Parameters.AddWithValue("@OperationID", obj.Operation.ID);
-            Items.Parameters.AddWithValue("@Content", obj.Content);
-            if (obj.Dept.ID != 0) Items.Parameters.AddWithValue("@DeptID", obj.Dept.ID);
-            else Items.Parameters.AddWithValue("@DeptID", DBNull.Value);
-            Items.Parameters.AddWithValue("@Ext", obj.GetJsonFromObj());
-            if (obj.Map.ID != 0) Items.Parameters.AddWithValue("@MapID", obj.Map.ID);
-            else Items.Parameters.AddWithValue("@MapID", DBNull.Value);
-            Items.Parameters.AddWithValue("@Path", obj.Path);
-            Items.Parameters.AddWithValue("@Coop", obj.Coop);
-            if (obj.Partner.ID != 0) Items.Parameters.AddWithValue("@PartnerID", obj.Partner.ID);
-            else Items.Parameters.AddWithValue("@PartnerID", DBNull.Value);
-            Items.Parameters.AddWithValue("@ID", obj.ID);
+            if (obj.TP.ID != 0) Command.Parameters.AddWithValue("@TProcID", obj.TP.ID);
+            else Command.Parameters.AddWithValue("@TProcID", DBNull.Value);
+            Command.Parameters.AddWithValue("@Num", obj.Num);
+            Command.Parameters.AddWithValue("@OperationID", obj.Operation.ID);
+            Command.Parameters.AddWithValue("@Content", obj.Content);
+            if (obj.Dept.ID != 0) Command.Parameters.AddWithValue("@DeptID", obj.Dept.ID);
+            else Command.Parameters.AddWithValue("@DeptID", DBNull.Value);
+            Command.Parameters.AddWithValue("@Ext", obj.GetJsonFromObj());
+            if (obj.Map.ID != 0) Command.Parameters.AddWithValue("@MapID", obj.Map.ID);
+            else Command.Parameters.AddWithValue("@MapID", DBNull.Value);
+            Command.Parameters.AddWithValue("@Path", obj.Path);
+            Command.Parameters.AddWithValue("@Coop", obj.Coop);
+            if (obj.Partner.ID != 0) Command.Parameters.AddWithValue("@PartnerID", obj.Partner.ID);
+            else Command.Parameters.AddWithValue("@PartnerID", DBNull.Value);
+            Command.Parameters.AddWithValue("@ID", obj.ID);
             // On failure the message is logged and false is returned. The row count is not
             // checked.
-            try { Items.ExecuteNonQuery(); }
+            try { Command.ExecuteNonQuery(); }
             catch (Exception e) {
                 ClassLog.WriteEx("OpTPEdit Exception " + e.Message);
                 return false;
@@ -595,9 +595,9 @@ namespace Comp
         }
         public override bool OpTPDel(int ID)
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM OpTP WHERE [ID] = @ID", Connection);
-            Items.Parameters.AddWithValue("@ID", ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM OpTP WHERE [ID] = @ID", Connection);
+            Command.Parameters.AddWithValue("@ID", ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         /// <summary>
@@ -606,10 +606,10 @@ namespace Comp
         /// </summary>
         public override bool OpsTPDel(int TProcID)
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM OpTP WHERE [TProcID] = @TProcID", Connection);
-            Items.Transaction = Transaction;
-            Items.Parameters.AddWithValue("@TProcID", TProcID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }
+            SqlCommand Command = new SqlCommand("DELETE FROM OpTP WHERE [TProcID] = @TProcID", Connection);
+            Command.Transaction = Transaction;
+            Command.Parameters.AddWithValue("@TProcID", TProcID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }
             return true;
         }
         /// <summary>
@@ -617,8 +617,8 @@ namespace Comp
         /// </summary>
         public override bool OpsTPDelAll()
         {
-            SqlCommand Items = new SqlCommand("DELETE FROM OpTP", Connection);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            SqlCommand Command = new SqlCommand("DELETE FROM OpTP", Connection);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }
         /// <summary>
@@ -643,15 +643,15 @@ namespace Comp
         }
         public override int WorkAdd(ClassWork obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "INSERT INTO [Works] ([Name]) VALUES (@Name)",
                 Connection);
-            Items.Transaction = Transaction;
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            try { Items.ExecuteNonQuery(); } catch { return 0; }
+            Command.Transaction = Transaction;
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            try { Command.ExecuteNonQuery(); } catch { return 0; }
             // Returns the new work type's ID, or 0 when none was generated.
-            Items.CommandText = "SELECT @@IDENTITY";
-            var res = Items.ExecuteScalar();
+            Command.CommandText = "SELECT @@IDENTITY";
+            var res = Command.ExecuteScalar();
             if (res == DBNull.Value) { return 0; }
             return Convert.ToInt32(res);
         }
@@ -660,11 +660,11 @@ namespace Comp
         /// </summary>
         public override bool WorkEdit(ClassWork obj)
         {
-            SqlCommand Items = new SqlCommand(
+            SqlCommand Command = new SqlCommand(
                 "UPDATE [Works] SET [Name] = @Name WHERE [ID] = @ID", Connection);
-            Items.Parameters.AddWithValue("@Name", obj.Name);
-            Items.Parameters.AddWithValue("@ID", obj.ID);
-            try { Items.ExecuteNonQuery(); } catch { return false; }            
+            Command.Parameters.AddWithValue("@Name", obj.Name);
+            Command.Parameters.AddWithValue("@ID", obj.ID);
+            try { Command.ExecuteNonQuery(); } catch { return false; }            
             return true;
         }        
     }
