@@ -22,9 +22,9 @@ namespace Comp
             " ORDER BY DT", Connection);
             Adapter.SelectCommand = Command;
 
-            DataSet ClassDS = new DataSet();
-            Adapter.Fill(ClassDS);
-            foreach (DataRow Row in ClassDS.Tables[0].Rows)
+            DataSet DS = new DataSet();
+            Adapter.Fill(DS);
+            foreach (DataRow Row in DS.Tables[0].Rows)
             {
                 ClassProdTask ProdTask = new ClassProdTask();
                 // SN is a 1-based running number in load order, so it follows the ORDER BY DT
@@ -230,9 +230,9 @@ namespace Comp
             " ORDER BY Data", Connection);
             Adapter.SelectCommand = Command;
 
-            DataSet ClassDS = new DataSet();
-            Adapter.Fill(ClassDS);
-            foreach (DataRow Row in ClassDS.Tables[0].Rows)
+            DataSet DS = new DataSet();
+            Adapter.Fill(DS);
+            foreach (DataRow Row in DS.Tables[0].Rows)
             {
                 ClassBill Bill = new ClassBill();
                 Bill.SN = Bills.Count + 1;
@@ -371,9 +371,9 @@ namespace Comp
             " ORDER BY Name", Connection);
             Adapter.SelectCommand = Command;
 
-            DataSet ClassDS = new DataSet();
-            Adapter.Fill(ClassDS);
-            foreach (DataRow Row in ClassDS.Tables[0].Rows)
+            DataSet DS = new DataSet();
+            Adapter.Fill(DS);
+            foreach (DataRow Row in DS.Tables[0].Rows)
             {
                 ClassRole Role = new ClassRole();
                 Role.ID = (int)Row["ID"];
@@ -488,9 +488,9 @@ namespace Comp
             " ORDER BY Code, Name", Connection);
             Adapter.SelectCommand = Command;
 
-            DataSet ClassDS = new DataSet();
-            Adapter.Fill(ClassDS);
-            foreach (DataRow Row in ClassDS.Tables[0].Rows)
+            DataSet DS = new DataSet();
+            Adapter.Fill(DS);
+            foreach (DataRow Row in DS.Tables[0].Rows)
             {
                 ClassRefService RefService = new ClassRefService();
                 RefService.ID = (int)Row["ID"];
@@ -606,9 +606,9 @@ namespace Comp
             " ORDER BY Data", Connection);
             Adapter.SelectCommand = Command;
 
-            DataSet ClassDS = new DataSet();
-            Adapter.Fill(ClassDS);
-            foreach (DataRow Row in ClassDS.Tables[0].Rows)
+            DataSet DS = new DataSet();
+            Adapter.Fill(DS);
+            foreach (DataRow Row in DS.Tables[0].Rows)
             {
                 ClassCorrInv CorrInv = new ClassCorrInv();
                 CorrInv.SN = Items.Count + 1;
@@ -745,9 +745,9 @@ namespace Comp
             if(CorrInvID != 0) Command.Parameters.AddWithValue("@CorrInvID", CorrInvID);
             Adapter.SelectCommand = Command;
 
-            DataSet ClassDS = new DataSet();
-            Adapter.Fill(ClassDS);
-            foreach (DataRow Row in ClassDS.Tables[0].Rows)
+            DataSet DS = new DataSet();
+            Adapter.Fill(DS);
+            foreach (DataRow Row in DS.Tables[0].Rows)
             {
                 ClassCorrPos CorrPos = new ClassCorrPos();
                 CorrPos.SN = Items.Count + 1;
@@ -874,9 +874,9 @@ namespace Comp
             if (ProductID != 0) Command.Parameters.AddWithValue("@ProductID", ProductID);
             Adapter.SelectCommand = Command;
 
-            DataSet ClassDS = new DataSet();
-            Adapter.Fill(ClassDS);
-            foreach (DataRow Row in ClassDS.Tables[0].Rows)
+            DataSet DS = new DataSet();
+            Adapter.Fill(DS);
+            foreach (DataRow Row in DS.Tables[0].Rows)
             {
                 ClassEsiInfo EsiInfo = new ClassEsiInfo();
                 EsiInfo.SN = EsiInfos.Count + 1;
