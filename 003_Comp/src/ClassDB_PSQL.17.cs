@@ -33,9 +33,9 @@ namespace Comp {
                 return false;
             NpgsqlCommand _Command = new NpgsqlCommand( "SELECT * FROM TechProc ORDER BY Des", Connection );
             Adapter.SelectCommand = _Command;
-            DataSet _Table = new DataSet();
-            Adapter.Fill( _Table );
-            foreach( DataRow _Row in _Table.Tables[ 0 ].Rows ) {
+            DataSet DS = new DataSet();
+            Adapter.Fill( DS );
+            foreach( DataRow _Row in DS.Tables[ 0 ].Rows ) {
                 ClassTechProc _TP = new ClassTechProc();
                 // ID is read without a null check because every row is expected to carry its key.
                 // Every other column is optional and leaves the default value when it is null.
@@ -226,9 +226,9 @@ namespace Comp {
             if( MapID != 0 )
                 _Command.Parameters.AddWithValue( "@MapID", MapID );
             Adapter.SelectCommand = _Command;
-            DataSet _Table = new DataSet();
-            Adapter.Fill( _Table );
-            foreach( DataRow _Row in _Table.Tables[ 0 ].Rows ) {
+            DataSet DS = new DataSet();
+            Adapter.Fill( DS );
+            foreach( DataRow _Row in DS.Tables[ 0 ].Rows ) {
                 ClassTechProcOp _TPOp = new ClassTechProcOp();
                 // SN is a 1-based display position in load order. For example, the third row read
                 // gets SN 3. It is not stored in the database.
@@ -403,9 +403,9 @@ namespace Comp {
                 return false;
             NpgsqlCommand _Command = new NpgsqlCommand( "SELECT * FROM Works ORDER BY Name", Connection );
             Adapter.SelectCommand = _Command;
-            DataSet _Table = new DataSet();
-            Adapter.Fill( _Table );
-            foreach( DataRow _Row in _Table.Tables[ 0 ].Rows ) {
+            DataSet DS = new DataSet();
+            Adapter.Fill( DS );
+            foreach( DataRow _Row in DS.Tables[ 0 ].Rows ) {
                 ClassWork _Rec = new ClassWork();
                 _Rec.ID = (int)_Row[ "ID" ];
                 _Rec.Name = (string)_Row[ "Name" ];
@@ -477,9 +477,9 @@ namespace Comp {
                 return false;
             NpgsqlCommand _Command = new NpgsqlCommand( "SELECT ToolsPlace.*, Tools.Des AS t_des, Tools.Name AS t_name, Person.LastName, Person.FirstName, Person.SecondName, Workplaces.Name AS w_name, Depts.Name AS d_name FROM ToolsPlace LEFT JOIN Tools ON (ToolsPlace.ToolID = Tools.ID) LEFT JOIN Person ON (ToolsPlace.PersonID = Person.ID) LEFT JOIN Workplaces ON (ToolsPlace.WorkplaceID = Workplaces.ID) LEFT JOIN Depts ON (ToolsPlace.DeptID = Depts.ID) ORDER BY Tools.Name", Connection );
             Adapter.SelectCommand = _Command;
-            DataSet _Table = new DataSet();
-            Adapter.Fill( _Table );
-            foreach( DataRow _Row in _Table.Tables[ 0 ].Rows ) {
+            DataSet DS = new DataSet();
+            Adapter.Fill( DS );
+            foreach( DataRow _Row in DS.Tables[ 0 ].Rows ) {
                 ClassToolPlace _Rec = new ClassToolPlace();
                 _Rec.ID = (int)_Row[ "ID" ];
                 if( !_Row.IsNull( "ToolID" ) )
@@ -609,9 +609,9 @@ namespace Comp {
                 return false;
             NpgsqlCommand _Command = new NpgsqlCommand( "SELECT * FROM RefMeasures ORDER BY Name", Connection );
             Adapter.SelectCommand = _Command;
-            DataSet _Table = new DataSet();
-            Adapter.Fill( _Table );
-            foreach( DataRow _Row in _Table.Tables[ 0 ].Rows ) {
+            DataSet DS = new DataSet();
+            Adapter.Fill( DS );
+            foreach( DataRow _Row in DS.Tables[ 0 ].Rows ) {
                 ClassRefMeasure _Rec = new ClassRefMeasure();
                 _Rec.ID = (int)_Row[ "ID" ];
                 if( !_Row.IsNull( "Name" ) )
@@ -687,9 +687,9 @@ namespace Comp {
                 return false;
             NpgsqlCommand _Command = new NpgsqlCommand( "SELECT Measures.*, RefMeasures.Name AS r_name, Workplaces.Name AS w_name FROM Measures LEFT JOIN RefMeasures ON (Measures.RefMeasureID = RefMeasures.ID) LEFT JOIN Workplaces ON (Measures.PlaceID = Workplaces.ID) ORDER BY RefMeasures.Name", Connection );
             Adapter.SelectCommand = _Command;
-            DataSet _Table = new DataSet();
-            Adapter.Fill( _Table );
-            foreach( DataRow _Row in _Table.Tables[ 0 ].Rows ) {
+            DataSet DS = new DataSet();
+            Adapter.Fill( DS );
+            foreach( DataRow _Row in DS.Tables[ 0 ].Rows ) {
                 ClassMeasure _Rec = new ClassMeasure();
                 _Rec.ID = (int)_Row[ "ID" ];
                 if( !_Row.IsNull( "RefMeasureID" ) )
