@@ -64,15 +64,15 @@ namespace Comp
                 if (obj.ID == p.Product.ID)
                     continue;
 
-                ClassProductEx prODobj = new ClassProductEx();
-                prODobj.ID = p.Product.ID;
+                ClassProductEx prodObj = new ClassProductEx();
+                prodObj.ID = p.Product.ID;
                 // The part quantity is the number of items taken apart times the quantity per
                 // item. For example, 3 items with 2 per item gives 6.
-                prODobj.QtyStock = (decimal)(obj.Qty * p.Qty);
+                prodObj.QtyStock = (decimal)(obj.Qty * p.Qty);
 
                 // A return of 0 from GoodAdd is treated as failure and undoes everything done so
                 // far in this transaction.
-                if (GoodAdd(prODobj) == 0)
+                if (GoodAdd(prodObj) == 0)
                 {
                     Transaction.Rollback();
                     return false;
