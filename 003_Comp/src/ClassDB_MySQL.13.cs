@@ -532,7 +532,7 @@ namespace Comp
                 if (!row.IsNull("st_name"))
                     Good.Store.Name = (string)row["st_name"];
                 // Qty is read as an int and then widened to decimal. A NULL Qty would throw here.
-                Good.QtyStock = (decimal)(int)row["Qty"];
+                Good.QtyStock = (int)row["Qty"];
 
                 Goods.Add(Good);
             }
@@ -581,7 +581,7 @@ namespace Comp
                     obj.Store.ID = (int)row["st_id"];
                 if (!row.IsNull("st_name"))
                     obj.Store.Name = (string)row["st_name"];
-                obj.QtyStock = (decimal)(int)row["Qty"];
+                obj.QtyStock = (int)row["Qty"];
             }
 
             return true;

@@ -28,9 +28,9 @@ namespace Comp
             // If fewer items are taken apart than are on stock, the stock row is reduced and kept.
             // Otherwise the whole row is removed. For example, with QtyStock 10 and Qty 3 the row
             // keeps 7. With Qty 10, equal counts take the delete branch.
-            if ((decimal)obj.Qty < obj.QtyStock)
+            if (obj.Qty < obj.QtyStock)
             {
-                obj.QtyStock -= (decimal)obj.Qty;
+                obj.QtyStock -= obj.Qty;
                 b = GoodEdit(obj);
             }
             else
@@ -68,7 +68,7 @@ namespace Comp
                 prodObj.ID = p.Product.ID;
                 // The part quantity is the number of items taken apart times the quantity per
                 // item. For example, 3 items with 2 per item gives 6.
-                prodObj.QtyStock = (decimal)(obj.Qty * p.Qty);
+                prodObj.QtyStock = obj.Qty * p.Qty;
 
                 // A return of 0 from GoodAdd is treated as failure and undoes everything done so
                 // far in this transaction.
@@ -99,9 +99,9 @@ namespace Comp
             bool b;
             // Same rule as above. A stock row whose count is not greater than Qty is deleted
             // rather than edited.
-            if ((decimal)obj.Qty < obj.QtyStock)
+            if (obj.Qty < obj.QtyStock)
             {
-                obj.QtyStock -= (decimal)obj.Qty;
+                obj.QtyStock -= obj.Qty;
                 b = GoodEdit(obj);
             }
             else

@@ -425,7 +425,7 @@ namespace Comp
                 if (!r.IsNull("st_id")) obj.Store.ID = (int)r["st_id"];
                 if (!r.IsNull("st_name")) obj.Store.Name = (string)r["st_name"];
                 // Qty is stored as int and widened to decimal for QtyStock.
-                obj.QtyStock = (decimal)(int)r["Qty"];
+                obj.QtyStock = (int)r["Qty"];
                 Goods.Add(obj);
             }
             return true;
@@ -466,7 +466,7 @@ namespace Comp
                 if (!r.IsNull("Height")) obj.Height = (int)r["Height"];
                 if (!r.IsNull("st_id")) obj.Store.ID = (int)r["st_id"];
                 if (!r.IsNull("st_name")) obj.Store.Name = (string)r["st_name"];
-                obj.QtyStock = (decimal)(int)r["Qty"];
+                obj.QtyStock = (int)r["Qty"];
             }
             return true;
         }
