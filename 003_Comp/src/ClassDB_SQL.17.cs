@@ -579,9 +579,8 @@ namespace Comp
             // State is stored as the underlying int of the enum, matching the cast back in
             // RouteMapsLoad.
             Cmd.Parameters.AddWithValue("@State", (int)obj.State);
-            // These casts add nothing, because the values are passed as is.
-            Cmd.Parameters.AddWithValue("@Repair", (bool)obj.Repair);
-            Cmd.Parameters.AddWithValue("@RepairInfo", (string)obj.RepairInfo);
+            Cmd.Parameters.AddWithValue("@Repair", obj.Repair);
+            Cmd.Parameters.AddWithValue("@RepairInfo", obj.RepairInfo);
             Cmd.Parameters.AddWithValue("@Note", obj.Note);
 
             try
@@ -638,8 +637,8 @@ namespace Comp
                 Cmd.Parameters.AddWithValue("@AppUserID", DBNull.Value);
 
             Cmd.Parameters.AddWithValue("@State", (int)obj.State);
-            Cmd.Parameters.AddWithValue("@Repair", (bool)obj.Repair);
-            Cmd.Parameters.AddWithValue("@RepairInfo", (string)obj.RepairInfo);
+            Cmd.Parameters.AddWithValue("@Repair", obj.Repair);
+            Cmd.Parameters.AddWithValue("@RepairInfo", obj.RepairInfo);
             Cmd.Parameters.AddWithValue("@Note", obj.Note);
             Cmd.Parameters.AddWithValue("@ID", obj.ID);
             try

@@ -429,7 +429,7 @@ namespace Comp
             // Active reserves (state 1) whose end date is before today's midnight are set to state
             // 3. A reserve ending today stays active until the next day.
             SqlCommand MyCommand = new SqlCommand("UPDATE Reserve SET State = @State WHERE State = 1 AND DataEnd < @DataEnd", Connection);
-            MyCommand.Parameters.AddWithValue("@State", (int)3);
+            MyCommand.Parameters.AddWithValue("@State", 3);
             MyCommand.Parameters.AddWithValue("@DataEnd", DateTime.Now.Date);
             try
             {
@@ -448,7 +448,7 @@ namespace Comp
             // Active reserves (state 1) bound to the given order are set to state 4. Reserves in
             // any other state are left unchanged.
             SqlCommand MyCommand = new SqlCommand("UPDATE Reserve SET State = @State WHERE State = 1 AND OrderID = @OrderID", Connection);
-            MyCommand.Parameters.AddWithValue("@State", (int)4);
+            MyCommand.Parameters.AddWithValue("@State", 4);
             MyCommand.Parameters.AddWithValue("@OrderID", OrderID);
             try
             {
