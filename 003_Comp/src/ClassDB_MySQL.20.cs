@@ -197,15 +197,15 @@ namespace Comp
             command.CommandText = "SELECT @@IDENTITY";
             // This call is outside the try block, so an error while reading the ID propagates to
             // the caller instead of returning 0.
-            object obj2 = command.ExecuteScalar();
-            if (obj2 == DBNull.Value)
+            object scalar = command.ExecuteScalar();
+            if (scalar == DBNull.Value)
             {
                 return 0;
             }
 
             // Example: an identity value of 42 comes back as a decimal or long and is converted to
             // the int 42.
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(scalar);
         }
 
         public override bool ContactEdit(ClassContact obj)
@@ -450,13 +450,13 @@ namespace Comp
             // Same per-connection identity read as in ContactAdd. It must directly follow the
             // insert on this connection.
             command.CommandText = "SELECT @@IDENTITY";
-            object obj2 = command.ExecuteScalar();
-            if (obj2 == DBNull.Value)
+            object scalar = command.ExecuteScalar();
+            if (scalar == DBNull.Value)
             {
                 return 0;
             }
 
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(scalar);
         }
 
         public override bool ServiceOrderEdit(ClassServiceOrder obj)
@@ -717,13 +717,13 @@ namespace Comp
 
             // Same per-connection identity read as the other Add methods.
             command.CommandText = "SELECT @@IDENTITY";
-            object obj2 = command.ExecuteScalar();
-            if (obj2 == DBNull.Value)
+            object scalar = command.ExecuteScalar();
+            if (scalar == DBNull.Value)
             {
                 return 0;
             }
 
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(scalar);
         }
 
         public override bool ServiceItemEdit(ClassServiceItem obj)
@@ -956,13 +956,13 @@ namespace Comp
 
             // Same per-connection identity read as the other Add methods.
             command.CommandText = "SELECT @@IDENTITY";
-            object obj2 = command.ExecuteScalar();
-            if (obj2 == DBNull.Value)
+            object scalar = command.ExecuteScalar();
+            if (scalar == DBNull.Value)
             {
                 return 0;
             }
 
-            return Convert.ToInt32(obj2);
+            return Convert.ToInt32(scalar);
         }
 
         public override bool PhotoEdit(ClassPhoto obj)

@@ -59,11 +59,11 @@ namespace Comp
       // LASTVAL returns the value most recently produced by a sequence in this session, so it must
       // run right after the INSERT on the same connection.
       Command.CommandText = "SELECT LASTVAL()";
-      object obj2 = Command.ExecuteScalar();
+      object scalar = Command.ExecuteScalar();
       // The LASTVAL call is outside the try, so an error here is thrown to the caller rather than
       // returned as 0.
-      if (obj2 == DBNull.Value) return 0;
-      int ret = Convert.ToInt32(obj2);
+      if (scalar == DBNull.Value) return 0;
+      int ret = Convert.ToInt32(scalar);
       // The new ID is written back to obj only when nonzero; GroupAdd and ComponentAdd return the
       // ID without setting it on obj.
       if (ret != 0) obj.ID = ret;

@@ -152,9 +152,9 @@ namespace Comp
             // @@IDENTITY is read on the same connection and transaction, right after the insert,
             // to return the new row ID. If the insert fails, 0 is returned and no ID is read.
             MyCommand.CommandText = "SELECT @@IDENTITY";
-            object obj2 = MyCommand.ExecuteScalar();
-            if (obj2 == DBNull.Value) return 0;
-            return Convert.ToInt32(obj2);
+            object scalar = MyCommand.ExecuteScalar();
+            if (scalar == DBNull.Value) return 0;
+            return Convert.ToInt32(scalar);
 
         }
         //------
@@ -338,9 +338,9 @@ namespace Comp
             // Same pattern as the batch insert. The new reserve ID comes from @@IDENTITY, and 0
             // means the insert failed.
             MyCommand.CommandText = "SELECT @@IDENTITY";
-            object obj2 = MyCommand.ExecuteScalar();
-            if (obj2 == DBNull.Value) return 0;
-            return Convert.ToInt32(obj2);
+            object scalar = MyCommand.ExecuteScalar();
+            if (scalar == DBNull.Value) return 0;
+            return Convert.ToInt32(scalar);
 
         }
         //------
@@ -554,9 +554,9 @@ namespace Comp
             // The new line ID comes from @@IDENTITY. A return of 0 means either nothing was
             // inserted or the insert failed.
             MyCommand.CommandText = "SELECT @@IDENTITY";
-            object obj2 = MyCommand.ExecuteScalar();
-            if (obj2 == DBNull.Value) return 0;
-            return Convert.ToInt32(obj2);
+            object scalar = MyCommand.ExecuteScalar();
+            if (scalar == DBNull.Value) return 0;
+            return Convert.ToInt32(scalar);
 
         }
         //------
