@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Comp's database over the OleDb stand-in: SQLite files made from 003_Comp/Comp.sql (the empty
+    /// Comp's database over the OleDb stand-in: SQLite files made from Comp/Comp.sql (the empty
     /// database at version 17) and from a version 1 schema, as the program's start meets them.
     /// </summary>
     public class CompDbTests : IDisposable
@@ -69,8 +69,8 @@ namespace Tests
         internal static string CompSql()
         {
             DirectoryInfo d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(d.FullName, "003_Comp", "Comp.sql"))) d = d.Parent;
-            return Path.Combine(d.FullName, "003_Comp", "Comp.sql");
+            while (!File.Exists(Path.Combine(d.FullName, "Comp", "Comp.sql"))) d = d.Parent;
+            return Path.Combine(d.FullName, "Comp", "Comp.sql");
         }
 
         static DbConnection Sqlite(string path)
