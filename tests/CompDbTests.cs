@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
@@ -62,6 +63,35 @@ namespace Tests
 
             Assert.Equal("8", Scalar(old, "SELECT [Version] FROM [Info]"));
             Assert.Equal("1", Scalar(old, "SELECT COUNT(*) FROM pragma_table_info('Info') WHERE name = 'Password'"));
+        }
+
+        [Fact]
+        public void RefusedStockRowFailsReceiptMoveAndInvoiceKeepingTheStock()
+        {
+            // A Stock table that refuses a row without a section, as a foreign key to Store does.
+            string path = Create(Path.Combine(Dir, "Comp.mdb"), File.ReadAllText(CompSql()) + "DROP TABLE [Stock];" +
+                "CREATE TABLE [Stock] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Store] int CHECK ([Store] > 0), [Comp] int, [Num] int, [Price] single);");
+            ClassDB db = new ClassDB();
+            Assert.True(db.Open(path));
+            db.LoadData();
+            db.Users.SetDefault();
+            ClassComponentEx comp = new ClassComponentEx { ID = db.ComponentAdd(new ClassComponent { Name = "R1" }), Num = 10, Price = 1f };
+            comp.Store.ID = db.StoreAdd(new ClassStore { Name = "A1" });
+            Assert.True(db.EventAdd(comp));
+            BindingList<ClassComponentEx> stock = new BindingList<ClassComponentEx>();
+            db.StocksLoadByFilter(new ClassFilter { IsComp = true, CompID = comp.ID }, stock);
+
+            // A receipt, a move of 4 and an incoming invoice, each into no section.
+            comp.Store.ID = 0;
+            Assert.False(db.EventAdd(comp));
+            Assert.False(db.StockMove(0, stock.Single(), 4));
+            ClassRec rec = new ClassRec { EventCode = ClassRec.enumEvent.Receipt, Num = 5, Price = 1f };
+            rec.Comp.ID = comp.ID;
+            Assert.False(db.DocAddFull(new ClassDoc { Kind = ClassDoc.enumKind.Input, DocN = "1", Data = DateTime.Today }, new BindingList<ClassRec> { rec }));
+            db.Close();
+
+            // Stock rows, pieces, records, invoices: as after the first receipt.
+            Assert.Equal("1 10 1 0", Scalar(path, "SELECT (SELECT COUNT(*) FROM [Stock]) || ' ' || (SELECT SUM([Num]) FROM [Stock]) || ' ' || (SELECT COUNT(*) FROM [Rec]) || ' ' || (SELECT COUNT(*) FROM [Doc])"));
         }
 
         // --- the SQLite files, read and written past the stand-in

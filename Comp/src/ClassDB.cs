@@ -2913,7 +2913,6 @@ namespace Comp
             try { Command.ExecuteNonQuery(); }
             catch
             {
-                Transaction.Rollback();
                 return false;
             }
             return true;

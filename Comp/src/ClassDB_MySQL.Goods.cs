@@ -130,10 +130,7 @@ namespace Comp
             }
             catch
             {
-                // This rolls back the caller's whole transaction, not just this insert. After a 0
-                // return the caller's own Rollback runs on a transaction that has already been
-                // rolled back.
-                Transaction.Rollback();
+                // The caller that owns the transaction rolls it back on a 0 return.
                 return 0;
             }
 

@@ -242,8 +242,8 @@ namespace Comp
 		{
 			NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO Stock (Store, Comp, Num, Price)" +
 				" VALUES (@Store, @Comp, @Num, @Price)", Connection);
-			// The insert runs inside the current Transaction. On failure it rolls that transaction
-			// back and returns 0, so the caller must not commit or roll back again afterwards.
+			// The insert runs inside the current Transaction. On failure it returns 0, and the
+			// caller that owns the transaction rolls it back.
 			cmd.Transaction = Transaction;
 			cmd.Parameters.AddWithValue("@Store", StoreID);
 			cmd.Parameters.AddWithValue("@Comp", CompID);
@@ -256,7 +256,6 @@ namespace Comp
 			}
 			catch
 			{
-				Transaction.Rollback();
 				return 0;
 			}
 			// LASTVAL() reads the last sequence value in this session, which is the ID just
@@ -393,8 +392,8 @@ namespace Comp
             if (ds.Tables[0].Rows.Count > 0)
             {
                 int ID = (int)ds.Tables[0].Rows[0]["ID"];
-                // A failed insert has already rolled back the Transaction inside StockInsert. A
-                // failed update has not.
+                // Neither a failed update nor a failed insert rolls the Transaction back; the
+                // caller that owns it does.
                 if (!StockUpdate(ID, true, Num, Price)) return false;
             }
             else

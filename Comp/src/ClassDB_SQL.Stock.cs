@@ -291,8 +291,8 @@ namespace Comp
             }
             else command.Parameters.AddWithValue("@StatusID", DBNull.Value);
 
-            // A failed insert is logged and returns 0, but the transaction is not rolled back
-            // here, unlike in StockInsert.
+            // A failed insert is logged and returns 0; as in StockInsert, the transaction is
+            // rolled back by the caller, not here.
             try
             {        
                 command.ExecuteNonQuery();
@@ -988,8 +988,8 @@ namespace Comp
 
             SqlCommand command = new SqlCommand(sql, Connection);
 
-            // As in RecAdd, this runs in the current Transaction. If the insert fails, the
-            // transaction is rolled back and the method returns 0.
+            // As in RecAdd, this runs in the current Transaction. If the insert fails, the method
+            // returns 0 and the caller that owns the transaction rolls it back.
             command.Transaction = Transaction;
             
             command.Parameters.AddWithValue("@Store", StoreID);
@@ -1004,7 +1004,6 @@ namespace Comp
             }
             catch
             {
-                Transaction.Rollback();             //Откат транзакции
                 return 0;                
             }
             // SELECT @@IDENTITY is run on the same command and connection so that it returns the
