@@ -94,6 +94,37 @@ namespace Tests
             Assert.Equal("1 10 1 0", Scalar(path, "SELECT (SELECT COUNT(*) FROM [Stock]) || ' ' || (SELECT SUM([Num]) FROM [Stock]) || ' ' || (SELECT COUNT(*) FROM [Rec]) || ' ' || (SELECT COUNT(*) FROM [Doc])"));
         }
 
+        [Fact]
+        public void RefusedRecordDeleteFailsDeletesKeepingTheInvoice()
+        {
+            string path = Create(Path.Combine(Dir, "Comp.mdb"), File.ReadAllText(CompSql()));
+            ClassDB db = new ClassDB();
+            Assert.True(db.Open(path));
+            db.LoadData();
+            db.Users.SetDefault();
+            ClassDoc doc = new ClassDoc { Kind = ClassDoc.enumKind.Input, DocN = "1", Data = DateTime.Today };
+            doc.Store.ID = db.StoreAdd(new ClassStore { Name = "A1" });
+            ClassRec rec = new ClassRec { EventCode = ClassRec.enumEvent.Receipt, Num = 5, Price = 1f };
+            rec.Comp.ID = db.ComponentAdd(new ClassComponent { Name = "R1" });
+            Assert.True(db.DocAddFull(doc, new BindingList<ClassRec> { rec }));
+            BindingList<ClassDoc> docs = new BindingList<ClassDoc>();
+            db.DocsLoad(ClassDoc.enumKind.Input, docs);
+            // The records cannot be deleted, as when another user holds them.
+            Create(path, "CREATE TRIGGER [RecKept] BEFORE DELETE ON [Rec] BEGIN SELECT RAISE(ABORT, 'locked'); END;");
+
+            // FormComponents (no transaction of its own), all invoices, a deleted invoice.
+            Assert.False(db.RecsDel(new ClassFilterRec { CompID = rec.Comp.ID }));
+            Assert.False(db.DocsDel());
+            Assert.False(db.DocDel(docs.Single().ID));
+            // DocDel left no transaction open: a receipt is written and kept.
+            ClassComponentEx comp = new ClassComponentEx { ID = rec.Comp.ID, Num = 3, Price = 1f };
+            comp.Store.ID = doc.Store.ID;
+            Assert.True(db.EventAdd(comp));
+            db.Close();
+
+            Assert.Equal("1 2 8", Scalar(path, "SELECT (SELECT COUNT(*) FROM [Doc]) || ' ' || (SELECT COUNT(*) FROM [Rec]) || ' ' || (SELECT SUM([Num]) FROM [Stock])"));
+        }
+
         // --- the SQLite files, read and written past the stand-in
 
         internal static string CompSql()

@@ -2176,6 +2176,7 @@ namespace Comp
             bool Res = this.RecsDel(Filter);
             if (!Res) 
             { 
+                Transaction.Rollback();
                 return false; 
             }
 
@@ -2551,7 +2552,6 @@ namespace Comp
             try { Command.ExecuteNonQuery(); }
             catch 
             { 
-                Transaction.Rollback();
                 return false; 
             }
 
