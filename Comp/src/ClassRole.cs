@@ -153,8 +153,8 @@ namespace Comp
                 case 3: return ClassLoc.S("Корректировка остатков");
                 case 4: return ClassLoc.S("Администрирование пользователей");
                 case 5: return ClassLoc.S(110003); //"Удаление проводок"
-                case 6: return ClassLoc.S(110004); //"Настройка параметров"
-                case 7: return ClassLoc.S(110001); //"Редактирование справочников"
+                case 6: return ClassLoc.S(110001); //"Редактирование справочников"
+                case 7: return ClassLoc.S(110004); //"Настройка параметров"
                 case 8: return ClassLoc.S("Изменение технологических документов");
                 case 9: return ClassLoc.S("Корректировка накладных");
                 case 10: return ClassLoc.S("Закупка комплектующих");
