@@ -78,7 +78,7 @@ namespace Comp
    ClassUnitK UnitK = ClassCash.Koefs.FirstOrDefault(x => x.BaseUnit.ID == BaseUnitID && x.AltUnit.ID == AltUnitID && x.Comp.ID == CompID);
    if (UnitK != null) return UnitK.Koef;
    // если нет приоритетного коэффициента возвращаем стандартное значение
-   UnitK = ClassCash.Koefs.FirstOrDefault(x => x.BaseUnit.ID == BaseUnitID && x.AltUnit.ID == AltUnitID);
+   UnitK = ClassCash.Koefs.FirstOrDefault(x => x.BaseUnit.ID == BaseUnitID && x.AltUnit.ID == AltUnitID && x.Comp.ID == 0);
    if (UnitK != null) return UnitK.Koef;
    return 1M;
   }
