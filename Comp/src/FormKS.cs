@@ -379,7 +379,7 @@ namespace Comp
                 int shortage = 0;
                 ClassProductEx store_item = store_items.FirstOrDefault(x => x.ID == structure.Product.ID);
                 if (store_item == null) { shortage = structure.Qty; }
-                else { shortage = structure.Qty - (int)store_item.QtyStock; } //вычисляем недостачу с учетом остатков на складе
+                else { shortage = structure.Qty - (int)store_items.Where(x => x.ID == structure.Product.ID).Sum(x => x.QtyStock); } //вычисляем недостачу с учетом остатков на складе
 
                 //добавлем недостающие изделия в производственный заказ
                 if (shortage > 0)
