@@ -219,6 +219,15 @@ namespace Tests
         }
 
         [Fact]
+        public void AmountInWordsSpellsItsMillions()
+        {
+            Assert.Equal("Один миллион рублей 00 копеек", ClassSumma.GetLongString("1000000"));
+            Assert.Equal("Один миллион двести тридцать четыре тысячи пятьсот шестьдесят семь рублей 89 копеек", ClassSumma.GetLongString("1234567.89"));
+            Assert.Equal("Двенадцать миллионов пять рублей 00 копеек", ClassSumma.GetLongString("12000005"));
+            Assert.Equal("Два миллиона триста тысяч ", ClassSumma.GetCountString("2300000"));
+        }
+
+        [Fact]
         public void KitCostingPreviewsItsWholeLandscapePage()
         {
             // The last column, the party cost, ends 280 mm across, past the side of a portrait page.

@@ -136,6 +136,37 @@ namespace Comp
    return snew;
   }
 
+  private static string GetMlnStr(string r)
+  {
+   string snew = "";
+   if (r.Length < 2)
+   {
+    r = "0" + r;
+   }
+   if (r.Substring(r.Length - 2, 1) == "1")
+   {
+    snew = "миллионов ";
+   }
+   else
+   {
+    string s = r.Substring(r.Length - 1, 1);
+    if (s == "1")
+    {
+     snew = "миллион ";
+    }
+    else
+     if ((s == "2") || (s == "3") || (s == "4"))
+     {
+      snew = "миллиона ";
+     }
+     else
+     {
+      snew = "миллионов ";
+     }
+   }
+   return snew;
+  }
+
   private static string Get100(string r)
   {
    string snew = "";
@@ -371,6 +402,12 @@ namespace Comp
   {
    string snew = "";
    string count = Count;
+   if (count.Length > 6)
+   {
+    snew += GetCountString(count.Substring(0, count.Length - 6)) + GetMlnStr(count.Substring(0, count.Length - 6));
+    count = count.Substring(count.Length - 6);
+    if (count.Substring(0, 3) == "000") count = count.Substring(3);
+   }
    while (count.Length > 6)
    {
     count = count.Remove(0, 1);
@@ -455,6 +492,12 @@ namespace Comp
    string kop = GetKop(Summa);
    string rub = GetRub(Summa);
    string srub = rub;
+   if (srub.Length > 6)
+   {
+    snew += GetCountString(srub.Substring(0, srub.Length - 6)) + GetMlnStr(srub.Substring(0, srub.Length - 6));
+    srub = srub.Substring(srub.Length - 6);
+    if (srub.Substring(0, 3) == "000") srub = srub.Substring(3);
+   }
    while (srub.Length > 6)
    {
     srub = srub.Remove(0, 1);
