@@ -162,11 +162,11 @@ namespace Comp
         if ( toolSort.SelectedIndex == 0 )
           listOrders = new ClassList<ClassCustomerOrderPos>( listOrders.Where( 
                                                              x => (x.Order.Data >= PeriodBegin) && 
-                                                             (x.Order.Data < PeriodEnd) ).ToList() );
+                                                             (x.Order.Data < PeriodEnd.AddDays( 1 )) ).ToList() );
         else
           listOrders = new ClassList<ClassCustomerOrderPos>( listOrders.Where( 
                                                              x => (x.Order.DeliveryData >= PeriodBegin) && 
-                                                             (x.Order.DeliveryData < PeriodEnd) ).ToList() );
+                                                             (x.Order.DeliveryData < PeriodEnd.AddDays( 1 )) ).ToList() );
       }
       if ( Customer.ID != 0 ) {
         listOrders = new ClassList<ClassCustomerOrderPos>( listOrders.Where(

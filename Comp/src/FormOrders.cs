@@ -308,13 +308,13 @@ namespace Comp
 
             if (FlagPeriodOrder)
             {
-                var query = from x in Orders where (x.Data >= PeriodOrderBegin && x.Data < PeriodOrderEnd) select x;
+                var query = from x in Orders where (x.Data >= PeriodOrderBegin && x.Data < PeriodOrderEnd.AddDays(1)) select x;
                 Orders = new ClassList<ClassOrder>(query.ToList());
             }
 
             if (FlagPeriodSupply)
             {
-                var query = from x in Orders where (x.DataD >= PeriodSupplyBegin && x.DataD < PeriodSupplyEnd) select x;
+                var query = from x in Orders where (x.DataD >= PeriodSupplyBegin && x.DataD < PeriodSupplyEnd.AddDays(1)) select x;
                 Orders = new ClassList<ClassOrder>(query.ToList());
             }
 

@@ -250,7 +250,7 @@ namespace Comp
 
             if (IsPeriod)
             {
-                Orders = new ClassList<ClassOrder>(Orders.Where(x => x.Data >= PeriodBegin && x.Data < PeriodEnd).ToList());
+                Orders = new ClassList<ClassOrder>(Orders.Where(x => x.Data >= PeriodBegin && x.Data < PeriodEnd.AddDays(1)).ToList());
             }
 
             foreach (var Order in Orders)
