@@ -219,6 +219,24 @@ namespace Tests
         }
 
         [Fact]
+        public void MovingInvoicePrintedAgainTotalsOnlyItsOwnLines()
+        {
+            FormMain.DBase = DB;
+            ClassPrintNaM print = new ClassPrintNaM(Config);
+            List<ClassRec> recs = new List<ClassRec> { new ClassRec { Num = 2, Price = 50f } };
+            Action run = () =>
+            {
+                // Mono's preview has no ToolStrip for the print button: Print stops after the totals.
+                try { print.Print(new Torlafen.Report(), new ClassDoc(), recs); } catch (InvalidCastException) { }
+            };
+            run();
+            float[] first = { Get<float>(print, "TotalVAT"), Get<float>(print, "TotalGrossAmount") };
+            Assert.Equal(new[] { 20f, 120f }, first);
+            run();
+            Assert.Equal(first, new[] { Get<float>(print, "TotalVAT"), Get<float>(print, "TotalGrossAmount") });
+        }
+
+        [Fact]
         public void AmountInWordsSpellsItsMillions()
         {
             Assert.Equal("Один миллион рублей 00 копеек", ClassSumma.GetLongString("1000000"));

@@ -162,6 +162,8 @@ namespace Comp
             }
 
             Summa = 0;
+            TotalVAT = 0;
+            TotalGrossAmount = 0;
             for (int i = 0; i < Recs.Count; i++)
             {
                 Summa += Recs[i].Summa;
