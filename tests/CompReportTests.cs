@@ -219,6 +219,33 @@ namespace Tests
         }
 
         [Fact]
+        public void MovingInvoicePrintedAgainTotalsOnlyItsOwnLines()
+        {
+            FormMain.DBase = DB;
+            ClassPrintNaM print = new ClassPrintNaM(Config);
+            List<ClassRec> recs = new List<ClassRec> { new ClassRec { Num = 2, Price = 50f } };
+            Action run = () =>
+            {
+                // Mono's preview has no ToolStrip for the print button: Print stops after the totals.
+                try { print.Print(new Torlafen.Report(), new ClassDoc(), recs); } catch (InvalidCastException) { }
+            };
+            run();
+            float[] first = { Get<float>(print, "TotalVAT"), Get<float>(print, "TotalGrossAmount") };
+            Assert.Equal(new[] { 20f, 120f }, first);
+            run();
+            Assert.Equal(first, new[] { Get<float>(print, "TotalVAT"), Get<float>(print, "TotalGrossAmount") });
+        }
+
+        [Fact]
+        public void AmountInWordsSpellsItsMillions()
+        {
+            Assert.Equal("Один миллион рублей 00 копеек", ClassSumma.GetLongString("1000000"));
+            Assert.Equal("Один миллион двести тридцать четыре тысячи пятьсот шестьдесят семь рублей 89 копеек", ClassSumma.GetLongString("1234567.89"));
+            Assert.Equal("Двенадцать миллионов пять рублей 00 копеек", ClassSumma.GetLongString("12000005"));
+            Assert.Equal("Два миллиона триста тысяч ", ClassSumma.GetCountString("2300000"));
+        }
+
+        [Fact]
         public void KitCostingPreviewsItsWholeLandscapePage()
         {
             // The last column, the party cost, ends 280 mm across, past the side of a portrait page.
