@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Comp;
@@ -87,6 +89,25 @@ namespace Tests
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "Comp.xml");   // its folder is missing
             typeof(ClassConfig).GetField("_FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(conf, path);
             Assert.False(conf.Save());
+        }
+
+        [Fact]
+        public void InverseAlternateLeavesTheCachedRecordAsItWas()
+        {
+            ClassList<ClassAlt> saved = ClassCash.Alts;
+            try
+            {
+                var alt = new ClassAlt { Inverse = true };
+                alt.BaseComp.ID = 1;
+                alt.AltComp.ID = 2;
+                ClassCash.Alts = new ClassList<ClassAlt> { alt };
+                ClassAlt forSecond = ClassAlt.LoadEx(2).Single();
+                Assert.Equal(2, forSecond.BaseComp.ID);
+                Assert.Equal(1, forSecond.AltComp.ID);
+                Assert.Equal(1, alt.BaseComp.ID);
+                Assert.Equal(2, ClassAlt.LoadEx(1).Single().AltComp.ID);
+            }
+            finally { ClassCash.Alts = saved; }
         }
     }
 }

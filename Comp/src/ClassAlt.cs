@@ -155,8 +155,9 @@ namespace Comp
         static public ClassList<ClassAlt> LoadEx(int ID, int ProductID = 0, int PosID = 0)
         {
             var ret = new ClassList<ClassAlt>();
-            foreach (var alt in ClassCash.Alts.Where(x => (x.BaseComp.ID == ID) || (x.AltComp.ID == ID && x.Inverse)))
+            foreach (var cashedAlt in ClassCash.Alts.Where(x => (x.BaseComp.ID == ID) || (x.AltComp.ID == ID && x.Inverse)))
             {
+                var alt = cashedAlt;
                 if (ProductID == 0 || alt.Product.ID == ProductID || alt.Product.ID == 0)
                 {
                     if (PosID == 0 || alt.PosBOM.ID == PosID || alt.PosBOM.ID == 0)
@@ -164,6 +165,7 @@ namespace Comp
                         if (alt.BaseComp.ID != ID && alt.AltComp.ID == ID && alt.Inverse)
                         {
                             if (ret.FirstOrDefault(x => x.AltComp.ID == alt.BaseComp.ID) != null) continue;
+                            alt = (ClassAlt)cashedAlt.MemberwiseClone();
                             var temp = alt.BaseComp;
                             alt.BaseComp = alt.AltComp;
                             alt.AltComp = temp;
