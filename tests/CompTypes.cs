@@ -109,5 +109,20 @@ namespace Tests
             }
             finally { ClassCash.Alts = saved; }
         }
+
+        [Fact]
+        public void CopiedTechProcessReloadsOnlyItsOwnProducts()
+        {
+            var tp = new ClassTechProc();
+            tp.Products.Add(new ClassProduct { ID = 7 });
+            var copy = new ClassTechProc(tp);
+            copy.GetObjFromJson("[]");
+            Assert.Single(tp.Products);
+
+            var line = new ClassRouteList();
+            line.Tasks.Add(new ClassProdTask { State = ClassProdTask.enumState.Created });
+            new ClassRouteList(line).Tasks.Clear();
+            Assert.Equal(ClassProdTask.enumState.Created, line.State);
+        }
     }
 }

@@ -115,8 +115,7 @@ namespace Comp
             _Tasks = new List<ClassProdTask>();
         }
         /// <summary>
-        /// The task list is shared with the source, not copied, so adding to one adds to both; SN
-        /// is reset.
+        /// The copy gets its own task list holding the source's tasks; SN is reset.
         /// </summary>
         public ClassRouteList(ClassRouteList obj)
         {
@@ -125,7 +124,7 @@ namespace Comp
             _Qty = obj.Qty;
             _MadeQty = obj.MadeQty;
             _Note = obj.Note;
-            _Tasks = obj.Tasks;
+            _Tasks = new List<ClassProdTask>(obj.Tasks);
         }
     }
 }

@@ -219,8 +219,8 @@ namespace Comp
             _State = obj.State;
             _Typical = obj.Typical;
             _Product = obj.Product;
-            _ProductIDs = obj._ProductIDs;
-            _Products = obj._Products;
+            _ProductIDs = new List<int>(obj._ProductIDs);
+            _Products = new List<ClassProduct>(obj._Products);
             _Archive = obj.Archive;
         }
 
