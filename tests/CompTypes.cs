@@ -124,5 +124,60 @@ namespace Tests
             new ClassRouteList(line).Tasks.Clear();
             Assert.Equal(ClassProdTask.enumState.Created, line.State);
         }
+
+        // A backend with one contact, as a server would load it; ContactEdit records what is saved.
+        class ContactsDB : ClassDB
+        {
+            public ClassContact Contact;
+            public int SavedOrgID = -1;
+            public override bool ContactsLoad(int OrgID, ClassList<ClassContact> Contacts)
+            {
+                Contacts.Clear();
+                if (OrgID == 0 || Contact.Org.ID == OrgID) Contacts.Add(Contact);
+                return true;
+            }
+            public override bool ContactEdit(ClassContact obj)
+            {
+                SavedOrgID = obj.Org.ID;
+                return true;
+            }
+        }
+
+        // Runs handler of form; the modal dialog it opens ends with result.
+        static void Answered(Form form, string handler, DialogResult result)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            EventHandler idle = (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !before.Contains(f));
+                if (dlg != null) dlg.DialogResult = result;
+            };
+            Application.Idle += idle;
+            try { form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }); }
+            finally { Application.Idle -= idle; }
+        }
+
+        [Fact]
+        public void ContactEditedFromAllContactsKeepsItsOrganization()
+        {
+            ClassDB saved = FormMain.DBase;
+            var db = new ContactsDB();
+            db.Users.ActiveUser.Grants = 32;   // may edit catalogs
+            db.Contact = new ClassContact { ID = 1, Name = "Ivanov" };
+            db.Contact.Org = new ClassProvider { ID = 5, Name = "Org" };
+            FormMain.DBase = db;
+            try
+            {
+                using (var form = new FormContacts(null))
+                {
+                    form.Show();
+                    Answered(form, "toolEdit_Click", DialogResult.Cancel);
+                    Assert.Equal(5, db.Contact.Org.ID);
+                    Answered(form, "toolEdit_Click", DialogResult.OK);
+                    Assert.Equal(5, db.SavedOrgID);
+                }
+            }
+            finally { FormMain.DBase = saved; }
+        }
     }
 }

@@ -108,7 +108,7 @@ namespace Comp
         private void toolEdit_Click(object sender, EventArgs e)
         {
             ClassContact C = (ClassContact)grid.CurrentRow.DataBoundItem;
-            C.Org = _Partner;
+            if (_Partner.ID != 0) C.Org = _Partner;
             FormContact F = new FormContact(C);
             if (F.ShowDialog(this) != DialogResult.OK) return;
             if (!DB.ContactEdit(C))
