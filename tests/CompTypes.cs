@@ -179,5 +179,31 @@ namespace Tests
             }
             finally { FormMain.DBase = saved; }
         }
+
+        [Fact]
+        public void MaterialQuantityEditedInTheFormLeavesTheCallersItem()
+        {
+            FieldInfo config = typeof(FormMain).GetField("config", BindingFlags.NonPublic | BindingFlags.Static);
+            object saved = config.GetValue(null);
+            config.SetValue(null, new ClassConfig());
+            try
+            {
+                var item = new ClassComponentEx { ID = 3, Num = 2 };
+                var materials = new ClassList<ClassComponentEx> { item };
+                using (var form = new FormMaterials(materials))
+                {
+                    form.Show();
+                    DataGridView grid = (DataGridView)form.Controls.Find("grid", true)[0];
+                    grid.CurrentCell = grid["Qty", 0];
+                    grid.ReadOnly = false;
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "5";
+                    grid.EndEdit();
+                    Assert.Equal(5, form.Materials[0].Num);
+                    Assert.Equal(2, item.Num);
+                }
+            }
+            finally { config.SetValue(null, saved); }
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace Comp
             ClassKeyPressed.ControlForm(FormMain.Conf, this);
             ClassLoc.Translate(this);
 
-            _Materials = new ClassList<ClassComponentEx>(newMaterials.ToList());
+            _Materials = new ClassList<ClassComponentEx>(newMaterials.Select(x => new ClassComponentEx(x) { Num = x.Num }).ToList());
         }
 
         private void FormMaterials_Load(object sender, EventArgs e)
