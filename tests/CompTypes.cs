@@ -205,5 +205,39 @@ namespace Tests
             }
             finally { config.SetValue(null, saved); }
         }
+
+        [Fact]
+        public void OrderFormChangesTheOrderOnlyOnSave()
+        {
+            var contract = new ClassContract { ID = 4, Num = "D-4" };
+            var order = new ClassOrder { InvoiceNum = "S-1", Contract = contract };
+            order.Provider.ID = 2;
+            order.Curr = new ClassCurrency { ID = 1, Symbol = "USD" };
+            order.Batch.ID = 3;
+            BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var form = new FormOrder(order))
+            {
+                form.Show();
+                foreach (string clear in new[] { "objRefBatch_EventDelClick", "refContract_EventDelClick", "refInvoiceNum_EventDelClick" })
+                    typeof(FormOrder).GetMethod(clear, any).Invoke(form, null);
+                form.Close();   // cancelled
+            }
+            Assert.Equal(3, order.Batch.ID);
+            Assert.Same(contract, order.Contract);
+            Assert.Equal(4, contract.ID);
+            Assert.Equal("S-1", order.InvoiceNum);
+
+            using (var form = new FormOrder(order))
+            {
+                form.Show();
+                foreach (string clear in new[] { "objRefBatch_EventDelClick", "refContract_EventDelClick", "refInvoiceNum_EventDelClick" })
+                    typeof(FormOrder).GetMethod(clear, any).Invoke(form, null);
+                typeof(FormOrder).GetMethod("btnSave_Click", any).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(0, order.Batch.ID);
+            Assert.Equal(0, order.Contract.ID);
+            Assert.Equal(4, contract.ID);
+            Assert.Equal("", order.InvoiceNum);
+        }
     }
 }

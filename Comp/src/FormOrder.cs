@@ -37,7 +37,7 @@ namespace Comp
                 _Order = newOrder;
             }
 
-            _Temp = new ClassOrder();
+            _Temp = new ClassOrder { Provider = _Order.Provider, Curr = _Order.Curr, Batch = _Order.Batch, Contract = _Order.Contract, InvoiceNum = _Order.InvoiceNum };
 
             foreach (var c in _Order.CustomerOrders)
             {
@@ -103,8 +103,8 @@ namespace Comp
             if (cl.SelectedProvider == null)
                 return;
 
-            _Order.Provider = cl.SelectedProvider;
-            objRefDistrib.ObjText = _Order.Provider.Name;
+            _Temp.Provider = cl.SelectedProvider;
+            objRefDistrib.ObjText = _Temp.Provider.Name;
             btnSave.Enabled = true;
         }
 
@@ -126,8 +126,8 @@ namespace Comp
             FormCurrencies fCurrencies = new FormCurrencies(FormMain.DBase);
             if (fCurrencies.ShowDialog(this) != DialogResult.OK)
                 return;
-            _Order.Curr = fCurrencies.SelectedCurrency;
-            objRefCurrency.ObjText = _Order.CurrSymbol;
+            _Temp.Curr = fCurrencies.SelectedCurrency;
+            objRefCurrency.ObjText = _Temp.CurrSymbol;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -140,6 +140,11 @@ namespace Comp
             _Order.Note = txtNote.Text;
             _Order.State = (cbState.SelectedIndex + 1);
             _Order.CustomerOrders = _Temp.CustomerOrders;
+            _Order.Provider = _Temp.Provider;
+            _Order.Curr = _Temp.Curr;
+            _Order.Batch = _Temp.Batch;
+            _Order.Contract = _Temp.Contract;
+            _Order.InvoiceNum = _Temp.InvoiceNum;
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -149,13 +154,13 @@ namespace Comp
             FormBatches fb = new FormBatches();
             if (fb.ShowDialog(this) != DialogResult.OK)
                 return;
-            _Order.Batch = fb.SelectedBatch;
-            objRefBatch.ObjText = _Order.Batch.Num;
+            _Temp.Batch = fb.SelectedBatch;
+            objRefBatch.ObjText = _Temp.Batch.Num;
         }
 
         private void objRefBatch_EventDelClick()
         {
-            _Order.Batch.ID = 0;
+            _Temp.Batch = new ClassBatch();
         }
 
         private void refCustomerOrder_EventRefClick()
@@ -177,32 +182,32 @@ namespace Comp
 
         private void refContract_EventRefClick()
         {
-            FormContracts cl = new FormContracts(_Order.Provider);
+            FormContracts cl = new FormContracts(_Temp.Provider);
             if (cl.ShowDialog(this) != DialogResult.OK)
                 return;
 
-            _Order.Contract = cl.SelectedContract;
-            refContract.ObjText = _Order.ContractNumber;
+            _Temp.Contract = cl.SelectedContract;
+            refContract.ObjText = _Temp.ContractNumber;
         }
 
         private void refContract_EventDelClick()
         {
-            _Order.Contract.ID = 0;
+            _Temp.Contract = new ClassContract();
         }
 
         private void refInvoiceNum_EventRefClick()
         {
-            FormBills cl = new FormBills(_Order.Contract);
+            FormBills cl = new FormBills(_Temp.Contract);
             if (cl.ShowDialog(this) != DialogResult.OK)
                 return;
 
-            _Order.InvoiceNum = cl.SelectedBill.Num;
-            refInvoiceNum.ObjText = _Order.InvoiceNum;
+            _Temp.InvoiceNum = cl.SelectedBill.Num;
+            refInvoiceNum.ObjText = _Temp.InvoiceNum;
         }
 
         private void refInvoiceNum_EventDelClick()
         {
-            _Order.InvoiceNum = "";
+            _Temp.InvoiceNum = "";
         }
     }
 }
