@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Comp;
@@ -87,6 +89,155 @@ namespace Tests
             string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "Comp.xml");   // its folder is missing
             typeof(ClassConfig).GetField("_FileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(conf, path);
             Assert.False(conf.Save());
+        }
+
+        [Fact]
+        public void InverseAlternateLeavesTheCachedRecordAsItWas()
+        {
+            ClassList<ClassAlt> saved = ClassCash.Alts;
+            try
+            {
+                var alt = new ClassAlt { Inverse = true };
+                alt.BaseComp.ID = 1;
+                alt.AltComp.ID = 2;
+                ClassCash.Alts = new ClassList<ClassAlt> { alt };
+                ClassAlt forSecond = ClassAlt.LoadEx(2).Single();
+                Assert.Equal(2, forSecond.BaseComp.ID);
+                Assert.Equal(1, forSecond.AltComp.ID);
+                Assert.Equal(1, alt.BaseComp.ID);
+                Assert.Equal(2, ClassAlt.LoadEx(1).Single().AltComp.ID);
+            }
+            finally { ClassCash.Alts = saved; }
+        }
+
+        [Fact]
+        public void CopiedTechProcessReloadsOnlyItsOwnProducts()
+        {
+            var tp = new ClassTechProc();
+            tp.Products.Add(new ClassProduct { ID = 7 });
+            var copy = new ClassTechProc(tp);
+            copy.GetObjFromJson("[]");
+            Assert.Single(tp.Products);
+
+            var line = new ClassRouteList();
+            line.Tasks.Add(new ClassProdTask { State = ClassProdTask.enumState.Created });
+            new ClassRouteList(line).Tasks.Clear();
+            Assert.Equal(ClassProdTask.enumState.Created, line.State);
+        }
+
+        // A backend with one contact, as a server would load it; ContactEdit records what is saved.
+        class ContactsDB : ClassDB
+        {
+            public ClassContact Contact;
+            public int SavedOrgID = -1;
+            public override bool ContactsLoad(int OrgID, ClassList<ClassContact> Contacts)
+            {
+                Contacts.Clear();
+                if (OrgID == 0 || Contact.Org.ID == OrgID) Contacts.Add(Contact);
+                return true;
+            }
+            public override bool ContactEdit(ClassContact obj)
+            {
+                SavedOrgID = obj.Org.ID;
+                return true;
+            }
+        }
+
+        // Runs handler of form; the modal dialog it opens ends with result.
+        static void Answered(Form form, string handler, DialogResult result)
+        {
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
+            EventHandler idle = (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !before.Contains(f));
+                if (dlg != null) dlg.DialogResult = result;
+            };
+            Application.Idle += idle;
+            try { form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }); }
+            finally { Application.Idle -= idle; }
+        }
+
+        [Fact]
+        public void ContactEditedFromAllContactsKeepsItsOrganization()
+        {
+            ClassDB saved = FormMain.DBase;
+            var db = new ContactsDB();
+            db.Users.ActiveUser.Grants = 32;   // may edit catalogs
+            db.Contact = new ClassContact { ID = 1, Name = "Ivanov" };
+            db.Contact.Org = new ClassProvider { ID = 5, Name = "Org" };
+            FormMain.DBase = db;
+            try
+            {
+                using (var form = new FormContacts(null))
+                {
+                    form.Show();
+                    Answered(form, "toolEdit_Click", DialogResult.Cancel);
+                    Assert.Equal(5, db.Contact.Org.ID);
+                    Answered(form, "toolEdit_Click", DialogResult.OK);
+                    Assert.Equal(5, db.SavedOrgID);
+                }
+            }
+            finally { FormMain.DBase = saved; }
+        }
+
+        [Fact]
+        public void MaterialQuantityEditedInTheFormLeavesTheCallersItem()
+        {
+            FieldInfo config = typeof(FormMain).GetField("config", BindingFlags.NonPublic | BindingFlags.Static);
+            object saved = config.GetValue(null);
+            config.SetValue(null, new ClassConfig());
+            try
+            {
+                var item = new ClassComponentEx { ID = 3, Num = 2 };
+                var materials = new ClassList<ClassComponentEx> { item };
+                using (var form = new FormMaterials(materials))
+                {
+                    form.Show();
+                    DataGridView grid = (DataGridView)form.Controls.Find("grid", true)[0];
+                    grid.CurrentCell = grid["Qty", 0];
+                    grid.ReadOnly = false;
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "5";
+                    grid.EndEdit();
+                    Assert.Equal(5, form.Materials[0].Num);
+                    Assert.Equal(2, item.Num);
+                }
+            }
+            finally { config.SetValue(null, saved); }
+        }
+
+        [Fact]
+        public void OrderFormChangesTheOrderOnlyOnSave()
+        {
+            var contract = new ClassContract { ID = 4, Num = "D-4" };
+            var order = new ClassOrder { InvoiceNum = "S-1", Contract = contract };
+            order.Provider.ID = 2;
+            order.Curr = new ClassCurrency { ID = 1, Symbol = "USD" };
+            order.Batch.ID = 3;
+            BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var form = new FormOrder(order))
+            {
+                form.Show();
+                foreach (string clear in new[] { "objRefBatch_EventDelClick", "refContract_EventDelClick", "refInvoiceNum_EventDelClick" })
+                    typeof(FormOrder).GetMethod(clear, any).Invoke(form, null);
+                form.Close();   // cancelled
+            }
+            Assert.Equal(3, order.Batch.ID);
+            Assert.Same(contract, order.Contract);
+            Assert.Equal(4, contract.ID);
+            Assert.Equal("S-1", order.InvoiceNum);
+
+            using (var form = new FormOrder(order))
+            {
+                form.Show();
+                foreach (string clear in new[] { "objRefBatch_EventDelClick", "refContract_EventDelClick", "refInvoiceNum_EventDelClick" })
+                    typeof(FormOrder).GetMethod(clear, any).Invoke(form, null);
+                typeof(FormOrder).GetMethod("btnSave_Click", any).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal(0, order.Batch.ID);
+            Assert.Equal(0, order.Contract.ID);
+            Assert.Equal(4, contract.ID);
+            Assert.Equal("", order.InvoiceNum);
         }
     }
 }
