@@ -22,6 +22,10 @@ namespace Tests
         readonly ClassConfig Config = new ClassConfig();
         readonly ClassDB DB = new ClassDB();
         readonly int Store1, Store2, R1, R2;
+        // What a FormMain gave the later forms before the test, set back in Dispose.
+        readonly ClassDB MainDB = FormMain.DBase;
+        static readonly FieldInfo MainConfig = typeof(FormMain).GetField("config", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object MainConf = MainConfig.GetValue(null);
 
         public CompStockTests()
         {
@@ -37,6 +41,8 @@ namespace Tests
 
         public void Dispose()
         {
+            FormMain.DBase = MainDB;
+            MainConfig.SetValue(null, MainConf);
             DB.Close();
             Directory.Delete(Dir, true);
         }
@@ -74,6 +80,21 @@ namespace Tests
             form.Owner = new Form();
             form.Show();
             return form;
+        }
+
+        /// <summary>
+        /// The later forms reach the database and the settings through FormMain, as FormMain
+        /// gives them.
+        /// </summary>
+        void AsFormMain()
+        {
+            FormMain.DBase = DB;
+            MainConfig.SetValue(null, Config);
+        }
+
+        static void SetField(Form form, string name, object value)
+        {
+            form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
         }
 
         static object Call(Form form, string method, params object[] args)
@@ -491,6 +512,19 @@ namespace Tests
             Assert.Equal(5, (int)r1.Count);
             Assert.Equal(1, rows.Single(r => r.CompName == "R2 1k").Products);
             Assert.Equal(1, PreviewPages(() => new ClassPrintPrA(Config).Preview(rows.ToList())));
+        }
+
+        [Fact]
+        public void BillsContractFilterClearedLeavesTheOrdersContract()
+        {
+            // FormOrder lists the bills of its order's contract; clearing that filter is not
+            // clearing the order's contract.
+            AsFormMain();
+            ClassContract contract = new ClassContract { ID = 4 };
+            FormBills form = Open(new FormBills(contract));
+            Call(form, "refContract_EventDelClick");
+            form.Close();
+            Assert.Equal(4, contract.ID);
         }
     }
 }

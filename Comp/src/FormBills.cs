@@ -326,7 +326,7 @@ namespace Comp
 
         private void refContract_EventDelClick()
         {
-            _Contract.ID = 0;
+            _Contract = new ClassContract();
             refContract.EnabledDel = false;
 
             RefreshTable();
