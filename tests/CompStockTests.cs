@@ -526,5 +526,17 @@ namespace Tests
             form.Close();
             Assert.Equal(4, contract.ID);
         }
+
+        [Fact]
+        public void CorrectionInvoicesDocumentFilterClearedLeavesTheDocument()
+        {
+            AsFormMain();
+            ClassDoc doc = Doc(ClassDoc.enumKind.Input, "7", Store1);
+            doc.ID = 9;
+            FormCorrInvs form = Open(new FormCorrInvs(doc));
+            Call(form, "refDoc_EventDelClick");
+            form.Close();
+            Assert.Equal(9, doc.ID);
+        }
     }
 }

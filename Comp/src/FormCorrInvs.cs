@@ -212,7 +212,7 @@ namespace Comp
 
         private void refDoc_EventDelClick()
         {
-            _Doc.ID = 0;
+            _Doc = new ClassDoc();
             refDoc.EnabledDel = false;
             RefreshTable();
         }
