@@ -538,5 +538,25 @@ namespace Tests
             form.Close();
             Assert.Equal(9, doc.ID);
         }
+
+        [Fact]
+        public void FinishedListReferencesClearedLeaveTheGoodsAlreadyAdded()
+        {
+            AsFormMain();
+            ClassKit order = new ClassKit { ID = 3, Name = "PO-3" };
+            FormFinishedList form = Open(new FormFinishedList(order));
+            ClassPerson person = new ClassPerson { ID = 7 };
+            SetField(form, "_Person", person);
+            SetField(form, "_Batch", new ClassBatch { ID = 2 });
+            Answer(() => Call(form, "AddProduct", new ClassProduct { ID = 1, Name = "Board" }),
+                   dlg => Call(dlg, "btnSave_Click", null, EventArgs.Empty));
+            Call(form, "refPerson_EventDelClick");
+            Call(form, "refOrder_EventDelClick");
+            Call(form, "refBatch_EventDelClick");
+            ClassFinishedGood good = Assert.Single(Field<ClassList<ClassFinishedGood>>(form, "_Goods"));
+            form.Close();
+            Assert.Equal("7 3 2", good.Person.ID + " " + good.ProdOrder.ID + " " + good.Batch.ID);
+            Assert.Equal(3, order.ID);
+        }
     }
 }

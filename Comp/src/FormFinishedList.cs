@@ -175,7 +175,7 @@ namespace Comp
 
         private void refOrder_EventDelClick()
         {
-            _ProdOrder.ID = 0;
+            _ProdOrder = new ClassKit();
         }
 
 
@@ -187,7 +187,7 @@ namespace Comp
 
         private void refPerson_EventDelClick()
         {
-            _Person.ID = 0;
+            _Person = new ClassPerson();
         }
 
         private void refPerson_EventRefClick()
@@ -299,7 +299,7 @@ namespace Comp
 
         private void refBatch_EventDelClick()
         {
-            _Batch.ID = 0;
+            _Batch = new ClassBatch();
         }
 
         private void toolAddOrderPosition_Click(object sender, EventArgs e)
