@@ -558,5 +558,29 @@ namespace Tests
             Assert.Equal("7 3 2", good.Person.ID + " " + good.ProdOrder.ID + " " + good.Batch.ID);
             Assert.Equal(3, order.ID);
         }
+
+        [Fact]
+        public void InventoryScanEditsThePositionOfTheScannedCode()
+        {
+            AsFormMain();
+            FormInventoryPoss form = Open(new FormInventoryPoss(new ClassInventory()));
+            ClassList<ClassInventoryPos> positions = Field<ClassList<ClassInventoryPos>>(form, "Positions");
+            // "R1 10k" is contained in the name of the position listed before it.
+            ClassInventoryPos smd = new ClassInventoryPos { QtyDoc = 5 };
+            smd.Comp = new ClassComponent { ID = R1, Name = "R1 10k SMD", Code = "C-1" };
+            ClassInventoryPos tht = new ClassInventoryPos { QtyDoc = 5 };
+            tht.Comp = new ClassComponent { ID = R2, Name = "R1 10k", Code = "C-2" };
+            positions.Add(smd);
+            positions.Add(tht);
+            Call(form, "RefreshTable");
+            Answer(() => Call(form, "ClassScanner_EventScannerCode", "C-2"), dlg =>
+            {
+                if (!(dlg is FormQuantity)) return;
+                Field<NumericUpDown>(dlg, "numNum").Value = 4;
+                Call(dlg, "btnOK_Click", null, EventArgs.Empty);
+            });
+            form.Close();
+            Assert.Equal("0 4", smd.QtyFact + " " + tht.QtyFact);
+        }
     }
 }

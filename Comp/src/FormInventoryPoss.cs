@@ -106,10 +106,9 @@ namespace Comp {
 				MessageBox.Show(ClassLoc.S("Код") + " '" + Code + "' не найден", ClassLoc.S("Поиск"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			string Name = objPos.ItemName.ToLower();
 			for (int i2 = 0; i2 < grid.Rows.Count; i2++) {
 				ClassInventoryPos pos = (ClassInventoryPos)grid.Rows[i2].DataBoundItem;
-				if (pos.ItemName.ToLower().Contains(Name)) {
+				if (pos == objPos) {
 					grid.CurrentCell = grid.Rows[i2].Cells[0];
 					ChangeQty(pos);
 					return;
