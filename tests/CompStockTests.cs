@@ -582,5 +582,17 @@ namespace Tests
             form.Close();
             Assert.Equal("0 4", smd.QtyFact + " " + tht.QtyFact);
         }
+
+        [Fact]
+        public void ReceiptFinderComponentClearedEmptiesTheList()
+        {
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1f)));
+            AsFormMain();
+            FormNaclFind form = Open(new FormNaclFind(new ClassComponent { ID = R1, Name = "R1 10k" }));
+            Assert.Single(Field<ClassList<ClassRec>>(form, "Recs"));
+            Call(form, "refComp_EventDelClick");
+            Assert.Equal(0, Field<DataGridView>(form, "grid").Rows.Count);
+            form.Close();
+        }
     }
 }

@@ -214,6 +214,7 @@ namespace Comp
                     }
                 }
             }
+            else { Recs.Clear(); }
             
 
 
