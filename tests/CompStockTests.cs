@@ -594,5 +594,48 @@ namespace Tests
             Assert.Equal(0, Field<DataGridView>(form, "grid").Rows.Count);
             form.Close();
         }
+
+        [Fact]
+        public void FilterClearedLeavesTheCachedOrPassedObject()
+        {
+            AsFormMain();
+            int kit = DB.KitAdd(new ClassKit { Name = "Kit A", Description = "" });
+            DB.KitsLoad();
+            DB.StoresLoad();
+
+            // FormNaclFind: a section picked in FormStore and a kit picked in FormKits are the
+            // database's own lists' objects.
+            FormNaclFind find = Open(new FormNaclFind(null));
+            Answer(() => Call(find, "refStore_EventRefClick"), dlg =>
+            {
+                ((FormStore)dlg).SelectedStore = DB.Stores.Find(Store1);
+                dlg.DialogResult = DialogResult.OK;
+            });
+            Answer(() => Call(find, "refProdOrder_EventRefClick"), dlg =>
+            {
+                DataGridView grid = Field<DataGridView>(dlg, "grid");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((ClassKit)r.DataBoundItem).ID == kit).Cells[0];
+                Call(dlg, "toolSelect_Click", null, EventArgs.Empty);
+            });
+            Call(find, "refStore_EventDelClick");
+            Call(find, "refProdOrder_EventDelClick");
+            find.Close();
+            Assert.Equal(Store1, DB.Stores.Find(Store1).ID);
+            Assert.Contains(DB.Kits, k => k.ID == kit);
+
+            // FormTasks starts on the user's own person.
+            DB.Users.ActiveUser.Person.ID = 6;
+            FormTasks tasks = Open(new FormTasks(DB));
+            Call(tasks, "refPerson_EventDelClick");
+            tasks.Close();
+            Assert.Equal(6, DB.Users.ActiveUser.Person.ID);
+
+            // FormResFind, from FormOutputs' record: the record's component.
+            ClassRec rec = Rec(ClassRec.enumEvent.Issue, R1, 1, 1f);
+            FormResFind res = Open(new FormResFind(null, rec.Comp, 1, null));
+            Call(res, "refFilterComp_EventDelClick");
+            res.Close();
+            Assert.Equal(R1, rec.Comp.ID);
+        }
     }
 }

@@ -378,7 +378,7 @@ namespace Comp
 
     private void refClientOrder_EventDelClick()
     {
-      ClientOrder.ID = 0;
+      ClientOrder = new ClassCustomerOrder();
       RefreshTable();
     }
 

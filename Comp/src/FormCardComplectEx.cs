@@ -405,7 +405,7 @@ namespace Comp
 
 		private void refClientOrder_EventDelClick()
 		{
-			this.ClientOrder.ID = 0;
+			this.ClientOrder = new ClassCustomerOrder();
 			this.RefreshTable();
 		}
 

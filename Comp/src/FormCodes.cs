@@ -233,7 +233,7 @@ namespace Comp
 		}
 
 		private void refFilterDistrib_EventDelClick() {
-			Filter.Provider.ID = 0;
+			Filter.Provider = new ClassProvider();
 			RefreshFilter();
 			RefreshTable();
 		}

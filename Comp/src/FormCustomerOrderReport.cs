@@ -273,7 +273,7 @@ namespace Comp
 
     private void refCustomer_EventDelClick()
     {
-      Customer.ID = 0;
+      Customer = new ClassProvider();
     }
 
     private void grid_CellFormatting( object sender, DataGridViewCellFormattingEventArgs e )

@@ -452,7 +452,7 @@ namespace Comp
         // удаление/сброс клиента фильтра
         private void refFilterClient_EventDelClick()
         {
-            Filter.Provider.ID = 0;
+            Filter.Provider = new ClassProvider();
             refFilterClient.ObjText = refFilterClient.EmptyText;
             refFilterClient.EnabledDel = false;
         }

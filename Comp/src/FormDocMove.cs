@@ -131,7 +131,7 @@ namespace Comp
 
         private void objRefBatch_EventDelClick()
         {
-            _Doc.Batch.ID = 0;
+            _Doc.Batch = new ClassBatch();
         }
 
         private void objRefReleased_EventRefClick()
@@ -145,7 +145,7 @@ namespace Comp
 
         private void objRefReleased_EventDelClick()
         {
-            _Doc.ReleasedPerson.ID = 0;
+            _Doc.ReleasedPerson = new ClassPerson();
         }
 
         private void objRefReceived_EventRefClick()
@@ -159,12 +159,12 @@ namespace Comp
 
         private void objRefReceived_EventDelClick()
         {
-            _Doc.ReceivedPerson.ID = 0;
+            _Doc.ReceivedPerson = new ClassPerson();
         }
 
         private void ObjRefOrder_EventDelClick()
         {
-            _Doc.ProdOrder.ID = 0;
+            _Doc.ProdOrder = new ClassKit();
         }
 
         private void ObjRefOrder_EventRefClick()
@@ -178,7 +178,7 @@ namespace Comp
 
         private void objRefAllowed_EventDelClick()
         {
-            _Doc.AllowedPerson.ID = 0;
+            _Doc.AllowedPerson = new ClassPerson();
         }
 
         private void objRefAllowed_EventRefClick()
@@ -192,7 +192,7 @@ namespace Comp
 
         private void objRefRequested_EventDelClick()
         {
-            _Doc.RequestedPerson.ID = 0;
+            _Doc.RequestedPerson = new ClassPerson();
         }
 
         private void objRefRequested_EventRefClick()
@@ -206,7 +206,7 @@ namespace Comp
 
         private void objRefWhom_EventDelClick()
         {
-            _Doc.WhomPerson.ID = 0;
+            _Doc.WhomPerson = new ClassPerson();
         }
 
         private void objRefWhom_EventRefClick()

@@ -142,7 +142,7 @@ namespace Comp
 
         private void objRefBatch_EventDelClick()
         {
-            _Doc.Batch.ID = 0;
+            _Doc.Batch = new ClassBatch();
         }
 
         private void objRefReleased_EventRefClick()
@@ -156,7 +156,7 @@ namespace Comp
 
         private void objRefReleased_EventDelClick()
         {
-            _Doc.ReleasedPerson.ID = 0;
+            _Doc.ReleasedPerson = new ClassPerson();
         }
 
         private void objRefReceived_EventRefClick()
@@ -170,12 +170,12 @@ namespace Comp
 
         private void objRefReceived_EventDelClick()
         {
-            _Doc.ReceivedPerson.ID = 0;
+            _Doc.ReceivedPerson = new ClassPerson();
         }
 
         private void ObjRefOrder_EventDelClick()
         {
-            _Doc.ProdOrder.ID = 0;
+            _Doc.ProdOrder = new ClassKit();
         }
 
         private void ObjRefOrder_EventRefClick()
@@ -189,7 +189,7 @@ namespace Comp
 
         private void objRefAllowed_EventDelClick()
         {
-            _Doc.AllowedPerson.ID = 0;
+            _Doc.AllowedPerson = new ClassPerson();
         }
 
         private void objRefAllowed_EventRefClick()
@@ -203,7 +203,7 @@ namespace Comp
 
         private void objRefRequested_EventDelClick()
         {
-            _Doc.RequestedPerson.ID = 0;
+            _Doc.RequestedPerson = new ClassPerson();
         }
 
         private void objRefRequested_EventRefClick()
@@ -217,7 +217,7 @@ namespace Comp
 
         private void objRefWhom_EventDelClick()
         {
-            _Doc.WhomPerson.ID = 0;
+            _Doc.WhomPerson = new ClassPerson();
         }
 
         private void objRefWhom_EventRefClick()

@@ -269,7 +269,7 @@ namespace Comp
         }
         private void refStore_EventDelClick()
         {
-            _Store.ID = 0;
+            _Store = new ClassStore();
             RefreshTable();
         }
         //=================================================

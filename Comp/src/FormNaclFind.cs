@@ -339,7 +339,7 @@ namespace Comp
 
         private void refStore_EventDelClick()
         {
-            _Store.ID = 0;
+            _Store = new ClassStore();
             RefreshTable();
         }
 
@@ -356,7 +356,7 @@ namespace Comp
 
         private void refProdOrder_EventDelClick()
         {
-            _ProdOrder.ID = 0;
+            _ProdOrder = new ClassKit();
             RefreshTable();
         }
 

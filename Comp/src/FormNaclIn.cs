@@ -403,7 +403,7 @@ namespace Comp
 
         private void refFilterVendor_EventDelClick()
         {
-            Filter.Provider.ID = 0;
+            Filter.Provider = new ClassProvider();
             RefreshTable();
         }
         private void cbSource_SelectedIndexChanged(object sender, EventArgs e)

@@ -155,7 +155,7 @@ namespace Comp
 
         private void objRefBatch_EventDelClick()
         {
-            _Order.Batch.ID = 0;
+            _Order.Batch = new ClassBatch();
         }
 
         private void refCustomerOrder_EventRefClick()
@@ -187,7 +187,7 @@ namespace Comp
 
         private void refContract_EventDelClick()
         {
-            _Order.Contract.ID = 0;
+            _Order.Contract = new ClassContract();
         }
 
         private void refInvoiceNum_EventRefClick()

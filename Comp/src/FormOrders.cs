@@ -367,7 +367,7 @@ namespace Comp
 
         private void refFilterDistrib_EventDelClick()
         {
-            Filter.Provider.ID = 0;
+            Filter.Provider = new ClassProvider();
             refFilterDistrib.EnabledDel = false;
 
             RefreshFilter();
@@ -389,7 +389,7 @@ namespace Comp
 
         private void refCustomerOrder_EventDelClick()
         {
-            Filter.CustomerOrder.ID = 0;
+            Filter.CustomerOrder = new ClassCustomerOrder();
             refCustomerOrder.EnabledDel = false;
 
             RefreshFilter();

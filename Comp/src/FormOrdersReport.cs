@@ -349,7 +349,7 @@ namespace Comp
 
         private void refCustomerOrder_EventDelClick()
         {
-            CustomerOrder.ID = 0;
+            CustomerOrder = new ClassCustomerOrder();
             RefreshTable();
         }
 

@@ -226,7 +226,7 @@ namespace Comp
 		// Удалить подразделение
 		private void refDept_EventDelClick()
 		{
-			_Person.Dept.ID = 0;
+			_Person.Dept = new ClassDept();
 		}
 
 		protected override void Dispose(bool disposing)

@@ -308,7 +308,7 @@ namespace Comp
 
         private void refFilterDistrib_EventDelClick()
         {
-            Filter.Provider.ID = 0;
+            Filter.Provider = new ClassProvider();
             this.refFilterDistrib.EnabledDel = false;
             RefreshTable();
         }

@@ -443,7 +443,7 @@ namespace Comp
 
         private void refPerson_EventDelClick()
         {
-            _Person.ID = 0;
+            _Person = new ClassPerson();
             refPerson.EnabledDel = false;
             RefreshTable();
         }
@@ -459,7 +459,7 @@ namespace Comp
 
         private void refBatch_EventDelClick()
         {
-            _Batch.ID = 0;
+            _Batch = new ClassBatch();
             RefreshTable();
         }
 
@@ -479,7 +479,7 @@ namespace Comp
 
         private void refOrder_EventDelClick()
         {
-            _ProdOrder.ID = 0;
+            _ProdOrder = new ClassKit();
             RefreshTable();
         }
 
@@ -628,7 +628,7 @@ namespace Comp
 
         private void refShift_EventDelClick()
         {
-            _Shift.ID = 0;
+            _Shift = new ClassShift();
             RefreshTable();
         }
         #endregion

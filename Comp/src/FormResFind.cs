@@ -257,7 +257,7 @@ namespace Comp
 
 		private void refFilterComp_EventDelClick()
 		{
-			_Comp.ID = 0;
+			_Comp = new ClassComponent();
 			refFilterComp.EnabledDel = false;
 			RefreshTable();
 		}
@@ -278,7 +278,7 @@ namespace Comp
 
 		private void refFilterOrder_EventDelClick()
 		{
-			_Reserve.ID = 0;
+			_Reserve = new ClassReserve();
 			refFilterOrder.EnabledDel = false;
 			cbState.Enabled = true;
 			RefreshTable();
@@ -308,7 +308,7 @@ namespace Comp
 
 		private void refOrder_EventDelClick()
 		{
-			_Order.ID = 0;
+			_Order = new ClassKit();
 			refOrder.EnabledDel = false;
 			RefreshTable();
 		}
@@ -327,7 +327,7 @@ namespace Comp
 
 		private void refClientOrder_EventDelClick()
 		{
-			_ClientOrder.ID = 0;
+			_ClientOrder = new ClassCustomerOrder();
 			refClientOrder.EnabledDel = false;
 			RefreshTable();
 		}

@@ -314,7 +314,7 @@ namespace Comp
         // Сброс фильтра по заказчику
         private void refCustomer_EventDelClick()
         {
-            Filter.Provider.ID = 0;
+            Filter.Provider = new ClassProvider();
             refCustomer.EnabledDel = false;
             RefreshTable();
         }

@@ -96,9 +96,9 @@ namespace Comp
 
 		void objRefCustomer_EventDelClick()
 		{
-			// Clearing keeps the Partner object and only zeroes its ID, which the save check and
-			// the contact picker treat as "no customer".
-			_ServiceOrder.Partner.ID = 0;
+			// Clearing puts an empty Partner in place of the picked one; its ID 0 is what the save
+			// check and the contact picker treat as "no customer".
+			_ServiceOrder.Partner = new ClassProvider();
 		}
 		
 		void btnSave_Click(object sender, EventArgs e)
@@ -151,7 +151,7 @@ namespace Comp
 
 		void refPerson_EventDelClick()
 		{
-			_ServiceOrder.Person.ID = 0;
+			_ServiceOrder.Person = new ClassPerson();
 		}
 
 		void refStore_EventRefClick()
@@ -168,7 +168,7 @@ namespace Comp
 
 		void refStore_EventDelClick()
 		{
-			_ServiceOrder.Store.ID = 0;
+			_ServiceOrder.Store = new ClassStore();
 		}
 
 		void refContact_EventRefClick()
@@ -190,7 +190,7 @@ namespace Comp
 
 		void refContact_EventDelClick()
 		{
-			_ServiceOrder.Contact.ID = 0;
+			_ServiceOrder.Contact = new ClassContact();
 		}
 	}
 }

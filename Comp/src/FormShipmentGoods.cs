@@ -269,7 +269,7 @@ namespace Comp
 
         private void refFilterClientOrder_EventDelClick()
         {
-            Filter.CustomerOrder.ID = 0;
+            Filter.CustomerOrder = new ClassCustomerOrder();
             RefreshTable();
         }
 

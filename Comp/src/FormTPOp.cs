@@ -190,9 +190,9 @@ namespace Comp
 
         private void refDept_EventDelClick()
         {
-            // Clearing resets the ID in place instead of assigning a new object. Zero is the "not
-            // set" value that the load code checks.
-            _TechProcOp.Dept.ID = 0;
+            // Clearing assigns a new, empty object instead of zeroing the picked one's ID. Its ID 0
+            // is the "not set" value that the load code checks.
+            _TechProcOp.Dept = new ClassDept();
         }
 
         #endregion
@@ -239,7 +239,7 @@ namespace Comp
 
         private void refWork_EventDelClick()
         {
-            _TechProcOp.Work.ID = 0;
+            _TechProcOp.Work = new ClassWork();
         }
         #endregion
 
@@ -354,9 +354,9 @@ namespace Comp
         }
         private void refPartner_EventDelClick()
         {
-            // The supplier is cleared by zeroing its ID, the same way as the department and work
-            // type. The outsourcing flag is not touched.
-            _TechProcOp.Partner.ID = 0;
+            // The supplier is cleared with a new, empty object, the same way as the department and
+            // work type. The outsourcing flag is not touched.
+            _TechProcOp.Partner = new ClassProvider();
         }
         #endregion
     }

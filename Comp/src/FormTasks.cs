@@ -406,7 +406,7 @@ namespace Comp
 
         private void refPerson_EventDelClick()
         {
-            _Person.ID = 0;
+            _Person = new ClassPerson();
             RefreshTable();
         }
         private void cbState_SelectedIndexChanged(object sender, EventArgs e)

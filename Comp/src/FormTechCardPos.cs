@@ -144,7 +144,7 @@ namespace Comp
         /// </summary>   
         private void ObjRefEquipment_EventDelClick()
         {
-            _TechCardPos.RefEquipment.ID = 0;
+            _TechCardPos.RefEquipment = new ClassRefEquipment();
         }
         // ---------------------------------------------------------		
         /// <summary>
