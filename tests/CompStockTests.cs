@@ -22,6 +22,10 @@ namespace Tests
         readonly ClassConfig Config = new ClassConfig();
         readonly ClassDB DB = new ClassDB();
         readonly int Store1, Store2, R1, R2;
+        // What a FormMain gave the later forms before the test, set back in Dispose.
+        readonly ClassDB MainDB = FormMain.DBase;
+        static readonly FieldInfo MainConfig = typeof(FormMain).GetField("config", BindingFlags.NonPublic | BindingFlags.Static);
+        readonly object MainConf = MainConfig.GetValue(null);
 
         public CompStockTests()
         {
@@ -37,6 +41,8 @@ namespace Tests
 
         public void Dispose()
         {
+            FormMain.DBase = MainDB;
+            MainConfig.SetValue(null, MainConf);
             DB.Close();
             Directory.Delete(Dir, true);
         }
@@ -74,6 +80,21 @@ namespace Tests
             form.Owner = new Form();
             form.Show();
             return form;
+        }
+
+        /// <summary>
+        /// The later forms reach the database and the settings through FormMain, as FormMain
+        /// gives them.
+        /// </summary>
+        void AsFormMain()
+        {
+            FormMain.DBase = DB;
+            MainConfig.SetValue(null, Config);
+        }
+
+        static void SetField(Form form, string name, object value)
+        {
+            form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
         }
 
         static object Call(Form form, string method, params object[] args)
@@ -491,6 +512,130 @@ namespace Tests
             Assert.Equal(5, (int)r1.Count);
             Assert.Equal(1, rows.Single(r => r.CompName == "R2 1k").Products);
             Assert.Equal(1, PreviewPages(() => new ClassPrintPrA(Config).Preview(rows.ToList())));
+        }
+
+        [Fact]
+        public void BillsContractFilterClearedLeavesTheOrdersContract()
+        {
+            // FormOrder lists the bills of its order's contract; clearing that filter is not
+            // clearing the order's contract.
+            AsFormMain();
+            ClassContract contract = new ClassContract { ID = 4 };
+            FormBills form = Open(new FormBills(contract));
+            Call(form, "refContract_EventDelClick");
+            form.Close();
+            Assert.Equal(4, contract.ID);
+        }
+
+        [Fact]
+        public void CorrectionInvoicesDocumentFilterClearedLeavesTheDocument()
+        {
+            AsFormMain();
+            ClassDoc doc = Doc(ClassDoc.enumKind.Input, "7", Store1);
+            doc.ID = 9;
+            FormCorrInvs form = Open(new FormCorrInvs(doc));
+            Call(form, "refDoc_EventDelClick");
+            form.Close();
+            Assert.Equal(9, doc.ID);
+        }
+
+        [Fact]
+        public void FinishedListReferencesClearedLeaveTheGoodsAlreadyAdded()
+        {
+            AsFormMain();
+            ClassKit order = new ClassKit { ID = 3, Name = "PO-3" };
+            FormFinishedList form = Open(new FormFinishedList(order));
+            ClassPerson person = new ClassPerson { ID = 7 };
+            SetField(form, "_Person", person);
+            SetField(form, "_Batch", new ClassBatch { ID = 2 });
+            Answer(() => Call(form, "AddProduct", new ClassProduct { ID = 1, Name = "Board" }),
+                   dlg => Call(dlg, "btnSave_Click", null, EventArgs.Empty));
+            Call(form, "refPerson_EventDelClick");
+            Call(form, "refOrder_EventDelClick");
+            Call(form, "refBatch_EventDelClick");
+            ClassFinishedGood good = Assert.Single(Field<ClassList<ClassFinishedGood>>(form, "_Goods"));
+            form.Close();
+            Assert.Equal("7 3 2", good.Person.ID + " " + good.ProdOrder.ID + " " + good.Batch.ID);
+            Assert.Equal(3, order.ID);
+        }
+
+        [Fact]
+        public void InventoryScanEditsThePositionOfTheScannedCode()
+        {
+            AsFormMain();
+            FormInventoryPoss form = Open(new FormInventoryPoss(new ClassInventory()));
+            ClassList<ClassInventoryPos> positions = Field<ClassList<ClassInventoryPos>>(form, "Positions");
+            // "R1 10k" is contained in the name of the position listed before it.
+            ClassInventoryPos smd = new ClassInventoryPos { QtyDoc = 5 };
+            smd.Comp = new ClassComponent { ID = R1, Name = "R1 10k SMD", Code = "C-1" };
+            ClassInventoryPos tht = new ClassInventoryPos { QtyDoc = 5 };
+            tht.Comp = new ClassComponent { ID = R2, Name = "R1 10k", Code = "C-2" };
+            positions.Add(smd);
+            positions.Add(tht);
+            Call(form, "RefreshTable");
+            Answer(() => Call(form, "ClassScanner_EventScannerCode", "C-2"), dlg =>
+            {
+                if (!(dlg is FormQuantity)) return;
+                Field<NumericUpDown>(dlg, "numNum").Value = 4;
+                Call(dlg, "btnOK_Click", null, EventArgs.Empty);
+            });
+            form.Close();
+            Assert.Equal("0 4", smd.QtyFact + " " + tht.QtyFact);
+        }
+
+        [Fact]
+        public void ReceiptFinderComponentClearedEmptiesTheList()
+        {
+            Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1f)));
+            AsFormMain();
+            FormNaclFind form = Open(new FormNaclFind(new ClassComponent { ID = R1, Name = "R1 10k" }));
+            Assert.Single(Field<ClassList<ClassRec>>(form, "Recs"));
+            Call(form, "refComp_EventDelClick");
+            Assert.Equal(0, Field<DataGridView>(form, "grid").Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void FilterClearedLeavesTheCachedOrPassedObject()
+        {
+            AsFormMain();
+            int kit = DB.KitAdd(new ClassKit { Name = "Kit A", Description = "" });
+            DB.KitsLoad();
+            DB.StoresLoad();
+
+            // FormNaclFind: a section picked in FormStore and a kit picked in FormKits are the
+            // database's own lists' objects.
+            FormNaclFind find = Open(new FormNaclFind(null));
+            Answer(() => Call(find, "refStore_EventRefClick"), dlg =>
+            {
+                ((FormStore)dlg).SelectedStore = DB.Stores.Find(Store1);
+                dlg.DialogResult = DialogResult.OK;
+            });
+            Answer(() => Call(find, "refProdOrder_EventRefClick"), dlg =>
+            {
+                DataGridView grid = Field<DataGridView>(dlg, "grid");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((ClassKit)r.DataBoundItem).ID == kit).Cells[0];
+                Call(dlg, "toolSelect_Click", null, EventArgs.Empty);
+            });
+            Call(find, "refStore_EventDelClick");
+            Call(find, "refProdOrder_EventDelClick");
+            find.Close();
+            Assert.Equal(Store1, DB.Stores.Find(Store1).ID);
+            Assert.Contains(DB.Kits, k => k.ID == kit);
+
+            // FormTasks starts on the user's own person.
+            DB.Users.ActiveUser.Person.ID = 6;
+            FormTasks tasks = Open(new FormTasks(DB));
+            Call(tasks, "refPerson_EventDelClick");
+            tasks.Close();
+            Assert.Equal(6, DB.Users.ActiveUser.Person.ID);
+
+            // FormResFind, from FormOutputs' record: the record's component.
+            ClassRec rec = Rec(ClassRec.enumEvent.Issue, R1, 1, 1f);
+            FormResFind res = Open(new FormResFind(null, rec.Comp, 1, null));
+            Call(res, "refFilterComp_EventDelClick");
+            res.Close();
+            Assert.Equal(R1, rec.Comp.ID);
         }
     }
 }

@@ -214,6 +214,7 @@ namespace Comp
                     }
                 }
             }
+            else { Recs.Clear(); }
             
 
 
@@ -338,7 +339,7 @@ namespace Comp
 
         private void refStore_EventDelClick()
         {
-            _Store.ID = 0;
+            _Store = new ClassStore();
             RefreshTable();
         }
 
@@ -355,7 +356,7 @@ namespace Comp
 
         private void refProdOrder_EventDelClick()
         {
-            _ProdOrder.ID = 0;
+            _ProdOrder = new ClassKit();
             RefreshTable();
         }
 
