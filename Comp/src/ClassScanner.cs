@@ -75,7 +75,10 @@ namespace Comp
                 ClassLog.WriteEx(msg.Message);
             }
 
-            UDP.BeginReceive(new AsyncCallback(ReceiveCallback), s);
+            if (UDP.Client != null) // клиент не закрыт в Stop()
+            {
+                UDP.BeginReceive(new AsyncCallback(ReceiveCallback), s);
+            }
         }
 
         // Запуск прослушивания порта
