@@ -197,6 +197,8 @@ namespace Comp
 
     private void grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
+      if (e.RowIndex < 0)
+        return;
       ClassComponentEx C = (ClassComponentEx)grid.Rows[e.RowIndex].DataBoundItem;
 
       if (grid.Columns[e.ColumnIndex].Name == "ProductionOrders")

@@ -189,6 +189,10 @@ namespace Comp
 
 		private void grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
+			if (e.RowIndex < 0)
+			{
+				return;
+			}
 			DataGridViewRow dataGridViewRow = this.grid.Rows[e.RowIndex];
 			ClassCardComplectPos classCardComplectPos = (ClassCardComplectPos)dataGridViewRow.DataBoundItem;
 			if (this.grid.Columns[e.ColumnIndex].Name == "ProductionOrders")

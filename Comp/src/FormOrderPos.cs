@@ -630,6 +630,10 @@ namespace Comp
 			{ 
 				return;
 			}
+			if (e.RowIndex < 0) // заголовок колонки
+			{
+				return;
+			}
 
 			DataGridViewRow r = grid.Rows[e.RowIndex];
 			ClassOrderPos obj = (ClassOrderPos)r.DataBoundItem;
