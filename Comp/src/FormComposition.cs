@@ -449,6 +449,7 @@ namespace Comp
 
             // Включаем / отключаем инструменты
             RefreshCommands();
+            toolAdd.Enabled = false;
             if (EsiInfo.State == ClassEsiInfo.eState.Draft &&
                 DB.Users.ActiveUser.GrantEditDesignDoc) toolAdd.Enabled = true;
         }
