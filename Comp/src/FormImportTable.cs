@@ -196,6 +196,9 @@ namespace Comp
 				//
 				for (int i = 0; i < Field.Length; i++)
 					Item.SubItems.Add(Field[i]);
+				// короткая строка: недостающие ячейки пустые
+				while (Item.SubItems.Count < view.Columns.Count)
+					Item.SubItems.Add("");
 				//
 				view.Items.Add(Item);
 			}
