@@ -515,31 +515,6 @@ namespace Tests
         }
 
         [Fact]
-        public void BillsContractFilterClearedLeavesTheOrdersContract()
-        {
-            // FormOrder lists the bills of its order's contract; clearing that filter is not
-            // clearing the order's contract.
-            AsFormMain();
-            ClassContract contract = new ClassContract { ID = 4 };
-            FormBills form = Open(new FormBills(contract));
-            Call(form, "refContract_EventDelClick");
-            form.Close();
-            Assert.Equal(4, contract.ID);
-        }
-
-        [Fact]
-        public void CorrectionInvoicesDocumentFilterClearedLeavesTheDocument()
-        {
-            AsFormMain();
-            ClassDoc doc = Doc(ClassDoc.enumKind.Input, "7", Store1);
-            doc.ID = 9;
-            FormCorrInvs form = Open(new FormCorrInvs(doc));
-            Call(form, "refDoc_EventDelClick");
-            form.Close();
-            Assert.Equal(9, doc.ID);
-        }
-
-        [Fact]
         public void FinishedListReferencesClearedLeaveTheGoodsAlreadyAdded()
         {
             AsFormMain();
@@ -636,6 +611,21 @@ namespace Tests
             Call(res, "refFilterComp_EventDelClick");
             res.Close();
             Assert.Equal(R1, rec.Comp.ID);
+
+            // FormBills, from FormOrder: its order's contract.
+            ClassContract contract = new ClassContract { ID = 4 };
+            FormBills bills = Open(new FormBills(contract));
+            Call(bills, "refContract_EventDelClick");
+            bills.Close();
+            Assert.Equal(4, contract.ID);
+
+            // FormCorrInvs: the document it is opened for.
+            ClassDoc doc = Doc(ClassDoc.enumKind.Input, "7", Store1);
+            doc.ID = 9;
+            FormCorrInvs corr = Open(new FormCorrInvs(doc));
+            Call(corr, "refDoc_EventDelClick");
+            corr.Close();
+            Assert.Equal(9, doc.ID);
         }
     }
 }
