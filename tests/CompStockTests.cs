@@ -92,6 +92,38 @@ namespace Tests
             MainConfig.SetValue(null, Config);
         }
 
+        /// <summary>
+        /// A server backend as the later forms use it: order positions, reserve lines and goods
+        /// kept in lists; GoodDelete fails for FailGoodID.
+        /// </summary>
+        class ServerDB : ClassDB
+        {
+            public List<ClassOrderPos> OrderPos = new List<ClassOrderPos>();
+            public List<ClassResItem> ResPos = new List<ClassResItem>();
+            public List<ClassProductEx> Goods = new List<ClassProductEx>();
+            public int FailGoodID;
+            public override bool OrderPosLoad(ClassFilterRec Filter, ClassList<ClassOrderPos> Positions)
+            {
+                Positions.Clear();
+                foreach (ClassOrderPos p in OrderPos.Where(p => p.Order.ID == Filter.Order)) Positions.Add(p);
+                return true;
+            }
+            public override int OrderPosAdd(ClassOrderPos obj) { OrderPos.Add(obj); return obj.ID = OrderPos.Count; }
+            public override bool OrderPosEdit(ClassOrderPos obj) { return true; }
+            public override bool RecLoadForPrice(int ComponentID, int ProviderID, ClassRec obj) { return false; }
+            public override int ResPosAdd(ClassResItem obj) { ResPos.Add(obj); return ResPos.Count; }
+            public override bool GoodDelete(int ID) { return ID != FailGoodID && Goods.RemoveAll(g => g.GoodID == ID) == 1; }
+            public override int GoodAdd(ClassProductEx obj) { Goods.Add(obj); return obj.GoodID = 100 + Goods.Count; }
+        }
+
+        ServerDB AsServer()
+        {
+            ServerDB db = new ServerDB();
+            FormMain.DBase = db;
+            MainConfig.SetValue(null, Config);
+            return db;
+        }
+
         static void SetField(Form form, string name, object value)
         {
             form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
@@ -559,6 +591,22 @@ namespace Tests
         }
 
         [Fact]
+        public void InventoryAddFromStoreCancelledKeepsThePositions()
+        {
+            AsFormMain();
+            FormInventoryPoss form = Open(new FormInventoryPoss(new ClassInventory()));
+            ClassList<ClassInventoryPos> positions = Field<ClassList<ClassInventoryPos>>(form, "Positions");
+            ClassInventoryPos pos = new ClassInventoryPos { QtyDoc = 5 };
+            pos.Comp = new ClassComponent { ID = R1, Name = "R1 10k" };
+            positions.Add(pos);
+            Call(form, "RefreshTable");
+            Answer(() => Call(form, "toolAddStore_Click", null, EventArgs.Empty), dlg => dlg.DialogResult = DialogResult.Cancel);
+            Assert.Equal(1, Field<DataGridView>(form, "grid").Rows.Count);
+            form.Close();
+            Assert.Same(pos, Assert.Single(positions));
+        }
+
+        [Fact]
         public void ReceiptFinderComponentClearedEmptiesTheList()
         {
             Assert.True(Save(Doc(ClassDoc.enumKind.Input, "1", Store1), Rec(ClassRec.enumEvent.Receipt, R1, 5, 1f)));
@@ -626,6 +674,76 @@ namespace Tests
             Call(corr, "refDoc_EventDelClick");
             corr.Close();
             Assert.Equal(9, doc.ID);
+        }
+
+        [Fact]
+        public void OrderComponentAddedWhileSearchingRaisesItsPosition()
+        {
+            ServerDB db = AsServer();
+            foreach (ClassComponent c in new[] { new ClassComponent { ID = R1, Name = "R1 10k" }, new ClassComponent { ID = R2, Name = "R2 1k" } })
+            {
+                ClassOrderPos p = new ClassOrderPos { QtyOrdered = 2 };
+                p.Comp = c;
+                p.Order.ID = 1;
+                db.OrderPosAdd(p);
+            }
+            FormOrderPos form = Open(new FormOrderPos(new ClassOrder { ID = 1 }));
+            Field<ToolStripTextBox>(form, "toolSearch").Text = "R2";
+            Call(form, "RefreshTable");
+            // From a batch, sheet or card: R1, hidden by the search, gets 3 more.
+            Call(form, "SaveComp", new ClassComponent { ID = R1, Name = "R1 10k" }, 3m);
+            // From the component list: R1 is already in the order.
+            Answer(() => Call(form, "AddComp", new ClassComponent { ID = R1, Name = "R1 10k" }), Dismiss);
+            form.Close();
+            Assert.Equal("R1 10k 5;R2 1k 2", string.Join(";", db.OrderPos.Select(p => p.ItemName + " " + p.QtyOrdered)));
+        }
+
+        [Fact]
+        public void ReserveTakesOnlyWhatIsAvailableOnEachStock()
+        {
+            ServerDB db = AsServer();
+            FormResCard form = Open(new FormResCard(new ClassReserve { ID = 1 }));
+            // Stock 11 holds 10 of which 6 are reserved by another order; stock 12 holds 10 free.
+            ClassComponentEx comp = new ClassComponentEx { ID = R1, QtyAdd = 8 };
+            comp.Stocks = new List<ClassComponentEx>
+            {
+                new ClassComponentEx { ID = R1, StockID = 11, Num = 10, QtyAvailable = 4 },
+                new ClassComponentEx { ID = R1, StockID = 12, Num = 10, QtyAvailable = 10 },
+            };
+            SetField(form, "_Items", new ClassList<ClassComponentEx> { comp });
+            Answer(() => Call(form, "toolSave_Click", null, EventArgs.Empty), Dismiss);
+            form.Close();
+            Assert.Equal("11 4;12 4", string.Join(";", db.ResPos.Select(r => r.Comp.StockID + " " + r.Qty)));
+        }
+
+        [Fact]
+        public void GoodsMergeKeepsAPositionThatFailedToDelete()
+        {
+            ServerDB db = AsServer();
+            int[] products = { 5, 5, 6, 6 };
+            decimal[] qty = { 2, 3, 1, 4 };
+            for (int i = 0; i < 4; i++)
+                db.Goods.Add(new ClassProductEx { GoodID = i + 1, ID = products[i], QtyStock = qty[i], Store = new ClassStore { ID = Store1 } });
+            db.FailGoodID = 2;
+            FormStockGoods form = new FormStockGoods();
+            SetField(form, "_Goods", new ClassList<ClassProductEx>(db.Goods.ToList()));
+            Answer(() => Call(form, "toolContextSum_Click", null, EventArgs.Empty), dlg => dlg.DialogResult = DialogResult.Yes);
+            form.Dispose();
+            // Product 5: the failed 3 stays and the deleted 2 comes back merged; product 6 merged into 5.
+            Assert.Equal("5 3;5 2;6 5", string.Join(";", db.Goods.Select(g => g.ID + " " + g.QtyStock)));
+        }
+
+        [Fact]
+        public void MoveRemainderStopsAtTheReservedQuantity()
+        {
+            AsFormMain();
+            // 10 on stock, 4 reserved: at most 6 move, so the remainder goes no lower than 4.
+            ClassComponentEx comp = new ClassComponentEx { Name = "R1 10k", Num = 10, ReservedQty = 4 };
+            FormMove form = Open(new FormMove(comp, 1));
+            NumericUpDown rest = Field<NumericUpDown>(form, "numOstatok");
+            for (int i = 0; i < 9; i++) rest.DownButton();
+            Assert.Equal("6 4", Field<NumericUpDown>(form, "numNum").Value + " " + rest.Value);
+            form.Close();
         }
     }
 }

@@ -222,10 +222,10 @@ namespace Comp {
 				MessageBox.Show(ClassLoc.S("Сбой при выполнении"), ClassLoc.S("Добавить"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 		private void toolAddStore_Click(object sender, EventArgs e) {
-			Positions.Clear();
 			FormStore frmStore = new FormStore(FormMain.DBase);
 			if (frmStore.ShowDialog(this) != DialogResult.OK)
 				return;
+			Positions.Clear();
 			int idLocation = frmStore.SelectedStore.ID;
 			ClassList<ClassComponentEx> listStocks = new ClassList<ClassComponentEx>();
 			ClassFilter objFilter = new ClassFilter();
@@ -265,10 +265,10 @@ namespace Comp {
 			SavePositions();
 		}
 		private void toolAddComp_Click(object sender, EventArgs e) {
-			Positions.Clear();
 			FormComponents frmComp = new FormComponents(FormMain.DBase, FormMain.Conf, 0, "");
 			if (frmComp.ShowDialog(this) != DialogResult.OK)
 				return;
+			Positions.Clear();
 			ClassComponent objComp = frmComp.SelectedComponent;
 			ClassList<ClassComponentEx> listStocks = new ClassList<ClassComponentEx>();
 			ClassFilter objFilter = new ClassFilter();
@@ -292,10 +292,10 @@ namespace Comp {
 			SavePositions();
 		}
 		private void toolAddProduct_Click(object sender, EventArgs e) {
-			Positions.Clear();
 			FormProducts frmProduct = new FormProducts(FormMain.DBase, true, 0);
 			if (frmProduct.ShowDialog(this) != DialogResult.OK)
 				return;
+			Positions.Clear();
 			ClassProduct objProd = frmProduct.SelectedProduct;
 			ClassList<ClassProductEx> listProds = new ClassList<ClassProductEx>();
 			FormMain.DBase.GoodsLoad(0, 0, objProd.ID, 0, "", listProds);

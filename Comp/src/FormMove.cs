@@ -135,6 +135,7 @@ namespace Comp
                 numNum.Maximum = AvailableQty;
                 numNum.Minimum = FormMain.Conf.MinValue;
                 numOstatok.Maximum = StockQty - numNum.Minimum;
+                numOstatok.Minimum = StockQty - numNum.Maximum;
             }
             else
             {

@@ -16,6 +16,7 @@ namespace Comp
 	{
 		private ClassOrder _Order;				// Заказ
 		private ClassList<ClassOrderPos> OrderPos;
+		private ClassList<ClassOrderPos> AllPos;	// Все позиции заказа, без учета строки поиска
 		private ClassTabMenu TabMenu;			// Обработка меню вкладки таблицы
 
 		private System.ComponentModel.IContainer components;
@@ -82,7 +83,7 @@ namespace Comp
 			{
 				_Order = objOrder;
 			}
-			OrderPos = new ClassList<ClassOrderPos>();
+			AllPos = OrderPos = new ClassList<ClassOrderPos>();
 
 			ClassUI.AdjustForm(this);
 
@@ -256,6 +257,7 @@ namespace Comp
 		private void RefreshTable()
 		{
 			ClassOrder.OrderPosLoad(new ClassFilterRec { State = 0, Order = _Order.ID}, OrderPos);
+			AllPos = OrderPos;
 
 			// если есть строка поиска
 			if (toolSearch.Text != "")
@@ -317,7 +319,7 @@ namespace Comp
 		// добавить компонент перечень
 		private void AddComp(ClassComponent comp)
 		{
-			var dub = OrderPos.FirstOrDefault(x => x.Comp.ID == comp.ID);
+			var dub = AllPos.FirstOrDefault(x => x.Comp.ID == comp.ID);
 			if (dub != null) // есть уже такой компонент
 			{
 				MessageBox.Show(ClassLoc.S("Компонент уже добавлен в заказ"), ClassLoc.S("Добавить"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -664,7 +666,7 @@ namespace Comp
 			}
 
 			var serv = form.SelectedItem;
-			var dub = OrderPos.FirstOrDefault(x => x.Serv != null && x.Serv.ID == serv.ID);
+			var dub = AllPos.FirstOrDefault(x => x.Serv != null && x.Serv.ID == serv.ID);
 			if (dub != null) // есть уже такая позиция
 			{
 				MessageBox.Show(ClassLoc.S("Позиция уже добавлена в заказ"), ClassLoc.S("Добавить"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -699,7 +701,7 @@ namespace Comp
 			}
 
 			var product = form.SelectedProduct;
-			var dub = OrderPos.FirstOrDefault(x => x.Item != null && x.Item.ID == product.ID);
+			var dub = AllPos.FirstOrDefault(x => x.Item != null && x.Item.ID == product.ID);
 			if (dub != null) // есть уже такая позиция
 			{
 				MessageBox.Show(ClassLoc.S("Позиция уже добавлена в заказ"), ClassLoc.S("Добавить"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -786,7 +788,7 @@ namespace Comp
 
 		private void SaveComp(ClassComponent Comp, decimal Qty)
 		{
-			var cur = OrderPos.FirstOrDefault(x => x.Comp.ID == Comp.ID);
+			var cur = AllPos.FirstOrDefault(x => x.Comp.ID == Comp.ID);
 			if (cur != null)
 			{
 				cur.QtyOrdered += Qty;
@@ -802,7 +804,7 @@ namespace Comp
 		}
 		private void SaveProduct(ClassProduct Product, decimal Qty)
 		{
-			var cur = OrderPos.FirstOrDefault(x => x.Item != null && x.Item.ID == Product.ID);
+			var cur = AllPos.FirstOrDefault(x => x.Item != null && x.Item.ID == Product.ID);
 			if (cur != null)
 			{
 				cur.QtyOrdered += Qty;

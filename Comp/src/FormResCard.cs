@@ -422,12 +422,12 @@ namespace Comp
 
                 foreach (ClassComponentEx item in obj.Stocks)
                 {
-                    if (item.QtyAvailable == 0)
+                    if (item.QtyAvailable <= 0)
                     {
                         continue;
                     }
 
-                    decimal qtyMove = (item.Num < qtyNeed) ? item.Num : qtyNeed;
+                    decimal qtyMove = (item.QtyAvailable < qtyNeed) ? item.QtyAvailable : qtyNeed;
 
                     ClassResItem res = new ClassResItem();
                     res.Reserve = _Reserve;

@@ -291,13 +291,14 @@ namespace Comp
         }
 
       // Удаление всех старых позиций // Операция выполняется так быстро что нотификация объекта не требуется
+      // Не удаленная позиция остается на складе как есть и в объединение не входит
       bool FlagError = false;
-      for (int i = 0; i < _Goods.Count; i++) if (DB.GoodDelete(_Goods[i].GoodID) == false) FlagError = true;
+      for (int i = 0; i < _Goods.Count; i++) if (DB.GoodDelete(_Goods[i].GoodID) == false) { FlagError = true; _Goods.RemoveAt(i--); }
       if (FlagError)
         {
         MessageBox.Show(ClassLoc.S("Сбой при выполнении"), ClassLoc.S("Удалить"),
           MessageBoxButtons.OK, MessageBoxIcon.Warning);
-        return;
+        FlagError = false;
         }
       // Добавление объединенных позиций
       for (int i = 0; i < ListSummary.Count(); i++)
