@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Comp;
@@ -8,7 +12,9 @@ namespace Tests
 {
     /// <summary>
     /// The names FormStoreAdd gives a group of store sections (FormStore adds them); the tools
-    /// FormComposition offers for a version of a product's composition.
+    /// FormComposition offers for a version of a product's composition; the catalogs of the
+    /// production part (orders, resources, route maps, statuses, processes, works) over the rows
+    /// a server backend would give.
     /// </summary>
     public class CompCatalogStoreTests
     {
@@ -18,10 +24,10 @@ namespace Tests
         }
 
         // An empty database as FormMain holds it (DBase, Conf) for the forms and caches that reach it statically.
-        static ClassDB MainDB(string dir)
+        static ClassDB MainDB(string dir, ClassDB db = null)
         {
             Directory.CreateDirectory(dir);
-            ClassDB db = new ClassDB();
+            if (db == null) db = new ClassDB();
             Assert.True(db.Open(CompDbTests.Create(Path.Combine(dir, "Comp.mdb"), File.ReadAllText(CompDbTests.CompSql()))));
             db.LoadData();
             FormMain.DBase = db;
@@ -77,6 +83,338 @@ namespace Tests
                 db.Close();
                 Directory.Delete(dir, true);
             }
+        }
+
+        // A backend that gives the rows a server would hold; the edits it refuses fail as on a duplicate name.
+        class ServerDB : ClassDB
+        {
+            public List<ClassKit> KitRows = new List<ClassKit>();
+            public List<ClassStatus> StatusRows = new List<ClassStatus>();
+            public List<ClassRouteMap> RouteMapRows = new List<ClassRouteMap>();
+            public List<ClassTechProc> TechProcRows = new List<ClassTechProc>();
+            public List<ClassProduct> ProductRows = new List<ClassProduct>();
+            public Dictionary<int, string> WorkRows = new Dictionary<int, string>();
+            public int TechDocsProductID = -1;
+
+            // Production orders; the name of each is unique.
+            public override bool KitsLoad(ClassFilterRec Filter = null, ClassList<ClassKit> Kits = null)
+            {
+                if (Kits == null) Kits = _Kits;
+                Kits.Clear();
+                foreach (ClassKit kit in KitRows) Kits.Add((ClassKit)kit.Clone());
+                return true;
+            }
+            public override int KitAdd(ClassKit obj)
+            {
+                if (KitRows.Any(x => x.Name == obj.Name)) return 0;
+                obj.ID = KitRows.Count == 0 ? 1 : KitRows.Max(x => x.ID) + 1;
+                KitRows.Add((ClassKit)obj.Clone());
+                return obj.ID;
+            }
+            public override bool KitEdit(ClassKit obj)
+            {
+                if (KitRows.Any(x => x.Name == obj.Name && x.ID != obj.ID)) return false;
+                KitRows[KitRows.FindIndex(x => x.ID == obj.ID)] = (ClassKit)obj.Clone();
+                return true;
+            }
+            public override bool KitDel(ClassKit obj)
+            {
+                return KitRows.RemoveAll(x => x.ID == obj.ID) == 1;
+            }
+            public override bool DeptsLoad(ClassDepts Depts)
+            {
+                Depts.Clear();
+                Depts.Add(new ClassDept { ID = 1, Name = "Assembly shop" });
+                return true;
+            }
+            public override bool PersonsLoad(ClassList<ClassPerson> Persons)
+            {
+                Persons.Clear();
+                Persons.Add(new ClassPerson { ID = 1, LastName = "Ivanov", Dept = new ClassDept { ID = 1 } });
+                return true;
+            }
+            public override bool StatusesLoad()
+            {
+                _Statuses.Clear();
+                foreach (ClassStatus st in StatusRows) _Statuses.Add(new ClassStatus { ID = st.ID, Name = st.Name, Kind = st.Kind });
+                return true;
+            }
+            public override bool StatusDel(ClassStatus obj)
+            {
+                StatusRows.RemoveAll(x => x.ID == obj.ID);
+                _Statuses.Remove(obj);
+                return true;
+            }
+            public override bool RouteMapsLoad(ClassList<ClassRouteMap> Items)
+            {
+                Items.Clear();
+                foreach (ClassRouteMap rm in RouteMapRows) Items.Add(rm);
+                return true;
+            }
+            public override bool ProductsLoad(ClassList<ClassProduct> Products, bool WithImage = false)
+            {
+                Products.Clear();
+                foreach (ClassProduct pr in ProductRows) Products.Add(pr);
+                return true;
+            }
+            public override bool TechProcsLoad(ClassList<ClassTechProc> TPs)
+            {
+                TPs.Clear();
+                foreach (ClassTechProc tp in TechProcRows) TPs.Add(tp);
+                return true;
+            }
+            public override bool TechDocsLoad(int ProductID, BindingList<ClassTechDoc> TechDocs)
+            {
+                TechDocsProductID = ProductID;
+                TechDocs.Clear();
+                return true;
+            }
+            public override bool TechCardLoad(int ProductID, ClassList<ClassTechCardPos> Recs)
+            {
+                Recs.Clear();
+                Recs.Add(new ClassTechCardPos { Content = "Solder" });
+                return true;
+            }
+            public override bool WorksLoad(ClassList<ClassWork> Items)
+            {
+                Items.Clear();
+                foreach (var w in WorkRows) Items.Add(new ClassWork { ID = w.Key, Name = w.Value });
+                return true;
+            }
+            public override bool WorkEdit(ClassWork obj) { return false; }
+        }
+
+        // Runs handler of form; each modal dialog it opens goes to answer (else it is closed with OK).
+        // Returns the types of the dialogs, in the order they opened.
+        static List<string> Run(Form form, string handler, Action<Form> answer = null)
+        {
+            List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
+            List<string> shown = new List<string>();
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !seen.Contains(f)).ToList())
+                {
+                    seen.Add(dlg);
+                    shown.Add(dlg.GetType().Name);
+                    if (answer != null) answer(dlg);
+                    else dlg.DialogResult = DialogResult.OK;
+                }
+            };
+            Application.Idle += idle;
+            try { form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }); }
+            finally { Application.Idle -= idle; }
+            return shown;
+        }
+
+        // The catalogs of the production part over a server backend, each shown as a user opens it.
+        static void OnServer(Action<ServerDB> test)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "CompServer_" + Path.GetRandomFileName());
+            ServerDB db = (ServerDB)MainDB(dir, new ServerDB());
+            try
+            {
+                db.Users.ActiveUser = new ClassUser { Name = "Engineer", Grants = 32 | 128 };
+                test(db);
+            }
+            finally
+            {
+                FormMain.DBase = null;
+                db.Close();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void ProductionOrdersAddedEditRefusedDeleted()
+        {
+            OnServer(db =>
+            {
+                using (FormProdOrders form = new FormProdOrders(db, FormMain.Conf))
+                {
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(form, "grid");
+                    ToolStripStatusLabel count = Field<ToolStripStatusLabel>(form, "statusCount");
+                    Func<string, Action<Form>> named = name => dlg =>
+                    {
+                        if (dlg is FormKit) ((ClassKit)Field<PropertyGrid>(dlg, "prop").SelectedObject).Name = name;
+                        dlg.DialogResult = DialogResult.OK;
+                    };
+                    Assert.Equal(0, grid.RowCount);
+                    Assert.Equal(new[] { "FormKit" }, Run(form, "toolAdd_Click", named("Order 1")));
+                    Assert.Equal(new[] { "FormKit" }, Run(form, "toolAdd_Click", named("Order 2")));
+                    Assert.Equal(2, grid.RowCount);
+                    Assert.Equal("Order 2", ((ClassKit)grid.CurrentRow.DataBoundItem).Name);
+                    Assert.Equal("2", count.Text);
+
+                    // The name of the other order: the database refuses it, the list keeps the saved one.
+                    Assert.Equal(2, Run(form, "toolEdit_Click", named("Order 1")).Count);
+                    Assert.Equal(new[] { "Order 1", "Order 2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((ClassKit)r.DataBoundItem).Name).OrderBy(n => n));
+
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((ClassKit)r.DataBoundItem).Name == "Order 2").Cells[0];
+                    Run(form, "toolDel_Click", dlg => dlg.DialogResult = DialogResult.Yes);
+                    Assert.Equal(new[] { "Order 1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => ((ClassKit)r.DataBoundItem).Name));
+                    Assert.Equal("1", count.Text);
+
+                    // Found by a part of the name, then one more added.
+                    Field<ToolStripTextBox>(form, "toolSearch").Text = "Order";
+                    form.GetType().GetMethod("RefreshTable", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    Run(form, "toolAdd_Click", named("Order 3"));
+                    Assert.Equal(2, grid.RowCount);
+                    Assert.Equal("2", count.Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void ProductsHeaderClickOnTheFileColumnIsIgnored()
+        {
+            OnServer(db =>
+            {
+                using (FormProducts form = new FormProducts(db, false, 0))
+                {
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(form, "grid");
+                    form.GetType().GetMethod("grid_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["File"].Index, -1) });
+                }
+            });
+        }
+
+        [Fact]
+        public void ResourcesSelectOnlyADepartment()
+        {
+            OnServer(db =>
+            {
+                using (FormResources form = new FormResources())
+                {
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, "tree");
+                    ToolStripButton select = Field<ToolStripButton>(form, "toolSelect");
+                    TreeNode shop = tree.Nodes[0].Nodes["s1"];
+                    tree.SelectedNode = shop.Nodes["p1"];         // the person in the shop
+                    Assert.False(select.Enabled);
+                    tree.SelectedNode = shop;
+                    Assert.True(select.Enabled);
+                    Run(form, "toolSelect_Click");
+                    Assert.Equal(1, form.SelectedDept.ID);
+                }
+            });
+        }
+
+        [Fact]
+        public void RouteMapWithoutProductMeetsTheNumberOfAnother()
+        {
+            OnServer(db =>
+            {
+                db.RouteMapRows.Add(new ClassRouteMap { ID = 1, Num = "7", Version = "1", Product = new ClassProduct { ID = 5 } });
+                using (FormRouteMap form = new FormRouteMap(new ClassRouteMap { Num = "7", Version = "2", Product = null }))
+                {
+                    form.Show();
+                    Assert.Single(Run(form, "btnOK_Click"));   // the number is taken
+                    Assert.NotEqual(DialogResult.OK, form.DialogResult);
+                }
+            });
+        }
+
+        [Fact]
+        public void StatusesOfOneElementKindRenameRefusedDeleted()
+        {
+            OnServer(db =>
+            {
+                db.StatusRows.Add(new ClassStatus { ID = 1, Name = "In stock", Kind = 0 });
+                db.StatusRows.Add(new ClassStatus { ID = 2, Name = "Ordered", Kind = 1 });
+                db.StatusRows.Add(new ClassStatus { ID = 3, Name = "Shipped", Kind = 1 });
+                using (FormStatuses form = new FormStatuses(1))
+                {
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(form, "grid");
+                    Func<IEnumerable<string>> names = () => grid.Rows.Cast<DataGridViewRow>().Select(r => ((ClassStatus)r.DataBoundItem).Name);
+                    Assert.Equal(new[] { "Ordered", "Shipped" }, names());
+
+                    // The name of the other status: the backend refuses it, the list keeps the saved one.
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    Assert.Equal(2, Run(form, "toolEdit_Click", dlg =>
+                    {
+                        if (dlg is FormStatus)
+                        {
+                            Field<TextBox>(dlg, "txtName").Text = "Shipped";
+                            dlg.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                        }
+                        else dlg.DialogResult = DialogResult.OK;
+                    }).Count);
+                    Assert.Equal(new[] { "Ordered", "Shipped" }, names());
+
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    Run(form, "toolDel_Click", dlg => dlg.DialogResult = DialogResult.Yes);
+                    Assert.Equal(new[] { "Shipped" }, names());
+                }
+            });
+        }
+
+        [Fact]
+        public void TechDocumentsOfTheProcessProduct()
+        {
+            OnServer(db =>
+            {
+                ClassProduct board = new ClassProduct { ID = 5, Name = "Board" };
+                db.ProductRows.Add(board);
+                db.TechProcRows.Add(new ClassTechProc { ID = 1, Name = "Soldering", Product = board });
+                using (FormTPs form = new FormTPs())
+                {
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(form, "grid");
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    Assert.Equal(new[] { "FormTechDocs" }, Run(form, "toolContextTechDocs_Click"));
+                    Assert.Equal(5, db.TechDocsProductID);
+                }
+            });
+        }
+
+        [Fact]
+        public void TechCardPositionSelected()
+        {
+            OnServer(db =>
+            {
+                db.ProductRows.Add(new ClassProduct { ID = 5, Name = "Board" });
+                using (FormTechCard form = new FormTechCard())
+                {
+                    form.Show();
+                    TreeView tree = Field<TreeView>(form, "tree");
+                    tree.SelectedNode = tree.Nodes[1].Nodes[0];   // the board among the other products
+                    DataGridView grid = Field<DataGridView>(form, "grid");
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    object position = grid.Rows[0].DataBoundItem;
+                    Run(form, "toolSelect_Click");
+                    Assert.Same(position, form.SelectedCardPosition);
+                }
+            });
+        }
+
+        [Fact]
+        public void WorkRenameRefusedKeepsTheSavedName()
+        {
+            OnServer(db =>
+            {
+                db.WorkRows[1] = "Drilling";
+                db.WorkRows[2] = "Milling";
+                using (FormWorks form = new FormWorks())
+                {
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(form, "grid");
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                    List<string> shown = Run(form, "toolEdit_Click", dlg =>
+                    {
+                        if (dlg is FormWork)
+                        {
+                            Field<TextBox>(dlg, "txtName").Text = "Milling";
+                            dlg.GetType().GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                        }
+                        else dlg.DialogResult = DialogResult.OK;
+                    });
+                    Assert.Equal(2, shown.Count);                   // the work, then the failure
+                    Assert.Equal("Drilling", grid.Rows[0].Cells[0].FormattedValue);
+                }
+            });
         }
     }
 }

@@ -297,6 +297,7 @@ namespace Comp
             }
 
             FormMain.DBase.UserLogAdd(ClassUserLog.eAction.SuppOrderAdd, 0, kit.Name);
+            Orders.Add(kit);
 
             if (grid.RowCount > 0)
             {
@@ -304,7 +305,7 @@ namespace Comp
                 grid.Rows[grid.RowCount - 1].Cells["SN"].Value = grid.RowCount.ToString();
             }
 
-            statusCount.Text = MainOrders.Count.ToString();
+            statusCount.Text = Orders.Count.ToString();
         }
 
         // ---------------------------------------------------------------
@@ -322,6 +323,7 @@ namespace Comp
             {
                 MessageBox.Show(ClassLoc.S("Сбой при выполнении"), ClassLoc.S("Изменить"),
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                RefreshTable();
                 return;
             }
 
@@ -386,8 +388,9 @@ namespace Comp
             }
 
             FormMain.DBase.UserLogAdd(ClassUserLog.eAction.SuppOrderDel, 0, kit.Name);
+            Orders.Remove(kit);
 
-            statusCount.Text = MainOrders.Count.ToString();
+            statusCount.Text = Orders.Count.ToString();
         }
 
         // ---------------------------------------------------------------

@@ -505,7 +505,7 @@ namespace Comp
     private void grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
     {
 
-      if (grid.Columns[e.ColumnIndex].Name == "File")
+      if (e.RowIndex >= 0 && grid.Columns[e.ColumnIndex].Name == "File")
       {
         //Нажатие на протоколе "Приложения"
         String file = ((ClassProduct)grid.Rows[e.RowIndex].DataBoundItem).Annex;

@@ -61,7 +61,7 @@ namespace Comp
         }
         private void tree_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (tree.SelectedNode.Name.Length == 1)
+            if (tree.SelectedNode.Name.Length == 1 || tree.SelectedNode.Tag == null)
             {
                 toolSelect.Enabled = false;
                 return;

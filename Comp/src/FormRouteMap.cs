@@ -159,7 +159,7 @@ namespace Comp
             // Обновить
             ClassCash.RefreshRouteMaps();
 
-            var rm = ClassCash.RouteMaps.FirstOrDefault(x => x.Num == _RouteMap.Num && x.Version == _RouteMap.Version && x.ID != _RouteMap.ID || (x.Num == _RouteMap.Num && x.Product.ID != _RouteMap.Product.ID && x.ID != _RouteMap.ID));
+            var rm = ClassCash.RouteMaps.FirstOrDefault(x => x.Num == _RouteMap.Num && x.Version == _RouteMap.Version && x.ID != _RouteMap.ID || (x.Num == _RouteMap.Num && x.Product.ID != (_RouteMap.Product?.ID ?? 0) && x.ID != _RouteMap.ID));
             if (rm != null)
             {
                 MessageBox.Show(ClassLoc.S(129002), ClassLoc.S("Сохранить"), MessageBoxButtons.OK, 

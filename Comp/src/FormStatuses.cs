@@ -125,6 +125,7 @@ namespace Comp
                 MessageBox.Show(ClassLoc.S("Сбой при выполнении") + Environment.NewLine +
                     ClassLoc.S("Проверьте уникальность данных"), 
                     ClassLoc.S(205002, ""), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                RefreshTable();
                 return;
             }
 
@@ -147,6 +148,7 @@ namespace Comp
                 return;
             }
 
+            ((ClassList<ClassStatus>)grid.DataSource).Remove(rec);
             grid.Invalidate();
             statusTotal.Text = DB.Statuses.Count.ToString();
         }

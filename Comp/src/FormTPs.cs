@@ -445,7 +445,7 @@ namespace Comp
     {
       // Открытие технической документации
       //---------------------------------------------------------------------------
-      FormTechDocs Frm = new FormTechDocs((ClassProduct)grid.CurrentRow.DataBoundItem);
+      FormTechDocs Frm = new FormTechDocs(((ClassTechProc)grid.CurrentRow.DataBoundItem).Product);
       Frm.ShowDialog(this);
     }
     //---------------------------------------------------------------------------
@@ -453,7 +453,7 @@ namespace Comp
     {
       // Показ технологического состава сборочных единиц
       //---------------------------------------------------------------------------
-      FormBOM _Frm = new FormBOM((ClassProduct)grid.CurrentRow.DataBoundItem, "");
+      FormBOM _Frm = new FormBOM(((ClassTechProc)grid.CurrentRow.DataBoundItem).Product, "");
       _Frm.ShowDialog(this);
     }
     //---------------------------------------------------------------------------

@@ -13,10 +13,10 @@ public partial class FormTechCard : Form
     private readonly ClassConfig Config;
     private ClassProduct Product;
     private readonly ClassList<ClassTechCardPos> TechCard;
-    private ClassBOM _SelectedCardPosition;
+    private ClassTechCardPos _SelectedCardPosition;
     private readonly ClassTabMenu TabMenu;
 
-    public ClassBOM SelectedCardPosition => _SelectedCardPosition;
+    public ClassTechCardPos SelectedCardPosition => _SelectedCardPosition;
 
     public FormTechCard(ClassProduct objProduct = null)
     {
@@ -310,7 +310,7 @@ public partial class FormTechCard : Form
 
     private void toolSelect_Click(object sender, EventArgs e)
     {
-        _SelectedCardPosition = (ClassBOM) grid.CurrentRow.DataBoundItem;
+        _SelectedCardPosition = (ClassTechCardPos) grid.CurrentRow.DataBoundItem;
         DialogResult = DialogResult.OK;
         Close();
     }

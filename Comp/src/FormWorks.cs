@@ -107,6 +107,7 @@ namespace Comp
         if (!DB.WorkEdit(b.Work))
         {
         MessageBox.Show(string.Format("{0}{1}{2}", ClassLoc.S("Сбой при выполнении"), Environment.NewLine, ClassLoc.S("Проверьте уникальность данных")), ClassLoc.S(205002, ""), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        RefreshTable();
         return;
         }
         grid.Invalidate();
