@@ -258,6 +258,7 @@ namespace Comp
             var finishedgoodQry = from good in ClassCash.FinishedGoods
                                   where good.ProdOrder.ID == _ProdOrder.ID
                                   && good.Product.ID == _Product.ID
+                                  && good.ID != _ID
                                   select good;
 
             int fact = 0;
