@@ -95,21 +95,22 @@ namespace Comp
             var email = new MailMessage();
             email.SubjectEncoding = Encoding.UTF8;
             email.BodyEncoding = Encoding.UTF8;
-            // A malformed From or recipient address throws here, outside the try block, so the
-            // exception reaches the caller.
-            email.From = new MailAddress(param.From);
-            if (param.To != "") email.To.Add(param.To);
-            if (param.ToCopy != "") email.CC.Add(param.ToCopy);
-            foreach (var emailstr in param.CcEmails) email.CC.Add(emailstr);
-            if (param.ToBcc != "") email.Bcc.Add(param.ToBcc);
-            
-            email.Subject = param.Subject;
-            email.Body = param.Body;
-            email.Priority = MailPriority.Normal;
-            email.IsBodyHtml = false;
 
             try
             {
+                // A malformed From or recipient address throws here and fails the send like any
+                // other error.
+                email.From = new MailAddress(param.From);
+                if (param.To != "") email.To.Add(param.To);
+                if (param.ToCopy != "") email.CC.Add(param.ToCopy);
+                foreach (var emailstr in param.CcEmails) email.CC.Add(emailstr);
+                if (param.ToBcc != "") email.Bcc.Add(param.ToBcc);
+
+                email.Subject = param.Subject;
+                email.Body = param.Body;
+                email.Priority = MailPriority.Normal;
+                email.IsBodyHtml = false;
+
                 if (param.Attachment != "") email.Attachments.Add(new Attachment(param.Attachment));
                 SmtpServer.Send(email);
             }
