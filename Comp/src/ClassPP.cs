@@ -381,7 +381,7 @@ namespace Comp
 
             foreach (ClassResItem item in ClassCash.ResItems.Where(x => x.Reserve.State == 1 && x.Comp.ID == comp.ID))
             {
-                if (_Orders.Exists(x => x.ID == item.Reserve.Order.ID) || item.Reserve.ClientOrder.ID == _ClientOrder.ID)
+                if (_Orders.Exists(x => x.ID == item.Reserve.Order.ID) || (_ClientOrder.ID != 0 && item.Reserve.ClientOrder.ID == _ClientOrder.ID))
                 {
                     comp.ReservedQty = comp.ReservedQty + item.Qty;
                 }

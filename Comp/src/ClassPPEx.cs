@@ -338,7 +338,7 @@ namespace Comp
 
                 if (FormMain.Settings.Separate)
                 {
-                    if (_SubStoresID.Exists(x => x == item.Comp.Store.ID))
+                    if (_SubStoresID.Exists(x => x == res.Comp.Store.ID))
                     {
                         item.ReservedSectionQty += res.Qty;
                     }
