@@ -46,7 +46,7 @@ namespace Comp
         private void _Doc_EventGroupHeader(int RowIndex, out bool FlagPrint)
         {
             FlagPrint = false;
-            if (Payments[RowIndex].CostItem != CostItem)
+            if (RowIndex == 0 || Payments[RowIndex].CostItem != CostItem)
             {
                 CostItem = Payments[RowIndex].CostItem;
                 FlagPrint = true;

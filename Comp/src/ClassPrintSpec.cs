@@ -41,7 +41,7 @@ namespace Comp
         private void _Doc_EventGroupHeader(int RowIndex, out bool FlagPrint)
         {
             FlagPrint = false;
-            if (Specs[RowIndex].SectionName != Section)
+            if (RowIndex == 0 || Specs[RowIndex].SectionName != Section)
             {
                 Section = Specs[RowIndex].SectionName;
                 FlagPrint = true;
