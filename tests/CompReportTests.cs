@@ -237,6 +237,38 @@ namespace Tests
         }
 
         [Fact]
+        public void GroupedListPrintedAfterItsPreviewStartsWithItsGroupHeader()
+        {
+            // One group, so the preview ends in the group the printed copy starts with.
+            Torlafen.Report rep = new Torlafen.Report();
+            rep.GroupHeader.Objects.Add(new Torlafen.ClassObjectField { Field = "GroupName" });
+            rep.TableData.Objects.Add(new Torlafen.ClassObjectField { Field = "Name" });
+            int headers = 0;
+            Action<Torlafen.ClassDocument> printTwice = doc =>
+            {
+                doc.EventFieldTable += (string f, int r, ref string v) => { if (f == "GroupName") headers++; };
+                foreach (string run in new[] { "preview", "print" })
+                {
+                    headers = 0;
+                    doc.Document.PrintController = new PreviewPrintController();
+                    doc.Document.Print();
+                    Assert.True(headers == 1, run + ": " + headers + " group headers");
+                }
+            };
+
+            List<ClassSpec> specs = new List<ClassSpec> { new ClassSpec { SectionName = "Details", Name = "R1" }, new ClassSpec { SectionName = "Details", Name = "R2" } };
+            ClassPrintSpec spec = new ClassPrintSpec(Config);
+            // Mono's preview has no ToolStrip for the print button: Print stops before the dialog.
+            try { spec.Print(rep, new ClassProduct(), specs); } catch (InvalidCastException) { }
+            printTwice(Get<Torlafen.ClassDocument>(spec, "_Doc"));
+
+            ClassList<ClassPayment> payments = new ClassList<ClassPayment> { new ClassPayment { CostItem = "Rent" }, new ClassPayment { CostItem = "Rent" } };
+            ClassPrintPay pay = new ClassPrintPay(Config);
+            Pages(() => pay.Print(true, rep, payments));
+            printTwice(Get<Torlafen.ClassDocument>(pay, "_Doc"));
+        }
+
+        [Fact]
         public void AmountInWordsSpellsItsMillions()
         {
             Assert.Equal("Один миллион рублей 00 копеек", ClassSumma.GetLongString("1000000"));

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -178,6 +180,152 @@ namespace Tests
                 }
             }
             finally { FormMain.DBase = saved; }
+        }
+
+        // A backend with production order 3 for 5 boards (product 7), of which records 9 (3 boards)
+        // and 10 (1 board) are saved; and with the notices of an event and their recipients.
+        class ReleasedDB : ClassDB
+        {
+            public ClassList<ClassNotice> Notices = new ClassList<ClassNotice>();
+            public ClassList<ClassPerson> Persons = new ClassList<ClassPerson>();
+            public override bool ComplexLoad(int KitID, BindingList<ClassComplex> Complex)
+            {
+                Complex.Clear();
+                if (KitID == 3) Complex.Add(new ClassComplex { Product = new ClassProduct { ID = 7 }, Num = 5 });
+                return true;
+            }
+            public override bool LogProductsLoad(ClassFilterRec Filter, ClassList<ClassFinishedGood> Records)
+            {
+                Records.Clear();
+                foreach (int[] saved in new[] { new[] { 9, 3 }, new[] { 10, 1 } })
+                    Records.Add(new ClassFinishedGood { ID = saved[0], Qty = saved[1], ProdOrder = new ClassKit { ID = 3 }, Product = new ClassProduct { ID = 7 } });
+                return true;
+            }
+            public override bool NoticesLoad(ClassList<ClassNotice> list)
+            {
+                list.Clear();
+                foreach (ClassNotice n in Notices) list.Add(n);
+                return true;
+            }
+            public override bool PersonsLoad(ClassList<ClassPerson> list)
+            {
+                list.Clear();
+                foreach (ClassPerson p in Persons) list.Add(p);
+                return true;
+            }
+        }
+
+        [Fact]
+        public void EditedReleaseIsCheckedWithoutItsOwnSavedQuantity()
+        {
+            ClassDB saved = FormMain.DBase;
+            ClassList<ClassFinishedGood> cached = ClassCash.FinishedGoods;
+            ClassCash.FinishedGoods = new ClassList<ClassFinishedGood>();
+            FormMain.DBase = new ReleasedDB();
+            try
+            {
+                // Record 9 raised from 3 to 4 boards: 4 + 1 of record 10 is the order's 5.
+                var edited = new ClassFinishedGood { ID = 9, Qty = 4, ProdOrder = new ClassKit { ID = 3 }, Product = new ClassProduct { ID = 7 } };
+                Assert.False(edited.IsOverQty());
+                edited.Qty = 5;
+                Assert.True(edited.IsOverQty());
+                var added = new ClassFinishedGood { Qty = 2, ProdOrder = new ClassKit { ID = 3 }, Product = new ClassProduct { ID = 7 } };
+                Assert.True(added.IsOverQty());
+                added.Qty = 1;
+                Assert.False(added.IsOverQty());
+            }
+            finally
+            {
+                FormMain.DBase = saved;
+                ClassCash.FinishedGoods = cached;
+            }
+        }
+
+        [Fact]
+        public void NoticeToAMalformedAddressFailsAloneAndTheNextIsSent()
+        {
+            FieldInfo config = typeof(FormMain).GetField("config", BindingFlags.NonPublic | BindingFlags.Static);
+            object savedConf = config.GetValue(null);
+            ClassDB saved = FormMain.DBase;
+            ClassList<ClassPerson> persons = ClassCash.Persons;
+            var db = new ReleasedDB();
+            db.Persons.Add(new ClassPerson { ID = 1, Email = "ivanov at shop" });
+            db.Persons.Add(new ClassPerson { ID = 2, Email = "petrov@shop.example" });
+            string attachment = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "second.pdf");   // missing: fails before any connection
+            foreach (int person in new[] { 1, 2 })
+            {
+                var notice = new ClassNotice { Event = ClassNotice.enumEvent.InvoiceOutSaved, Attachment = person == 2 ? attachment : "" };
+                notice.ToPerson.ID = person;
+                db.Notices.Add(notice);
+            }
+            FormMain.DBase = db;
+            ClassCash.Persons = new ClassList<ClassPerson>();
+            config.SetValue(null, new ClassConfig { MailEnable = true, MailServer = "localhost", MailFrom = "comp@shop.example" });
+            try
+            {
+                ClassMail.CheckEvent(ClassNotice.enumEvent.InvoiceOutSaved, new ClassDoc());
+                Assert.Contains("second.pdf", ClassMail.Error);
+            }
+            finally
+            {
+                FormMain.DBase = saved;
+                config.SetValue(null, savedConf);
+                ClassCash.Persons = persons;
+            }
+        }
+
+        [Fact]
+        public void ReservesCountForTheCalculatedOrdersAndTheirSections()
+        {
+            ClassDB saved = FormMain.DBase;
+            ClassList<ClassResItem> reserves = ClassCash.ResItems;
+            ClassList<ClassComponent> comps = ClassCash.Components;
+            bool separate = FormMain.Settings.Separate;
+            FormMain.DBase = new ClassDB();
+            BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
+            try
+            {
+                var pp = new ClassPP();
+                var ppex = new ClassPPEx();
+                // Component 5: 2 reserved for production order 1 in section 10, 7 for no order in section 20.
+                var res = new ClassList<ClassResItem>();
+                foreach (int[] r in new[] { new[] { 1, 10, 2 }, new[] { 0, 20, 7 } })
+                {
+                    var item = new ClassResItem { Qty = r[2] };
+                    item.Comp.ID = 5;
+                    item.Comp.Store.ID = r[1];
+                    item.Reserve.Order.ID = r[0];
+                    res.Add(item);
+                }
+                ClassCash.ResItems = res;
+                FormMain.Settings.Separate = true;
+                foreach (object calc in new object[] { pp, ppex })
+                {
+                    calc.GetType().GetField("_Orders", any).SetValue(calc, new List<ClassKit> { new ClassKit { ID = 1 } });
+                    calc.GetType().GetField("_ClientOrder", any).SetValue(calc, new ClassCustomerOrder());   // none selected
+                    calc.GetType().GetField("_SubStoresID", any).SetValue(calc, new List<int> { 10 });
+                }
+
+                var comp = new ClassComponentEx { ID = 5 };
+                typeof(ClassPP).GetMethod("CalcReservedQty", any).Invoke(pp, new object[] { comp });
+                Assert.Equal(2, comp.ReservedQty);
+                Assert.Equal(2, comp.ReservedSectionQty);
+                Assert.Equal(9, comp.ReservedAllQty);
+
+                var pos = new ClassCardComplectPos();
+                pos.Comp.ID = 5;
+                typeof(ClassPPEx).GetMethod("CalcReservedQty", any).Invoke(ppex, new object[] { pos });
+                Assert.Equal(2, pos.ReservedQty);
+                Assert.Equal(2, pos.ReservedSectionQty);
+                Assert.Equal(9, pos.ReservedAllQty);
+            }
+            finally
+            {
+                FormMain.DBase = saved;
+                ClassCash.ResItems = reserves;
+                ClassCash.Components = comps;
+                FormMain.Settings.Separate = separate;
+            }
         }
 
         [Fact]
