@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Comp;
 using Xunit;
 
@@ -123,6 +125,126 @@ namespace Tests
             db.Close();
 
             Assert.Equal("1 2 8", Scalar(path, "SELECT (SELECT COUNT(*) FROM [Doc]) || ' ' || (SELECT COUNT(*) FROM [Rec]) || ' ' || (SELECT SUM([Num]) FROM [Stock])"));
+        }
+
+        /// <summary>
+        /// The orders and correction invoices of a server backend, which the Jet ClassDB lacks, beside
+        /// the SQLite file: each record's quantity and price, and a record whose price is refused.
+        /// </summary>
+        class ServerDB : ClassDB
+        {
+            internal readonly List<ClassOrder> Orders = new List<ClassOrder>();
+            internal readonly List<ClassOrderPos> Positions = new List<ClassOrderPos>();
+            internal readonly List<ClassCorrPos> Lines = new List<ClassCorrPos>();
+            internal readonly Dictionary<int, string> Recs = new Dictionary<int, string>();
+            internal int PriceRefused;
+
+            public override bool OrdersLoad(ClassFilterRec Filter, ClassList<ClassOrder> Orders) { Orders.Clear(); foreach (ClassOrder o in this.Orders) Orders.Add(o); return true; }
+            public override bool OrderPosLoad(ClassFilterRec Filter, ClassList<ClassOrderPos> Positions) { Positions.Clear(); foreach (ClassOrderPos p in this.Positions) Positions.Add(p); return true; }
+            public override bool CorrInvsLoad(ClassList<ClassCorrInv> Items) { Items.Clear(); Items.Add(new ClassCorrInv { ID = 1, Num = "1" }); return true; }
+            public override bool CorrPossLoad(int CorrInvID, ClassList<ClassCorrPos> Items) { Items.Clear(); foreach (ClassCorrPos l in Lines) Items.Add(l); return true; }
+            public override bool RecEditQty(int ID, decimal Qty) { Recs[ID] = Qty + Recs[ID].Substring(Recs[ID].IndexOf(' ')); return true; }
+            public override bool RecEditPrice(int ID, float Price)
+            {
+                if (ID == PriceRefused) return false;
+                Recs[ID] = Recs[ID].Remove(Recs[ID].IndexOf(' ')) + " " + Price;
+                return true;
+            }
+        }
+
+        ServerDB Server()
+        {
+            ServerDB db = new ServerDB();
+            Assert.True(db.Open(Create(Path.Combine(Dir, "Comp.mdb"), File.ReadAllText(CompSql()))));
+            db.LoadData();
+            db.Users.SetDefault();
+            return db;
+        }
+
+        static readonly FieldInfo MainConfig = typeof(FormMain).GetField("config", BindingFlags.NonPublic | BindingFlags.Static);
+
+        /// <summary>
+        /// Runs a later form's job with db and a config as FormMain gives them, answering each
+        /// question box Yes.
+        /// </summary>
+        static void AsFormMain(ClassDB db, Action job)
+        {
+            ClassDB main = FormMain.DBase;
+            object conf = MainConfig.GetValue(null);
+            MainConfig.SetValue(null, new ClassConfig());
+            EventHandler idle = (s, e) =>
+            {
+                foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    dlg.DialogResult = DialogResult.Yes;
+            };
+            FormMain.DBase = db;
+            Application.Idle += idle;
+            try { job(); }
+            finally
+            {
+                Application.Idle -= idle;
+                FormMain.DBase = main;
+                MainConfig.SetValue(null, conf);
+                db.Close();
+            }
+        }
+
+        static object Call(Form form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+        }
+
+        static T Field<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        [Fact]
+        public void OrdersReportSearchFindsTheItemCodeAndTheVendor()
+        {
+            ServerDB db = Server();
+            ClassOrder order = new ClassOrder { Num = "5", Data = DateTime.Today };
+            order.Provider.FullName = "Mouser Electronics";
+            db.Orders.Add(order);
+            db.Positions.Add(new ClassOrderPos { Comp = new ClassComponent { ID = 1, Name = "R1 10k", Code = "RC-0805" } });
+            db.Positions.Add(new ClassOrderPos { Comp = new ClassComponent { ID = 2, Name = "C1 1u", Code = "CC-0603" } });
+            AsFormMain(db, () =>
+            {
+                FormOrdersReport form = new FormOrdersReport { Owner = new Form() };
+                form.Show();
+                ToolStripTextBox search = Field<ToolStripTextBox>(form, "toolSearch");
+                DataGridView grid = Field<DataGridView>(form, "grid");
+                string Found(string text)
+                {
+                    search.Text = text;
+                    Call(form, "RefreshTable");
+                    return string.Join(", ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ItemName"].Value));
+                }
+                Assert.Equal("C1 1u", Found("cc-06"));
+                Assert.Equal("R1 10k, C1 1u", Found("mouser"));
+                Assert.Equal("R1 10k", Found("r1"));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void CorrectionFailingOnALaterLinePutsBackTheLinesBefore()
+        {
+            ServerDB db = Server();
+            db.Recs[11] = "10 1.5";
+            db.Recs[12] = "4 2";
+            db.Lines.Add(new ClassCorrPos { Rec = new ClassRec { ID = 11 }, OldQty = 10, NewQty = 8, OldPrice = 1.5f, NewPrice = 1.25f });
+            db.Lines.Add(new ClassCorrPos { Rec = new ClassRec { ID = 12 }, OldQty = 4, NewQty = 3, OldPrice = 2f, NewPrice = 2.5f });
+            db.PriceRefused = 12;
+            AsFormMain(db, () =>
+            {
+                FormCorrInvs form = new FormCorrInvs { Owner = new Form() };
+                form.Show();
+                // Posting the correction: the second line's price is refused.
+                Call(form, "toolContextRun_Click", null, EventArgs.Empty);
+                form.Close();
+            });
+            Assert.Equal("10 1.5, 4 2", db.Recs[11] + ", " + db.Recs[12]);
         }
 
         // --- the SQLite files, read and written past the stand-in

@@ -203,8 +203,8 @@ namespace Comp
                 var q = from x in Recs
                          where
                              x.ItemName.ToLower().Contains(toolSearch.Text.ToLower())
-                             || x.ItemName.ToLower().Contains(toolSearch.Text.ToLower())
-                             || x.ItemName.ToLower().Contains(toolSearch.Text.ToLower())
+                             || x.ItemCode.ToLower().Contains(toolSearch.Text.ToLower())
+                             || x.VendorName.ToLower().Contains(toolSearch.Text.ToLower())
                          select x;
 
                 this.Recs = new ClassList<ClassOrdersReport>(q.ToList());
