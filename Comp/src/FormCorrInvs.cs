@@ -258,12 +258,24 @@ namespace Comp
             ClassList<ClassCorrPos> poss = new ClassList<ClassCorrPos>();
             FormMain.DBase.CorrPossLoad(corr.ID, poss);
             bool ok = false;
+            int done = 0;
             foreach (ClassCorrPos item in poss)
             {
+                done++;
                 ok = FormMain.DBase.RecEditQty(item.Rec.ID, item.NewQty);
                 if (!ok) { break; }
                 ok = FormMain.DBase.RecEditPrice(item.Rec.ID, item.NewPrice);
                 if (!ok) { break; }
+            }
+            // Сбой: строкам до сбойной (и ей самой) возвращаются прежние количество и цена,
+            // чтобы первичный документ не остался откорректированным частично
+            if (!ok)
+            {
+                foreach (ClassCorrPos item in poss.Take(done))
+                {
+                    FormMain.DBase.RecEditQty(item.Rec.ID, item.OldQty);
+                    FormMain.DBase.RecEditPrice(item.Rec.ID, item.OldPrice);
+                }
             }
             if (ok)
             {
