@@ -274,8 +274,8 @@ namespace Tests
                 {
                     form.Show();
                     DataGridView grid = Field<DataGridView>(form, "grid");
-                    form.GetType().GetMethod("grid_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["File"].Index, -1) });
+                    Assert.Null(Record.Exception(() => form.GetType().GetMethod("grid_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["File"].Index, -1) })));
                 }
             });
         }
