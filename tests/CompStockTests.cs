@@ -93,15 +93,32 @@ namespace Tests
         }
 
         /// <summary>
-        /// A server backend as the later forms use it: order positions, reserve lines and goods
-        /// kept in lists; GoodDelete fails for FailGoodID.
+        /// A server backend as the later forms use it: order positions, reserve lines, goods, one
+        /// BOM for every product and stock rows kept in lists; GoodDelete fails for FailGoodID,
+        /// a finished good's receipt for the product FailGoodID.
         /// </summary>
         class ServerDB : ClassDB
         {
             public List<ClassOrderPos> OrderPos = new List<ClassOrderPos>();
             public List<ClassResItem> ResPos = new List<ClassResItem>();
             public List<ClassProductEx> Goods = new List<ClassProductEx>();
+            public List<ClassBOM> Bom = new List<ClassBOM>();
+            public List<ClassComponentEx> Stocks = new List<ClassComponentEx>();
             public int FailGoodID;
+            public override bool ComplectLoadByBOM(int BomID, bool FlagSum, BindingList<ClassBOM> Complect)
+            {
+                foreach (ClassBOM b in Bom) Complect.Add(new ClassBOM { Comp = b.Comp, Num = b.Num });
+                return true;
+            }
+            public override bool StocksLoadByFilter(ClassFilter Filter, BindingList<ClassComponentEx> Stocks, bool FlagNoPhoto = false)
+            {
+                foreach (ClassComponentEx s in this.Stocks.Where(s => s.ID == Filter.CompID)) Stocks.Add(s);
+                return true;
+            }
+            public override bool EventGoodAdd(ClassFinishedGood fGood)
+            {
+                return fGood.Product.ID != FailGoodID && GoodAdd(new ClassProductEx { ID = fGood.Product.ID }) != 0;
+            }
             public override bool OrderPosLoad(ClassFilterRec Filter, ClassList<ClassOrderPos> Positions)
             {
                 Positions.Clear();
@@ -591,7 +608,7 @@ namespace Tests
         }
 
         [Fact]
-        public void InventoryAddFromStoreCancelledKeepsThePositions()
+        public void InventoryAddCancelledKeepsThePositions()
         {
             AsFormMain();
             FormInventoryPoss form = Open(new FormInventoryPoss(new ClassInventory()));
@@ -600,7 +617,8 @@ namespace Tests
             pos.Comp = new ClassComponent { ID = R1, Name = "R1 10k" };
             positions.Add(pos);
             Call(form, "RefreshTable");
-            Answer(() => Call(form, "toolAddStore_Click", null, EventArgs.Empty), dlg => dlg.DialogResult = DialogResult.Cancel);
+            foreach (string add in new[] { "toolAddStore_Click", "toolAddProduct_Click" })
+                Answer(() => Call(form, add, null, EventArgs.Empty), dlg => dlg.DialogResult = DialogResult.Cancel);
             Assert.Equal(1, Field<DataGridView>(form, "grid").Rows.Count);
             form.Close();
             Assert.Same(pos, Assert.Single(positions));
@@ -734,7 +752,7 @@ namespace Tests
         }
 
         [Fact]
-        public void MoveRemainderStopsAtTheReservedQuantity()
+        public void MoveQuantityAndRemainderStayWithinWhatIsAvailable()
         {
             AsFormMain();
             // 10 on stock, 4 reserved: at most 6 move, so the remainder goes no lower than 4.
@@ -744,6 +762,52 @@ namespace Tests
             for (int i = 0; i < 9; i++) rest.DownButton();
             Assert.Equal("6 4", Field<NumericUpDown>(form, "numNum").Value + " " + rest.Value);
             form.Close();
+
+            // All 10 reserved: the preset 1 is more than is available; the form opens on 0, 10 left.
+            comp.ReservedQty = 10;
+            List<string> seen = new List<string>();
+            System.Threading.ThreadExceptionEventHandler failed = (s, e) => seen.Add(e.Exception.Message);
+            Application.ThreadException += failed;
+            Answer(() => new FormMove(comp, 1).ShowDialog(),
+                   dlg => seen.Add(Field<NumericUpDown>(dlg, "numNum").Value + " " + Field<NumericUpDown>(dlg, "numOstatok").Value));
+            Application.ThreadException -= failed;
+            Assert.Equal(new[] { "0 10" }, seen);
+        }
+
+        [Fact]
+        public void MovesProductRefusedForAShortageKeepsTheRowsBefore()
+        {
+            ServerDB db = AsServer();
+            db.Bom.Add(new ClassBOM { Comp = new ClassComponent { ID = R1, Name = "R1 10k" }, Num = 5 });
+            db.Stocks.Add(new ClassComponentEx { ID = R1, StockID = 11, Num = 2 });
+            FormMoves form = Open(new FormMoves(db, Config));
+            ClassList<ClassRec> recs = Field<ClassList<ClassRec>>(form, "Recs");
+            ClassRec before = Rec(ClassRec.enumEvent.Moving, R2, 3, 1f);
+            recs.Add(before);
+            // 5 needed, 2 on stock: the user does not go on.
+            Answer(() => Call(form, "AddProduct", new ClassProduct { ID = 1, Name = "Board" }, 0), dlg =>
+            {
+                if (dlg is FormQuantity) Call(dlg, "btnOK_Click", null, EventArgs.Empty);
+                else dlg.DialogResult = DialogResult.No;
+            });
+            Assert.Same(before, Assert.Single(recs));
+            recs.Clear();
+            form.Close();
+        }
+
+        [Fact]
+        public void FinishedListSaveRetriedAfterAFailureSavesEachGoodOnce()
+        {
+            ServerDB db = AsServer();
+            db.FailGoodID = 2;
+            FormFinishedList form = Open(new FormFinishedList());
+            foreach (int id in new[] { 1, 2 })
+                Answer(() => Call(form, "AddProduct", new ClassProduct { ID = id, Name = "Board " + id }),
+                       dlg => Call(dlg, "btnSave_Click", null, EventArgs.Empty));
+            Answer(() => Call(form, "toolSave_Click", null, EventArgs.Empty), Dismiss);
+            db.FailGoodID = 0;
+            Answer(() => Call(form, "toolSave_Click", null, EventArgs.Empty), Dismiss);
+            Assert.Equal("1;2", string.Join(";", db.Goods.Select(g => g.ID)));
         }
     }
 }

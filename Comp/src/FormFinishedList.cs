@@ -269,10 +269,11 @@ namespace Comp
                 return;
             }
 
-            foreach (ClassFinishedGood i in _Goods)
+            foreach (ClassFinishedGood i in new List<ClassFinishedGood>(_Goods))
             {
                 if (!DB.EventGoodAdd(i))
                 {
+                    RefreshTable();
                     MessageBox.Show(ClassLoc.S("Сбой при выполнении") + Environment.NewLine + 
                                     ClassLoc.S("Проверьте уникальность данных"), 
                                     ClassLoc.S("Добавить"), 
@@ -281,6 +282,7 @@ namespace Comp
                     return;
                 }
                 else DB.UserLogAdd(ClassUserLog.eAction.ProductFinished, 0, i.ProductFullName, 0);
+                _Goods.Remove(i);
             }
 
             DialogResult = DialogResult.OK;

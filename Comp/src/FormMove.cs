@@ -145,7 +145,7 @@ namespace Comp
                 numOstatok.Minimum = -10000;
             }
 
-            numNum.Value = _Num / _Unit.Koef;
+            numNum.Value = Math.Min(Math.Max(_Num / _Unit.Koef, numNum.Minimum), numNum.Maximum);
         }
     }
 }

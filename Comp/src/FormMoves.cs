@@ -269,6 +269,7 @@ namespace Comp
 			int num = frm.Num;
 
 			List<ClassBOM> lst = Product.GetESI_BOM(FormMain.Settings.SemiGoods, num, Levels);
+			int RecsBefore = Recs.Count;
 			bool Errors = false;
 			bool Alter = false;
 			for(int i = 0; i < lst.Count; i++)
@@ -285,7 +286,7 @@ namespace Comp
 					ClassLoc.S("Продолжить в любом случае?"), ClassLoc.S("Поиск по комплектации"), MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 				{
-					Recs.Clear();
+					while(Recs.Count > RecsBefore) Recs.RemoveAt(RecsBefore);
 				}
 			}
 			if(Alter) MessageBox.Show(ClassLoc.S(183014), ClassLoc.S("Поиск по комплектации"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -306,6 +307,7 @@ namespace Comp
 			if(frmB.ShowDialog(this) != DialogResult.OK) return;
 			Batch = frmB.SelectedBatch;
 			Batch.Calc();
+			int RecsBefore = Recs.Count;
 			bool Errors = false;
 			bool Alter = false;
 			for(int i = 0; i < Batch.BatchPos.Count; i++)
@@ -326,7 +328,7 @@ namespace Comp
 					ClassLoc.S("Продолжить в любом случае?"), ClassLoc.S("Поиск по комплектации"), MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 				{
-					Recs.Clear();
+					while(Recs.Count > RecsBefore) Recs.RemoveAt(RecsBefore);
 				}
 			}
 			if(Alter) MessageBox.Show(ClassLoc.S(183014), ClassLoc.S("Поиск по комплектации"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -768,6 +770,7 @@ namespace Comp
 			}
 
 			lstComp = new BindingList<ClassBOM>(lstComp.OrderBy(x => x.Comp.Name).ToList());
+			int RecsBefore = Recs.Count;
 			bool isError = false;
 			bool isAlter = false;
 			for(int i = 0; i < lstComp.Count; i++)
@@ -784,7 +787,7 @@ namespace Comp
 					ClassLoc.S("Продолжить в любом случае?"), ClassLoc.S("Поиск по комплектации"), MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 				{
-					Recs.Clear();
+					while(Recs.Count > RecsBefore) Recs.RemoveAt(RecsBefore);
 				}
 			}
 			if(isAlter) MessageBox.Show(ClassLoc.S(183014), ClassLoc.S("Поиск по комплектации"), MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -897,6 +900,7 @@ namespace Comp
 			FormProdOrderState frm = new FormProdOrderState(null);
 			if(frm.ShowDialog(this) != DialogResult.OK) return;
 			List<ClassItem> SelItems = frm.SelectedItems;
+			int RecsBefore = Recs.Count;
 
 			bool isError = false;
 			bool FoundError = false;
@@ -943,7 +947,7 @@ namespace Comp
 					ClassLoc.S("Продолжить в любом случае?"), ClassLoc.S("Поиск по комплектации"), MessageBoxButtons.YesNo,
 					MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 				{
-					Recs.Clear();
+					while(Recs.Count > RecsBefore) Recs.RemoveAt(RecsBefore);
 				}
 			}
 			if(FoundError)
