@@ -128,8 +128,9 @@ namespace Tests
         }
 
         /// <summary>
-        /// The orders and correction invoices of a server backend, which the Jet ClassDB lacks, beside
-        /// the SQLite file: each record's quantity and price, and a record whose price is refused.
+        /// The orders, customer orders and correction invoices of a server backend, which the Jet ClassDB
+        /// lacks, beside the SQLite file: each record's quantity and price, a record whose price is
+        /// refused, and in Calls the order links added and the notice lists loaded (one per mail check).
         /// </summary>
         class ServerDB : ClassDB
         {
@@ -138,12 +139,23 @@ namespace Tests
             internal readonly List<ClassCorrPos> Lines = new List<ClassCorrPos>();
             internal readonly Dictionary<int, string> Recs = new Dictionary<int, string>();
             internal int PriceRefused;
+            internal readonly List<ClassCustomerOrder> CustOrders = new List<ClassCustomerOrder>();
+            internal readonly List<ClassCustomerOrderPos> CustPositions = new List<ClassCustomerOrderPos>();
+            internal readonly List<ClassProduct> Products = new List<ClassProduct>();
+            internal readonly List<string> Calls = new List<string>();
 
             public override bool OrdersLoad(ClassFilterRec Filter, ClassList<ClassOrder> Orders) { Orders.Clear(); foreach (ClassOrder o in this.Orders) Orders.Add(o); return true; }
             public override bool OrderPosLoad(ClassFilterRec Filter, ClassList<ClassOrderPos> Positions) { Positions.Clear(); foreach (ClassOrderPos p in this.Positions) Positions.Add(p); return true; }
             public override bool CorrInvsLoad(ClassList<ClassCorrInv> Items) { Items.Clear(); Items.Add(new ClassCorrInv { ID = 1, Num = "1" }); return true; }
             public override bool CorrPossLoad(int CorrInvID, ClassList<ClassCorrPos> Items) { Items.Clear(); foreach (ClassCorrPos l in Lines) Items.Add(l); return true; }
             public override bool RecEditQty(int ID, decimal Qty) { Recs[ID] = Qty + Recs[ID].Substring(Recs[ID].IndexOf(' ')); return true; }
+            public override bool CustomerOrdersLoad(ClassFilterRec Filter, BindingList<ClassCustomerOrder> Items) { Items.Clear(); foreach (ClassCustomerOrder o in CustOrders) Items.Add((ClassCustomerOrder)o.Clone()); return true; }
+            public override bool CustomerOrderPosLoad(ClassFilterRec Filter, ClassList<ClassCustomerOrderPos> Items) { Items.Clear(); foreach (ClassCustomerOrderPos p in CustPositions) Items.Add(p); return true; }
+            public override bool ProductsLoad(ClassList<ClassProduct> Items, bool WithImage = false) { Items.Clear(); foreach (ClassProduct p in Products) Items.Add(p); return true; }
+            public override bool CustomerOrderEdit(ClassCustomerOrder obj) { return true; }
+            public override bool NoticesLoad(ClassList<ClassNotice> Notices) { Calls.Add("notices"); return true; }
+            public override int OrderAdd(ClassOrder obj) { return 7; }
+            public override int LinkOrderAdd(ClassLinkOrder obj) { Calls.Add(obj.SuppOrder.ID + "-" + obj.CustOrder.ID); return 1; }
             public override bool RecEditPrice(int ID, float Price)
             {
                 if (ID == PriceRefused) return false;
@@ -165,9 +177,9 @@ namespace Tests
 
         /// <summary>
         /// Runs a later form's job with db and a config as FormMain gives them, answering each
-        /// question box Yes.
+        /// question box Yes, or as answer does.
         /// </summary>
-        static void AsFormMain(ClassDB db, Action job)
+        static void AsFormMain(ClassDB db, Action job, Action<Form> answer = null)
         {
             ClassDB main = FormMain.DBase;
             object conf = MainConfig.GetValue(null);
@@ -175,7 +187,7 @@ namespace Tests
             EventHandler idle = (s, e) =>
             {
                 foreach (Form dlg in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    dlg.DialogResult = DialogResult.Yes;
+                    if (answer != null) answer(dlg); else dlg.DialogResult = DialogResult.Yes;
             };
             FormMain.DBase = db;
             Application.Idle += idle;
@@ -223,6 +235,84 @@ namespace Tests
                 Assert.Equal("C1 1u", Found("cc-06"));
                 Assert.Equal("R1 10k, C1 1u", Found("mouser"));
                 Assert.Equal("R1 10k", Found("r1"));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void OrdersOfThePeriodsLastDayAreListed()
+        {
+            ServerDB db = Server();
+            db.Orders.Add(new ClassOrder { Num = "5", Data = DateTime.Today, DataD = DateTime.Today });
+            db.Positions.Add(new ClassOrderPos { Comp = new ClassComponent { ID = 1 } });
+            AsFormMain(db, () =>
+            {
+                // The period of today alone, as DialogPeriod gives it: both dates at midnight.
+                FormOrders orders = new FormOrders(0) { Owner = new Form() };
+                orders.Show();
+                foreach (string flag in new[] { "FlagPeriodOrder", "FlagPeriodSupply" })
+                {
+                    typeof(FormOrders).GetField(flag, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(orders, true);
+                    Call(orders, "RefreshTable");
+                    Assert.Single(Field<ClassList<ClassOrder>>(orders, "Orders"));
+                }
+                orders.Close();
+                FormOrdersReport report = new FormOrdersReport { Owner = new Form() };
+                report.Show();
+                typeof(FormOrdersReport).GetField("IsPeriod", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(report, true);
+                typeof(FormOrdersReport).GetField("PeriodBegin", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(report, DateTime.Today);
+                Call(report, "RefreshTable");
+                Assert.Single(Field<ClassList<ClassOrdersReport>>(report, "Recs"));
+                report.Close();
+            });
+        }
+
+        [Fact]
+        public void CopiedOrderKeepsTheCustomerOrdersChosenInItsDialog()
+        {
+            ServerDB db = Server();
+            db.Orders.Add(new ClassOrder { ID = 3, Num = "5", Data = DateTime.Today, Curr = new ClassCurrency { ID = 1 } });
+            AsFormMain(db, () =>
+            {
+                FormOrders form = new FormOrders(0) { Owner = new Form() };
+                form.Show();
+                Call(form, "toolContextCopy_Click", null, EventArgs.Empty);
+                form.Close();
+            }, dlg =>
+            {
+                // The order dialog: customer order 9 chosen, then OK.
+                ((FormOrder)dlg).Order.CustomerOrders.Add(new ClassCustomerOrder { ID = 9 });
+                dlg.DialogResult = DialogResult.OK;
+            });
+            Assert.Equal("7-9", string.Join(", ", db.Calls));
+        }
+
+        [Fact]
+        public void CustomerOrdersAddDefaultPricesWithPositionsHiddenAndNotifyOnlyAStateChange()
+        {
+            ServerDB db = Server();
+            db.CustOrders.Add(new ClassCustomerOrder { ID = 1, State = 2, Amount = 10 });
+            db.CustPositions.Add(new ClassCustomerOrderPos { Order = new ClassCustomerOrder { ID = 1 }, Product = new ClassProduct { ID = 4 }, Qty = 3 });
+            db.Products.Add(new ClassProduct { ID = 4, Price = 5f });
+            AsFormMain(db, () =>
+            {
+                FormMain.Conf.ClientOrderDefaultPrice = true;
+                FormMain.Conf.MailEnable = true;
+                FormCustomerOrders form = new FormCustomerOrders { Owner = new Form() };
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "grid");
+                grid.Columns["Positions"].Visible = false;
+                Call(form, "RefreshTable");
+                ClassCustomerOrder order = (ClassCustomerOrder)grid.CurrentRow.DataBoundItem;
+                Assert.Equal(25m, order.Amount);
+
+                // A paid order's note edited: no notice; then its state set to ready: one.
+                ClassCustomerOrder before = (ClassCustomerOrder)order.Clone();
+                order.Note = "call first";
+                Call(form, "Save", order, before);
+                Assert.Empty(db.Calls);
+                Field<ToolStripComboBox>(form, "toolStateList").SelectedIndex = 6;
+                Assert.Equal(new[] { "notices" }, db.Calls);
                 form.Close();
             });
         }

@@ -324,7 +324,7 @@ namespace Comp
             ClassCash.RefreshProducts();
 
             ClassList<ClassCustomerOrderPos> lstPos = new ClassList<ClassCustomerOrderPos>();
-            if (grid.Columns["Positions"].Visible == true) DB.CustomerOrderPosLoad(new ClassFilterRec(), lstPos);
+            if (grid.Columns["Positions"].Visible == true || Config.ClientOrderDefaultPrice) DB.CustomerOrderPosLoad(new ClassFilterRec(), lstPos);
 
             foreach (var item in _CustomerOrders)
             {
@@ -606,19 +606,19 @@ namespace Comp
             {
                 ClassMail.CheckEvent(ClassNotice.enumEvent.CustomerOrderCorrected, obj);
             }
-            else if (obj.State == 0)
+            else if ((obj.State != objClone.State) && (obj.State == 0))
             {
                 ClassMail.CheckEvent(ClassNotice.enumEvent.CustomerOrderCreated, obj);
             }
-            else if (obj.State == 2)
+            else if ((obj.State != objClone.State) && (obj.State == 2))
             {
                 ClassMail.CheckEvent(ClassNotice.enumEvent.CustomerOrderPaid, obj);
             }
-            else if (obj.State == 6)
+            else if ((obj.State != objClone.State) && (obj.State == 6))
             {
                 ClassMail.CheckEvent(ClassNotice.enumEvent.CustomerOrderReady, obj);
             }
-            else if (obj.State == 7)
+            else if ((obj.State != objClone.State) && (obj.State == 7))
             {
                 ClassMail.CheckEvent(ClassNotice.enumEvent.CustomerOrderShipped, obj);
             }

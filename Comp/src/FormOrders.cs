@@ -489,6 +489,9 @@ namespace Comp
                 return;
             }
 
+            foreach (ClassCustomerOrder custOrder in newOrder.CustomerOrders)
+                FormMain.DBase.LinkOrderAdd(new ClassLinkOrder { SuppOrder = newOrder, CustOrder = custOrder });
+
             ClassFilterRec Flt = new ClassFilterRec();
             Flt.State = 0;
             Flt.Order = CurrentOrder.ID;
