@@ -261,13 +261,16 @@ namespace Comp
 
 		public override bool ProviderDel(ClassProvider obj)
 		{
-			// Accounts and contacts of the provider are removed first, and their results are
-			// ignored, so they are gone even if the provider delete below fails.
+			// Accounts and contacts of the provider are removed first, in one transaction with the
+			// provider row, so a failed provider delete below rolls them back too.
+			Transaction = Connection.BeginTransaction();
 			AccountsDel(obj.ID);
 			ContactsDel(obj.ID);
 			MySqlCommand Command = new MySqlCommand("DELETE FROM Providers WHERE ID = @ID", Connection);
 			Command.Parameters.AddWithValue("@ID", obj.ID);
-			try { Command.ExecuteNonQuery(); } catch { return false; }
+			Command.Transaction = Transaction;
+			try { Command.ExecuteNonQuery(); } catch { Transaction.Rollback(); return false; }
+			Transaction.Commit();
 			// Removal is by reference, as in ManufacturerDel.
 			_Providers.Remove(obj);
 			return true;

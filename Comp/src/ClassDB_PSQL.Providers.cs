@@ -274,14 +274,17 @@ namespace Comp
         }
         public override bool ProviderDel(ClassProvider obj)
         {
-            // Accounts and contacts of the provider are deleted first; their results are not
-            // checked before the provider row is removed.
+            // Accounts and contacts of the provider are deleted first, in one transaction with the
+            // provider row, so a failed provider delete rolls them back too.
+            Transaction = Connection.BeginTransaction();
             AccountsDel(obj.ID);
             ContactsDel(obj.ID);
             NpgsqlCommand c = new NpgsqlCommand("DELETE FROM Providers WHERE ID = @ID", Connection);
             c.Parameters.AddWithValue("@ID", obj.ID);
+            c.Transaction = Transaction;
             try { c.ExecuteNonQuery(); }
-            catch { return false; }
+            catch { Transaction.Rollback(); return false; }
+            Transaction.Commit();
             _Providers.Remove(obj);
             return true;
         }

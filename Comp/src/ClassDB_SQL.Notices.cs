@@ -280,6 +280,7 @@ namespace Comp
             if (OrgID != 0) sCommand += " WHERE OrgID = @OrgID";
             SqlCommand Command = new SqlCommand(sCommand, Connection);
             if (OrgID != 0) Command.Parameters.AddWithValue("@OrgID", OrgID);
+            Command.Transaction = Transaction;
 
             try { Command.ExecuteNonQuery(); }
             catch { return false; }
@@ -403,6 +404,7 @@ namespace Comp
             if (OrgID != 0) sCommand += " WHERE OrgID = @OrgID";
             SqlCommand Command = new SqlCommand(sCommand, Connection);
             if (OrgID != 0) Command.Parameters.AddWithValue("@OrgID", OrgID);
+            Command.Transaction = Transaction;
 
             try { Command.ExecuteNonQuery(); }
             catch { return false; }

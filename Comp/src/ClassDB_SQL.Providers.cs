@@ -196,17 +196,21 @@ namespace Comp
             return true;
         }
         /// <summary>
-        /// The provider's accounts and contacts are removed before the provider row itself. The
-        /// cached object is removed only when the final delete succeeds.
+        /// The provider's accounts and contacts are removed before the provider row itself, in one
+        /// transaction with it. The cached object is removed only when the final delete succeeds.
         /// </summary>
         public override Boolean ProviderDel(ClassProvider obj)
         {
+            // Must open before AccountsDel and ContactsDel, which attach their commands to it.
+            Transaction = Connection.BeginTransaction();
             AccountsDel(obj.ID);
             ContactsDel(obj.ID);
             SqlCommand command = new SqlCommand("DELETE FROM Providers WHERE [ID] = @ID", Connection);
             command.Parameters.AddWithValue("@ID", obj.ID);
+            command.Transaction = Transaction;
             try { command.ExecuteNonQuery(); }
-            catch { return false; }
+            catch { Transaction.Rollback(); return false; }
+            Transaction.Commit();
             _Providers.Remove(obj);
             return true;
         }
