@@ -3467,8 +3467,8 @@ namespace Comp
         public virtual bool ResPosEdit(ClassResItem obj) { return false; }
         public virtual bool ResPosFind(int StockID) { return false; }
         public virtual bool ResPosLoad(ClassFilterRec Filter, ClassList<ClassResItem> Items) { return false; }
-        public virtual int ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID) { return 0; }
-        public virtual int ResPosSum(int StockID, int ID) { return 0; }
+        public virtual decimal ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID) { return 0; }
+        public virtual decimal ResPosSum(int StockID, int ID) { return 0; }
         public virtual int ReserveAdd(ClassReserve obj) { return 0; }
         public virtual bool ReserveDel(int ID) { return false; }
         public virtual bool ReserveEdit(ClassReserve obj) { return false; }

@@ -500,9 +500,9 @@ namespace Comp
             if (Count > 0) return true;
             return false;
         }
-        public override int ResPosSum(int StockID, int ID)
+        public override decimal ResPosSum(int StockID, int ID)
         {
-            int Sum = 0;
+            decimal Sum = 0;
             // Sums the quantities held by active reserves (State 1) on one stock row, leaving out
             // the line item with the given ID. This lets an edit check availability without
             // counting the item's own old quantity. Pass 0 as ID to count every line item.
@@ -513,12 +513,12 @@ namespace Comp
             Command.Parameters.AddWithValue("@ID", ID);
             Object value = Command.ExecuteScalar();
             if (value != DBNull.Value && value != null)
-                Sum = Convert.ToInt32(value);
+                Sum = Convert.ToDecimal(value);
             return Sum;
         }
-        public override int ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID)
+        public override decimal ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID)
         {
-            int Qty = 0;
+            decimal Qty = 0;
             // Counts only active reserves (State 1) bound to either the production order or the
             // customer order. Passing 0 for one of them matches reserves whose ID column is 0, not
             // those where it is NULL, because unset IDs are stored as NULL.
@@ -529,7 +529,7 @@ namespace Comp
             Command.Parameters.AddWithValue("@CustOrderID", CustOrderID);
             Object value = Command.ExecuteScalar();
             if (value != DBNull.Value && value != null)
-                Qty = Convert.ToInt32(value);
+                Qty = Convert.ToDecimal(value);
             return Qty;
         }
 

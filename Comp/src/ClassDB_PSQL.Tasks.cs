@@ -326,9 +326,9 @@ namespace Comp
         }
 
         // Суммарный резерв по StockID
-        public override int ResPosSum(int StockID, int ID)
+        public override decimal ResPosSum(int StockID, int ID)
         {
-            int ResCount = 0;
+            decimal ResCount = 0;
 
             // Only reserves with State = 1 are counted. The line given by ID is left out, so an
             // edited line can be checked against the other reservations without counting its own
@@ -345,18 +345,16 @@ namespace Comp
             // SUM over no rows gives NULL, which leaves the result at 0.
             if ((res != DBNull.Value) && (res != null))
             {
-                // Convert.ToInt32 rounds a fractional sum to the nearest integer with banker's
-                // rounding, so 2.5 becomes 2 and 3.5 becomes 4.
-                ResCount = Convert.ToInt32(res);
+                ResCount = Convert.ToDecimal(res);
             }
 
             return ResCount;
         }
 
         // Суммарный резерв по StockID для заказов
-        public override int ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID)
+        public override decimal ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID)
         {
-            int ResCount = 0;
+            decimal ResCount = 0;
 
             // A line counts if its reserve is tied to either the production order or the customer
             // order. Passing 0 for one of them matches only reserves whose order column actually
@@ -374,7 +372,7 @@ namespace Comp
             object res = Command.ExecuteScalar();
             if ((res != DBNull.Value) && (res != null))
             {
-                ResCount = Convert.ToInt32(res);
+                ResCount = Convert.ToDecimal(res);
             }
 
             return ResCount;

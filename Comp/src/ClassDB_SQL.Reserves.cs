@@ -653,10 +653,10 @@ namespace Comp
             return false;
         }
         //------
-        public override int ResPosSum(int StockID, int ID)
+        public override decimal ResPosSum(int StockID, int ID)
         {
             ClassLog.WriteEx("ResPosFind Loading");
-            int Qty = 0;
+            decimal Qty = 0;
             // This sums what active reserves hold on one stock item, leaving out the line with the
             // given ID. Callers editing a line can pass its ID to see only the other lines. A new
             // line can pass 0.
@@ -669,7 +669,7 @@ namespace Comp
                 object obj = MyCommand.ExecuteScalar();
                 // No matching line gives NULL, which is treated as 0. Errors are logged and also
                 // return 0.
-                if ((obj != DBNull.Value) && (obj != null)) Qty = Convert.ToInt32(obj);
+                if ((obj != DBNull.Value) && (obj != null)) Qty = Convert.ToDecimal(obj);
             }
             catch (Exception ex)
             {
@@ -680,10 +680,10 @@ namespace Comp
             return Qty;
         }
         //------
-        public override int ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID)
+        public override decimal ResPosQtyByOrder(int StockID, int ProdOrderID, int CustOrderID)
         {
             ClassLog.WriteEx("ResPosQtyByOrder Loading");
-            int Qty = 0;
+            decimal Qty = 0;
             // A line counts if its reserve is active and bound either to the production order or
             // to the customer order. Matching either one is enough.
             SqlCommand MyCommand = new SqlCommand("SELECT SUM(Qty) FROM ResPos LEFT JOIN Reserve AS r ON (ResPos.ResID = r.ID) WHERE StockID = @StockID AND State = 1 AND (r.OrderID = @ProdOrderID OR r.CustOrderID = @CustOrderID)", Connection);
@@ -694,7 +694,7 @@ namespace Comp
             try
             {
                 object obj = MyCommand.ExecuteScalar();
-                if ((obj != DBNull.Value) && (obj != null)) Qty = Convert.ToInt32(obj);
+                if ((obj != DBNull.Value) && (obj != null)) Qty = Convert.ToDecimal(obj);
             }
             catch (Exception ex)
             {

@@ -298,7 +298,7 @@ namespace Comp
                 int custID = 0;
                 if (Doc.ClientOrders.Count > 0)
                     custID = Doc.ClientOrders[0].ID;
-                int qtyResDocumentByOrder = DB.ResPosQtyByOrder(c.StockID, Doc.ProdOrder.ID, custID);
+                decimal qtyResDocumentByOrder = DB.ResPosQtyByOrder(c.StockID, Doc.ProdOrder.ID, custID);
                 c.ReservedOrderQty = qtyResDocumentByOrder;
             }
 
