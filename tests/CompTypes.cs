@@ -387,5 +387,54 @@ namespace Tests
             Assert.Equal(4, contract.ID);
             Assert.Equal("", order.InvoiceNum);
         }
+
+        // A backend where every imported component is new; ComSupAdd records the supplier prices.
+        class ImportDB : ClassDB
+        {
+            public List<float> Prices = new List<float>();
+            public override int ComponentFindIDByName(string Name) { return 0; }
+            public override int ComponentAdd(ClassComponent obj) { return 1; }
+            public override int ComSupAdd(ClassOrderCode obj) { Prices.Add(obj.Price); return 1; }
+            public override bool GroupFindByNamePID(ClassGroup obj) { return true; }
+            public override bool GroupsLoad() { return true; }
+        }
+
+        [Fact]
+        public void ImportedPriceIsReadInTheRegionalFormatNotTheLanguage()
+        {
+            ClassDB saved = FormMain.DBase;
+            var db = new ImportDB();
+            FormMain.DBase = db;
+            var thread = System.Threading.Thread.CurrentThread;
+            System.Globalization.CultureInfo culture = thread.CurrentCulture, ui = thread.CurrentUICulture;
+            try
+            {
+                using (var form = new FormImportTable(db, new ClassConfig()))
+                {
+                    form.Show();
+                    Func<string, Control> find = name => form.Controls.Find(name, true)[0];
+                    foreach (string cb in new[] { "cbGroup", "cbDescription", "cbManufact", "cbDataSheet", "cbSymbol", "cbBody", "cbVendor" })
+                        ((ComboBox)find(cb)).SelectedIndex = 0;
+                    ((ComboBox)find("cbNomBegin")).SelectedIndex = ((ComboBox)find("cbNomEnd")).SelectedIndex = 0;   // A
+                    ((ComboBox)find("cbPrice")).SelectedIndex = 2;   // B
+                    ((CheckBox)find("cbPrices")).Checked = true;
+                    ((CheckBox)find("cbStocks")).Checked = false;
+                    var row = new ListViewItem("1");
+                    row.SubItems.AddRange(new[] { "R1", "12,5" });
+                    ((ListView)find("view")).Items.Add(row);
+                    ((NumericUpDown)find("numRowBegin")).Value = ((NumericUpDown)find("numRowEnd")).Value = 1;
+                    thread.CurrentUICulture = new System.Globalization.CultureInfo("ru-RU");
+                    thread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                    Answered(form, "toolSave_Click", DialogResult.Yes);
+                }
+                Assert.Equal(new List<float> { 12.5f }, db.Prices);
+            }
+            finally
+            {
+                thread.CurrentCulture = culture;
+                thread.CurrentUICulture = ui;
+                FormMain.DBase = saved;
+            }
+        }
     }
 }

@@ -412,7 +412,7 @@ namespace Comp
 						int j = CurrentPrice.IndexOfAny(new char[] { ' ', '*' });
 						if (j >= 0)
 							CurrentPrice = CurrentPrice.Remove(j);
-						string DecSep = Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator;
+						string DecSep = Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 						CurrentPrice = CurrentPrice.Replace(",", DecSep);
 						CurrentPrice = CurrentPrice.Replace(".", DecSep);
 						if (float.TryParse(CurrentPrice, out Price))
