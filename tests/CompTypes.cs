@@ -436,5 +436,15 @@ namespace Tests
                 FormMain.DBase = saved;
             }
         }
+
+        [Fact]
+        public void UpdateAnswerThatIsNoVersionEndsTheCheckAsAFailure()
+        {
+            BindingFlags any = BindingFlags.NonPublic | BindingFlags.Static;
+            typeof(ClassUpdate).GetField("_SilentMode", any).SetValue(null, true);
+            var answer = (System.Net.DownloadStringCompletedEventArgs)typeof(System.Net.DownloadStringCompletedEventArgs)
+                .GetConstructors(BindingFlags.NonPublic | BindingFlags.Instance)[0].Invoke(new object[] { "<html>Not Found</html>", null, false, null });
+            typeof(ClassUpdate).GetMethod("web_DownloadStringCompleted", any).Invoke(null, new object[] { null, answer });
+        }
     }
 }

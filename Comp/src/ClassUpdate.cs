@@ -29,17 +29,18 @@ namespace Comp
   static private void web_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
   {
    System.Version v = Assembly.GetExecutingAssembly().GetName().Version;
-   //Если произошла ошибка
-   if (e.Error != null)
+   System.Version nv = null;
+   //Если произошла ошибка или ответ - не номер версии
+   if (e.Error != null || !System.Version.TryParse(e.Result, out nv))
    {
     if (!_SilentMode)
     {
-     MessageBox.Show(e.Error.Message, ClassLoc.S(203043), MessageBoxButtons.OK);
+     MessageBox.Show(e.Error != null ? e.Error.Message : e.Result, ClassLoc.S(203043), MessageBoxButtons.OK);
     }
     return;
    }
    string sversion = e.Result;
-   if (new System.Version(sversion) > v)
+   if (nv > v)
    {
     if (MessageBox.Show(ClassLoc.S(401057) + " (" + sversion + ")" + Environment.NewLine + ClassLoc.S(401058), ClassLoc.S(203043), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
     {
