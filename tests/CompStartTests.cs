@@ -84,6 +84,24 @@ namespace Tests
         }
 
         [Fact]
+        public void DecliningTheUpdateEndsTheStartBeforeLoading()
+        {
+            ClassDB db = Open(File.ReadAllText(CompDbTests.CompSql()).Replace("VALUES (17, 0, 0)", "VALUES (16, 0, 0)"));
+            using (FormMain main = new FormMain())
+            using (Torlafen.FormInit init = new Torlafen.FormInit())
+            {
+                typeof(FormMain).GetField("db", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, db);
+                MethodInfo phase = typeof(FormMain).GetMethod("OnEventInitPhase", BindingFlags.NonPublic | BindingFlags.Instance);
+                Ui.Answer(f => { if (!f.GetType().Name.StartsWith("MessageBox")) return false; f.DialogResult = DialogResult.No; return true; });
+                phase.Invoke(main, new object[] { init, 3 });
+                phase.Invoke(main, new object[] { init, 4 });
+            }
+            // No data is read from the database left at version 16.
+            Assert.Empty(db.Users.Items);
+            db.Close();
+        }
+
+        [Fact]
         public void LoginRefusesWrongPasswordAndEntersWithRightOne()
         {
             ClassDB db = Empty();
