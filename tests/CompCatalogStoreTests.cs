@@ -13,8 +13,8 @@ namespace Tests
     /// <summary>
     /// The names FormStoreAdd gives a group of store sections (FormStore adds them); the tools
     /// FormComposition offers for a version of a product's composition; the catalogs of the
-    /// production part (orders, resources, route maps, statuses, processes, works) over the rows
-    /// a server backend would give.
+    /// production part (orders, resources, route maps, statuses, processes and their operations,
+    /// tech cards, tasks, works) over the rows a server backend would give.
     /// </summary>
     public class CompCatalogStoreTests
     {
@@ -182,11 +182,30 @@ namespace Tests
                 return true;
             }
             public override bool WorkEdit(ClassWork obj) { return false; }
+            public override bool OperationsLoad(ClassList<ClassOperation> Operations)
+            {
+                Operations.Clear();
+                Operations.Add(new ClassOperation { ID = 2, Name = "Soldering" });
+                return true;
+            }
+            // One operation of the process, as saved; its edits are refused (OpTPEdit).
+            public override bool OpsTPLoad(int TProcID, ClassList<ClassTechProcOp> Recs, int MapID = 0)
+            {
+                Recs.Clear();
+                Recs.Add(new ClassTechProcOp { ID = 1, Num = "10" });
+                return true;
+            }
+            public override bool TasksLoad(int PersonID, int State, string FullText, ClassList<ClassTask> Tasks)
+            {
+                Tasks.Clear();
+                Tasks.Add(new ClassTask { State = 1 });
+                return true;
+            }
         }
 
-        // Runs handler of form; each modal dialog it opens goes to answer (else it is closed with OK).
+        // Runs handler of form (with args, if it takes any); each modal dialog it opens goes to answer (else it is closed with OK).
         // Returns the types of the dialogs, in the order they opened.
-        static List<string> Run(Form form, string handler, Action<Form> answer = null)
+        static List<string> Run(Form form, string handler, Action<Form> answer = null, EventArgs args = null)
         {
             List<Form> seen = Application.OpenForms.Cast<Form>().ToList();
             List<string> shown = new List<string>();
@@ -201,7 +220,8 @@ namespace Tests
                 }
             };
             Application.Idle += idle;
-            try { form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }); }
+            MethodInfo method = form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
+            try { method.Invoke(form, method.GetParameters().Length == 0 ? null : new object[] { null, args ?? EventArgs.Empty }); }
             finally { Application.Idle -= idle; }
             return shown;
         }
@@ -371,6 +391,67 @@ namespace Tests
         }
 
         [Fact]
+        public void OperationEditsRefusedShowTheSavedOperation()
+        {
+            OnServer(db =>
+            {
+                using (FormTPOps form = new FormTPOps(new ClassTechProc { ID = 1, Name = "Soldering" }))
+                {
+                    form.Show();
+                    DataGridView grid = Field<DataGridView>(form, "grid");
+                    // A material, a worker or a new number; the backend refuses each.
+                    Action<Form> edit = dlg =>
+                    {
+                        if (dlg is FormMaterials) Field<ClassList<ClassComponentEx>>(dlg, "_Materials").Add(new ClassComponentEx());
+                        if (dlg is FormLabors) Field<ClassTechProcOp>(dlg, "_TechProcOp").Labors.Add(new ClassTechProcOp.ClassLabor());
+                        if (dlg is FormTPOp) Field<TextBox>(dlg, "txtNum").Text = "20";
+                        if (dlg is FormMaterials || dlg is FormTPOp)
+                            dlg.GetType().GetMethod(dlg is FormTPOp ? "btnSave_Click" : "toolSelect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                        else dlg.DialogResult = DialogResult.OK;
+                    };
+                    foreach (string click in new[] { "Materials", "QtyWorkers", "toolEdit_Click", "grid_DoubleClick" })
+                    {
+                        grid.CurrentCell = grid.Rows[0].Cells[0];
+                        List<string> shown = grid.Columns.Contains(click)
+                            ? Run(form, "grid_CellContentClick", edit, new DataGridViewCellEventArgs(grid.Columns[click].Index, 0)) : Run(form, click, edit);
+                        Assert.Equal(2, shown.Count);                   // the dialog, then the failure
+                        ClassTechProcOp op = (ClassTechProcOp)grid.Rows[0].DataBoundItem;
+                        Assert.Empty(op.Materials);
+                        Assert.Empty(op.Labors);
+                        Assert.Equal("10", op.Num);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void HeaderCellsFormattedAndTaskRowFontMadeOnce()
+        {
+            OnServer(db =>
+            {
+                Func<Form, string, int, Exception> format = (form, handler, row) => Record.Exception(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(form, new object[] { null, new DataGridViewCellFormattingEventArgs(0, row, null, typeof(string), new DataGridViewCellStyle()) }));
+                using (FormTechCard card = new FormTechCard())
+                {
+                    card.Show();
+                    Assert.Null(format(card, "Grid_CellFormatting", -1));
+                }
+                using (FormTasks tasks = new FormTasks(db))
+                {
+                    tasks.Show();
+                    DataGridViewRow row = Field<DataGridView>(tasks, "grid").Rows[0];
+                    row.Selected = true;
+                    Assert.Null(format(tasks, "grid_CellFormatting", -1));
+                    Assert.Null(format(tasks, "grid_CellFormatting", 0));
+                    System.Drawing.Font bold = row.DefaultCellStyle.Font;
+                    Assert.True(bold.Bold);
+                    format(tasks, "grid_CellFormatting", 0);
+                    Assert.Same(bold, row.DefaultCellStyle.Font);   // repainted without a new font
+                }
+            });
+        }
+
+        [Fact]
         public void TechCardPositionSelected()
         {
             OnServer(db =>
@@ -387,6 +468,39 @@ namespace Tests
                     Run(form, "toolSelect_Click");
                     Assert.Same(position, form.SelectedCardPosition);
                 }
+            });
+        }
+
+        [Fact]
+        public void TechCardPositionKeepsItsOperationAndEquipmentUntilSaved()
+        {
+            OnServer(db =>
+            {
+                ClassOperation drilling = new ClassOperation { ID = 1, Name = "Drilling" };
+                ClassRefEquipment press = new ClassRefEquipment { ID = 3, Name = "Press" };
+                ClassTechCardPos pos = new ClassTechCardPos { Operation = drilling, RefEquipment = press };
+                foreach (bool save in new[] { false, true })
+                    using (FormTechCardPos form = new FormTechCardPos(pos))
+                    {
+                        form.Show();
+                        // Another operation picked (Soldering), the equipment cleared.
+                        Run(form, "ObjRefOperation_EventRefClick", dlg =>
+                        {
+                            DataGridView grid = Field<DataGridView>(dlg, "grid");
+                            grid.CurrentCell = grid.Rows[0].Cells[0];
+                            dlg.GetType().GetMethod("toolSelect_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, new object[] { null, EventArgs.Empty });
+                        });
+                        Run(form, "ObjRefEquipment_EventDelClick");
+                        if (save) Run(form, "btnSave_Click");
+                        else
+                        {
+                            form.Close();   // without saving: the position and the shared equipment as they were
+                            Assert.Same(drilling, pos.Operation);
+                            Assert.Same(press, pos.RefEquipment);
+                        }
+                    }
+                Assert.Equal(2, pos.Operation.ID);
+                Assert.Equal(0, pos.RefEquipment.ID);
             });
         }
 

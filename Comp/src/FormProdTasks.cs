@@ -664,7 +664,7 @@ namespace Comp
             DB.ProdTaskEdit(activeTask);
             if (isActiveTask)
             {
-                grid.Refresh();
+                RefreshTable();
             }
             else
             {

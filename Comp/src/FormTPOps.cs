@@ -237,6 +237,7 @@ namespace Comp
             if (!FormMain.DBase.OpTPEdit(Item))
             { 
                 MessageBox.Show(ClassLoc.S("Сбой при выполнении"), ClassLoc.S("Добавить"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                RefreshTable();
                 return;
             }
 
@@ -383,7 +384,11 @@ namespace Comp
                 {
                     obj.Materials = f.Materials;
                     // Сохранить изменения
-                    FormMain.DBase.OpTPEdit(obj);
+                    if (!FormMain.DBase.OpTPEdit(obj))
+                    {
+                        MessageBox.Show(ClassLoc.S("Сбой при выполнении"), ClassLoc.S("Сохранить"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        RefreshTable();
+                    }
                 }
             }
 
@@ -393,7 +398,11 @@ namespace Comp
                 FormLabors f = new FormLabors(Obj);
                 f.ShowDialog();
                 // Сохранить изменения
-                FormMain.DBase.OpTPEdit(Obj);
+                if (!FormMain.DBase.OpTPEdit(Obj))
+                {
+                    MessageBox.Show(ClassLoc.S("Сбой при выполнении"), ClassLoc.S("Сохранить"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    RefreshTable();
+                }
                 grid.Invalidate();
             }
 
@@ -459,6 +468,7 @@ namespace Comp
             if (!FormMain.DBase.OpTPEdit(Item))
             { 
                 MessageBox.Show(ClassLoc.S("Сбой при выполнении"), ClassLoc.S("Добавить"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                RefreshTable();
                 return;
             }
 

@@ -14,6 +14,7 @@ namespace Comp
         private ClassDB DB;
         private ClassList<ClassTask> Tasks;
         private ClassPerson _Person;
+        private Font FontBold, FontRegular;     // строки таблицы, создаются один раз
 
         private IContainer components;
         private ToolStrip toolStrip1;
@@ -298,6 +299,7 @@ namespace Comp
         private void grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             // данные
+            if (e.RowIndex < 0) return;
             DataGridViewRow row = grid.Rows[e.RowIndex];
 
             switch (((ClassTask)row.DataBoundItem).State)
@@ -319,9 +321,9 @@ namespace Comp
             row.DefaultCellStyle.SelectionBackColor = row.DefaultCellStyle.BackColor;
             row.DefaultCellStyle.SelectionForeColor = Color.DarkBlue;
             if (row.Selected)
-                row.DefaultCellStyle.Font = new Font(grid.DefaultCellStyle.Font, FontStyle.Bold);
+                row.DefaultCellStyle.Font = FontBold ?? (FontBold = new Font(grid.DefaultCellStyle.Font, FontStyle.Bold));
             else
-                row.DefaultCellStyle.Font = new Font(grid.DefaultCellStyle.Font, FontStyle.Regular);
+                row.DefaultCellStyle.Font = FontRegular ?? (FontRegular = new Font(grid.DefaultCellStyle.Font, FontStyle.Regular));
 
         }
 

@@ -457,6 +457,9 @@ public partial class FormTechCard : Form
 
     private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
     {
+        if (e.RowIndex < 0)
+            return;
+
         var itemPos = (ClassTechCardPos) grid.Rows[e.RowIndex].DataBoundItem;
         if (grid.Columns[e.ColumnIndex].Name == "Content")
         {

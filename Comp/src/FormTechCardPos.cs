@@ -11,6 +11,7 @@ namespace Comp
         #region Поля
 
         private ClassTechCardPos _TechCardPos;
+        private ClassTechCardPos _Temp;     // выбранные операция и оборудование до сохранения
         private System.ComponentModel.IContainer components=null;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label lblEquipment;
@@ -62,6 +63,7 @@ namespace Comp
             }
             else
                 _TechCardPos = newTechCardPos;
+            _Temp = new ClassTechCardPos { Operation = _TechCardPos.Operation, RefEquipment = _TechCardPos.RefEquipment };
 
             ClassLoc.Translate(this);
         }
@@ -99,6 +101,8 @@ namespace Comp
             _TechCardPos.Duration = (float)numDuration.Value;
             _TechCardPos.Content = txtContent.Text;
             _TechCardPos.Path=txtPath.Text;
+            _TechCardPos.Operation = _Temp.Operation;
+            _TechCardPos.RefEquipment = _Temp.RefEquipment;
             DialogResult = DialogResult.OK;
             Close();
         }
@@ -144,7 +148,7 @@ namespace Comp
         /// </summary>   
         private void ObjRefEquipment_EventDelClick()
         {
-            _TechCardPos.RefEquipment = new ClassRefEquipment();
+            _Temp.RefEquipment = new ClassRefEquipment();
         }
         // ---------------------------------------------------------		
         /// <summary>
@@ -157,8 +161,8 @@ namespace Comp
                 return;
             if (FrmOper.SelectedOperation == null)
                 return;
-            _TechCardPos.Operation = FrmOper.SelectedOperation;
-            objRefOperation.ObjText = _TechCardPos.Operation.Name;
+            _Temp.Operation = FrmOper.SelectedOperation;
+            objRefOperation.ObjText = _Temp.Operation.Name;
             btnSave.Enabled = true;
         }
 // ---------------------------------------------------------		
@@ -172,8 +176,8 @@ namespace Comp
                 return;
             if (FrmRefEquipments.SelectedEquipment == null)
                 return;
-            _TechCardPos.RefEquipment = FrmRefEquipments.SelectedEquipment;
-            objRefEquipment.ObjText = _TechCardPos.RefEquipment.Name ;
+            _Temp.RefEquipment = FrmRefEquipments.SelectedEquipment;
+            objRefEquipment.ObjText = _Temp.RefEquipment.Name ;
         }
         #endregion Методы
 
