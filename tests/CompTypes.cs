@@ -444,7 +444,8 @@ namespace Tests
             typeof(ClassUpdate).GetField("_SilentMode", any).SetValue(null, true);
             var answer = (System.Net.DownloadStringCompletedEventArgs)typeof(System.Net.DownloadStringCompletedEventArgs)
                 .GetConstructors(BindingFlags.NonPublic | BindingFlags.Instance)[0].Invoke(new object[] { "<html>Not Found</html>", null, false, null });
-            typeof(ClassUpdate).GetMethod("web_DownloadStringCompleted", any).Invoke(null, new object[] { null, answer });
+            // Silent: the check ends with no message box and nothing thrown.
+            Assert.Null(Record.Exception(() => typeof(ClassUpdate).GetMethod("web_DownloadStringCompleted", any).Invoke(null, new object[] { null, answer })));
         }
     }
 }
