@@ -318,6 +318,21 @@ namespace Tests
         }
 
         [Fact]
+        public void CustomerOrderReportHeaderClickAndFormattingOnAnEmptyGridAreIgnored()
+        {
+            AsFormMain(Server(), () =>
+            {
+                FormCustomerOrderReport form = new FormCustomerOrderReport { Owner = new Form() };
+                form.Show();
+                DataGridView grid = Field<DataGridView>(form, "grid");
+                Assert.Null(Record.Exception(() => Call(form, "grid_CellClick", grid, new DataGridViewCellEventArgs(1, -1))));
+                Assert.Null(Record.Exception(() => Call(form, "grid_CellFormatting", grid,
+                    new DataGridViewCellFormattingEventArgs(1, -1, null, typeof(string), new DataGridViewCellStyle()))));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void CorrectionFailingOnALaterLinePutsBackTheLinesBefore()
         {
             ServerDB db = Server();

@@ -279,6 +279,7 @@ namespace Comp
     private void grid_CellFormatting( object sender, DataGridViewCellFormattingEventArgs e )
     {
       ClassLog.WriteEx( Name + " CellFormatting Loading" );
+      if ( e.RowIndex < 0 ) return;
       ClassCustomerOrderReport rep = (ClassCustomerOrderReport)grid.Rows[e.RowIndex].DataBoundItem;
       if ( e.ColumnIndex >= 5 ) {
         e.Value = rep.GetQtyDetail( ( (ClassCustomerOrder)grid.Columns[e.ColumnIndex].Tag ).ID );
@@ -495,7 +496,8 @@ namespace Comp
         grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
       else
         grid.SelectionMode = DataGridViewSelectionMode.CellSelect;
-      grid.CurrentCell.Selected = true;
+      if ( grid.CurrentCell != null )
+        grid.CurrentCell.Selected = true;
     }
 
     void RefreshFilter()
